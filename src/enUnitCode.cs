@@ -1,0 +1,7 @@
+namespace New_Studio
+{
+    /// <summary>
+    /// Mili is value zero, so the default unit is millimetres.
+    /// </summary>
+    enum enUnitCode { Mili, Inch }
+}
