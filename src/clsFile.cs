@@ -269,7 +269,7 @@ namespace New_Studio
             if (File.Exists(sFileName) == false)
             {
                 //NG：古いﾊﾞｰｼﾞｮﾝの設定の場合は、レジストリ読込
-                Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\LabelStudioN");
+                Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\LabelStudioN");
                 clsOption.LangCode = (enLangCode)clsTools.Parse_int(regKey.GetValue("LangCode", "0").ToString());
                 regKey.Close();
 
@@ -295,7 +295,7 @@ namespace New_Studio
                 //(1)Setting情報読み込み
 
                 //2009/03/19 MOD レジストリに言語設定をのこしておく
-                Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\LabelStudioN");
+                Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\LabelStudioN");
                 clsOption.LangCode = (enLangCode)clsTools.Parse_int(regKey.GetValue("LangCode", "0").ToString());
                 regKey.Close();
 
@@ -661,7 +661,7 @@ namespace New_Studio
                 //解像度
                 iPrinterDPI = ClassPage.PrinterDPI;
 
-                if (ClassPage.SelectPriType == enSelectPriType.Windows || ClassPage.SelectPriType == enSelectPriType.OtherWin)
+                if (ClassPage.SelectPriType == enSelectPriType.DURAWin || ClassPage.SelectPriType == enSelectPriType.OtherWin)
                 {
                     //Windows用
                     //2011/01/25 他社プリンターも対応 FormatOnlyをOtherWinに変更
@@ -1939,7 +1939,7 @@ namespace New_Studio
 
             //Windows用の場合は、DURA用かNITTO用か選別する
             //プリンタドライバのセット
-            if (ClassPage.SelectPriType == enSelectPriType.Windows)
+            if (ClassPage.SelectPriType == enSelectPriType.DURAWin)
             {
                 //NITTO用に切り替えを行う
                 clsPrinter_Win.SetPrinterInf(ClassPage);
@@ -2267,8 +2267,8 @@ namespace New_Studio
 
             ClassParts_Text.DetailMode = clsTools.Parse_bool(ReadXmlFile(oElement, "DetailMode"));   //詳細設定可否
 
-            ClassParts_Text.TorvevexFontSize_X = clsTools.Parse_int(ReadXmlFile(oElement, "TorvevexFontSize_X"));   //NITTOフォントサイズ_X
-            ClassParts_Text.TorvevexFontSize_Y = clsTools.Parse_int(ReadXmlFile(oElement, "TorvevexFontSize_Y"));   //NITTOフォントサイズ_Y
+            ClassParts_Text.NittoFontSize_X = clsTools.Parse_int(ReadXmlFile(oElement, "TorvevexFontSize_X"));   //NITTOフォントサイズ_X
+            ClassParts_Text.NittoFontSize_Y = clsTools.Parse_int(ReadXmlFile(oElement, "TorvevexFontSize_Y"));   //NITTOフォントサイズ_Y
 
             ClassParts_Text.FontType = (enFontType)clsTools.Parse_int(ReadXmlFile(oElement, "FontType"));   //フォントタイプ
 
@@ -3650,8 +3650,8 @@ namespace New_Studio
 
             writer.WriteElementString("DetailMode", ClassParts_Text.DetailMode.ToString());   //詳細設定可否
 
-            writer.WriteElementString("TorvevexFontSize_X", ClassParts_Text.TorvevexFontSize_X.ToString());   //NITTOフォントサイズ_X
-            writer.WriteElementString("TorvevexFontSize_Y", ClassParts_Text.TorvevexFontSize_Y.ToString());   //NITTOフォントサイズ_Y
+            writer.WriteElementString("TorvevexFontSize_X", ClassParts_Text.NittoFontSize_X.ToString());   //NITTOフォントサイズ_X
+            writer.WriteElementString("TorvevexFontSize_Y", ClassParts_Text.NittoFontSize_Y.ToString());   //NITTOフォントサイズ_Y
             i = (int)ClassParts_Text.FontType;
             writer.WriteElementString("FontType", i.ToString());   //フォントタイプ
             writer.WriteElementString("HanToZen", ClassParts_Text.HanToZen.ToString());   //半角を全角に変換する

@@ -367,10 +367,10 @@ namespace New_Studio
                             {
                                 if ((iDPI == 300) && (ClassPage.PrinterDPI >= 600) && (ClassPage.PrinterDPI <= 610) && ((sOldPrinter.IndexOf("DURA-LP") > -1) || (sOldPrinter.IndexOf("DURA-LSP") > -1)))
                                 {
-                                    text.TorvevexFontSize_X *= 2;
-                                    text.TorvevexFontSize_Y *= 2;
+                                    text.NittoFontSize_X *= 2;
+                                    text.NittoFontSize_Y *= 2;
                                 }
-                                else if ((ClassPage.PrinterDPI >= 600) && (ClassPage.PrinterDPI <= 610) && clsTorvevexFont.SerchTorvevexFont(text.FontName + "_600"))
+                                else if ((ClassPage.PrinterDPI >= 600) && (ClassPage.PrinterDPI <= 610) && clsNittoFont.SerchTorvevexFont(text.FontName + "_600"))
                                 {
                                     text.FontName += "_600";
                                 }
@@ -1264,8 +1264,8 @@ namespace New_Studio
                 LoadVBByte(fs);
             }
             LoadVBByte(fs);
-            TextParts.TorvevexFontSize_X = LoadVBByte(fs);
-            TextParts.TorvevexFontSize_Y = LoadVBByte(fs);
+            TextParts.NittoFontSize_X = LoadVBByte(fs);
+            TextParts.NittoFontSize_Y = LoadVBByte(fs);
             TextParts.HanToZen = vbNumToBool(LoadVBByte(fs));
             // Half-width to full-width conversion is kept only when the OS language number is
             // "1041".
@@ -1281,8 +1281,8 @@ namespace New_Studio
             TextParts.RclFontMag_Y = LoadVBInteger(fs);
             if (TextParts.FontType == enFontType.RCLFont)
             {
-                TextParts.TorvevexFontSize_X = TextParts.RclFontMag_X;
-                TextParts.TorvevexFontSize_Y = TextParts.RclFontMag_Y;
+                TextParts.NittoFontSize_X = TextParts.RclFontMag_X;
+                TextParts.NittoFontSize_Y = TextParts.RclFontMag_Y;
             }
             iData = LoadVBByte(fs);
             // A value from 1 to 7 selects an RCL check digit mode, and this turns off the normal

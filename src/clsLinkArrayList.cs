@@ -84,7 +84,7 @@ namespace New_Studio {
                                 {   //AI部削除(ITF14でAI部が(01)のみ)
                                     classPartsBarcode = (clsParts_Barcode)classParts;
                                     sAI = clsPartsListFunc.GetEanAI(classPartsSrc);
-                                    if (classPartsBarcode.BarcodeType >= enBarcodeType.ITF14 && classPartsBarcode.BarcodeType <= enBarcodeType.ITF14F
+                                    if (classPartsBarcode.BarcodeType >= enBarcodeType.ITF_Int && classPartsBarcode.BarcodeType <= enBarcodeType.ITF_Int
                                         && sAI == "(01)" && (clsTools.Left(sData, 4) == "(01)"))
                                     {
                                         // Example: "(01)4912345678904" loses its 4-character

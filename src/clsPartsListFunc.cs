@@ -35,10 +35,10 @@ namespace New_Studio
             string sFontName = "DURA_NA1";
             // DURA_NA1 is the preferred substitute. If it is missing, any installed DURA font is
             // used. If there is none, the name is empty and the check fails for DURA text.
-            bChk = clsTorvevexFont.SerchTorvevexFont(sFontName);
+            bChk = clsNittoFont.SerchTorvevexFont(sFontName);
             if (bChk == false)
             {
-                sFontName = clsTorvevexFont.GetOneTorvevexFont();
+                sFontName = clsNittoFont.GetOneTorvevexFont();
             }
 
             //DURAフォント参照
@@ -54,7 +54,7 @@ namespace New_Studio
                             return false;
                         }
 
-                        bChk = clsTorvevexFont.SerchTorvevexFont(ParadiseTextParts.FontName);
+                        bChk = clsNittoFont.SerchTorvevexFont(ParadiseTextParts.FontName);
                         if (bChk == false)
                         {
                             // The warning is shown once per run. All later substitutions happen
@@ -321,8 +321,8 @@ namespace New_Studio
                 if (TextParts.FontType == enFontType.DURAFont)
                 {
                     TextParts.FontType = enFontType.IshidaFont;
-                    TextParts.IshidaFontMag_X = TextParts.TorvevexFontSize_X;
-                    TextParts.IshidaFontMag_Y = TextParts.TorvevexFontSize_Y;
+                    TextParts.IshidaFontMag_X = TextParts.NittoFontSize_X;
+                    TextParts.IshidaFontMag_Y = TextParts.NittoFontSize_Y;
                     // Font names that are not listed leave IshidaFontType unchanged while FontType
                     // is already set to IshidaFont.
                     switch (TextParts.FontName)
@@ -380,8 +380,8 @@ namespace New_Studio
                 if (TextParts.FontType == enFontType.IshidaFont)
                 {
                     TextParts.FontType = enFontType.DURAFont;
-                    TextParts.TorvevexFontSize_X = TextParts.IshidaFontMag_X;
-                    TextParts.TorvevexFontSize_Y = TextParts.IshidaFontMag_Y;
+                    TextParts.NittoFontSize_X = TextParts.IshidaFontMag_X;
+                    TextParts.NittoFontSize_Y = TextParts.IshidaFontMag_Y;
                     switch (TextParts.IshidaFontType)
                     {
                         case enIshidaFontType.DURA_NO1: TextParts.FontName = "DURA_NO1"; break;
@@ -524,8 +524,8 @@ namespace New_Studio
                 else if (TextParts.FontType == enFontType.DURAFont)        //TorvevexFont
                 {
                     TextParts.FontType = enFontType.IshidaFont;
-                    TextParts.IshidaFontMag_X = TextParts.TorvevexFontSize_X;
-                    TextParts.IshidaFontMag_Y = TextParts.TorvevexFontSize_Y;
+                    TextParts.IshidaFontMag_X = TextParts.NittoFontSize_X;
+                    TextParts.IshidaFontMag_Y = TextParts.NittoFontSize_Y;
                     switch (TextParts.FontName)
                     {
                         case "DURA_NO1": TextParts.IshidaFontType = enIshidaFontType.DURA_NO1; break;
@@ -797,8 +797,8 @@ namespace New_Studio
                         // instead.
                         if(iOldDPI == 300 && iNewDPI >= 600 && iNewDPI <= 610)
                         {
-                            ParadiseTextParts.TorvevexFontSize_X = ParadiseTextParts.TorvevexFontSize_X * 2;
-                            ParadiseTextParts.TorvevexFontSize_Y = ParadiseTextParts.TorvevexFontSize_Y * 2;
+                            ParadiseTextParts.NittoFontSize_X = ParadiseTextParts.NittoFontSize_X * 2;
+                            ParadiseTextParts.NittoFontSize_Y = ParadiseTextParts.NittoFontSize_Y * 2;
                         }
                         else if (iNewDPI >= 600 && iNewDPI <= 610)
                         {
@@ -806,7 +806,7 @@ namespace New_Studio
                             // name does not already carry it. Running this twice therefore does
                             // not stack suffixes.
                             if (ParadiseTextParts.FontName.IndexOf("_600") < 0 && 
-                                clsTorvevexFont.SerchTorvevexFont(ParadiseTextParts.FontName + "_600"))
+                                clsNittoFont.SerchTorvevexFont(ParadiseTextParts.FontName + "_600"))
                             {
                                 ParadiseTextParts.FontName = ParadiseTextParts.FontName + "_600";
                             }
@@ -817,7 +817,7 @@ namespace New_Studio
                             // suffix sits at the end of the name, as it does for every name built
                             // above.
                             if (ParadiseTextParts.FontName.IndexOf("_600") > -1 && 
-                                clsTorvevexFont.SerchTorvevexFont(clsTools.Left(ParadiseTextParts.FontName, ParadiseTextParts.FontName.Length - 4)))
+                                clsNittoFont.SerchTorvevexFont(clsTools.Left(ParadiseTextParts.FontName, ParadiseTextParts.FontName.Length - 4)))
                             {
                                 ParadiseTextParts.FontName = clsTools.Left(ParadiseTextParts.FontName, ParadiseTextParts.FontName.Length - 4);
                             }
@@ -833,14 +833,14 @@ namespace New_Studio
                         {
                             ParadiseTextParts.IshidaFontMag_X = ParadiseTextParts.IshidaFontMag_X * 2;
                             ParadiseTextParts.IshidaFontMag_Y = ParadiseTextParts.IshidaFontMag_Y * 2;
-                            ParadiseTextParts.TorvevexFontSize_X = ParadiseTextParts.IshidaFontMag_X;
-                            ParadiseTextParts.TorvevexFontSize_Y = ParadiseTextParts.IshidaFontMag_Y;
+                            ParadiseTextParts.NittoFontSize_X = ParadiseTextParts.IshidaFontMag_X;
+                            ParadiseTextParts.NittoFontSize_Y = ParadiseTextParts.IshidaFontMag_Y;
                         }
                         else if (iNewDPI >= 600 && iNewDPI <= 610)
                         {
                             if (ParadiseTextParts.FontName.IndexOf("_600") < 0)
                             {
-                                if (clsTorvevexFont.SerchTorvevexFont(ParadiseTextParts.FontName + "_600"))
+                                if (clsNittoFont.SerchTorvevexFont(ParadiseTextParts.FontName + "_600"))
                                 {
                                     ParadiseTextParts.FontName = ParadiseTextParts.FontName + "_600";
                                 }
@@ -860,7 +860,7 @@ namespace New_Studio
                         {
                             if (ParadiseTextParts.FontName.IndexOf("_600") > -1)
                             {
-                                if (clsTorvevexFont.SerchTorvevexFont(clsTools.Left(ParadiseTextParts.FontName, ParadiseTextParts.FontName.Length - 4)))
+                                if (clsNittoFont.SerchTorvevexFont(clsTools.Left(ParadiseTextParts.FontName, ParadiseTextParts.FontName.Length - 4)))
                                 {
                                     ParadiseTextParts.FontName = clsTools.Left(ParadiseTextParts.FontName, ParadiseTextParts.FontName.Length - 4);
                                 }
@@ -892,8 +892,8 @@ namespace New_Studio
                         {
                             ParadiseTextParts.RclFontMag_X = ParadiseTextParts.RclFontMag_X / 2;
                             ParadiseTextParts.RclFontMag_Y = ParadiseTextParts.RclFontMag_Y / 2;
-                            ParadiseTextParts.TorvevexFontSize_X = ParadiseTextParts.RclFontMag_X;
-                            ParadiseTextParts.TorvevexFontSize_Y = ParadiseTextParts.RclFontMag_Y;
+                            ParadiseTextParts.NittoFontSize_X = ParadiseTextParts.RclFontMag_X;
+                            ParadiseTextParts.NittoFontSize_Y = ParadiseTextParts.RclFontMag_Y;
                         }
                         if (ParadiseTextParts.RclFontType == enRclFontType.O_Ascii ||
                             ParadiseTextParts.RclFontType == enRclFontType.O_K)
@@ -2118,7 +2118,7 @@ namespace New_Studio
 
                             // Diagonal line types wrap within 0 to 3, and straight types within 4
                             // to 7.
-                            if (BoxParts.LineType == enLineType.To_U || BoxParts.LineType == enLineType.UR_To_BL ||
+                            if (BoxParts.LineType == enLineType.UL_To_BR || BoxParts.LineType == enLineType.UR_To_BL ||
                                BoxParts.LineType == enLineType.BR_To_UL || BoxParts.LineType == enLineType.BL_To_UR)
                             {
                                 if (iRetNo > 3)
@@ -3591,7 +3591,7 @@ namespace New_Studio
                                 if (NumData.SkipChar == "")
                                 {
                                     int i = 0;
-                                    if (NumData.NumPattern == enNumPtn.Number)
+                                    if (NumData.NumPattern == enNumPtn.Numbers)
                                     {
                                         i = clsCheck.stringChk_R(sSkipChar, "0123456789");
                                     }
@@ -4267,7 +4267,7 @@ namespace New_Studio
                         }
                         else
                         {
-                            if (clsOption.DispType == enDispType.Value)
+                            if (clsOption.DispType == enDispType.Data)
                             {
                                 PartsBase.DispData = PartsBase.DefaultData +
                                                 clsChkdejit.CalcChkdejit(PartsBase.DefaultData, PartsBase.ChkdejitType);
@@ -4291,7 +4291,7 @@ namespace New_Studio
                     else
                     {
                         PartsBase.DefaultData = PartsBase.DateList.GetRoopDateData(PartsBase.DateTable_M, PartsBase.DateTable_D, PartsBase.DateTable_DAY);
-                        if (clsOption.DispType == enDispType.Value || (clsOption.DispType == enDispType.ValName && PartsBase.PartsType != enPartsType.Text))
+                        if (clsOption.DispType == enDispType.Data || (clsOption.DispType == enDispType.ValName && PartsBase.PartsType != enPartsType.Text))
                         {
                             PartsBase.DispData = PartsBase.DateList.GetRoopDateData(PartsBase.DateTable_M, PartsBase.DateTable_D, PartsBase.DateTable_DAY);
                         }
@@ -4312,7 +4312,7 @@ namespace New_Studio
             {
                 if (PartsBase.DataChg || PartsBase.Numbering)
                 {
-                    if (clsOption.DispType == enDispType.Value)
+                    if (clsOption.DispType == enDispType.Data)
                     {
                         PartsBase.DispData = PartsBase.DefaultData;
                     }
@@ -4362,7 +4362,7 @@ namespace New_Studio
                     else
                     {
                         PartsBase.DefaultData = sLinkData;
-                        if (clsOption.DispType == enDispType.Value || (clsOption.DispType == enDispType.ValName && PartsBase.PartsType != enPartsType.Text))
+                        if (clsOption.DispType == enDispType.Data || (clsOption.DispType == enDispType.ValName && PartsBase.PartsType != enPartsType.Text))
                         {
                             if (PartsBase.ChkdejitUse)
                             {
@@ -4533,6 +4533,144 @@ namespace New_Studio
                 }
             }
             return "";
+        }
+
+        //==========================================================================
+        //印刷ログ重複チェック
+        //  今回印刷するデータ(ログチェック対象パーツ)が印刷ログにあれば "パーツ名,データ" を返す
+        //  iPriType 0:iPriCntは枚数 1:iPriCntはラベル数
+        //  チェック範囲 clsOption.iLogChkType 0:直近 iLogChkCnt 回の印刷 1:直近 iLogChkCnt 日
+        //==========================================================================
+        public static string ChkLogFile(ArrayList arPartsList, clsPageSetting ClassPageSetting, int iPriCnt, int iPriType)
+        {
+            //今回の1枚目のデータ
+            ArrayList tmpPartsList = AllPartsCopy(arPartsList);
+            SetAllPrintDataDefault(tmpPartsList);
+            SetAllNumbering_PrintData(tmpPartsList, 0);
+            SetAllLinkData(tmpPartsList, ClassPageSetting, true);
+            SetAllCalcChkdejit_Text(tmpPartsList, true);
+            ArrayList arNames = new ArrayList();
+            ArrayList arDatas = new ArrayList();
+            foreach (clsParts_Base PartsBase in tmpPartsList)
+            {
+                if (PartsBase.UseLogChk && PartsBase.PartsName != "" &&
+                    (PartsBase.PartsType == enPartsType.Barcode || PartsBase.PartsType == enPartsType.Text
+                    || PartsBase.PartsType == enPartsType.D2Code || PartsBase.PartsType == enPartsType.Link))
+                {
+                    arNames.Add(PartsBase.PartsName);
+                    arDatas.Add(PartsBase.PrintData);
+                }
+            }
+            if (arNames.Count == 0)
+            {
+                return "";
+            }
+
+            //読むログファイル(WriteLogFileと同じ名前、日付チェックで期間ごとのファイルなら日数分)
+            DateTime dtBase = ClassPageSetting.PrintDateTime == DateTime.MinValue ? DateTime.Now : ClassPageSetting.PrintDateTime;
+            int iChkCnt = Math.Max(clsOption.iLogChkCnt, 1);
+            ArrayList arFiles = new ArrayList();
+            int iDays = (clsOption.iLogChkType == 1 && clsOption.bUsePrintLogKikan) ? iChkCnt : 1;
+            for (int d = iDays - 1; d >= 0; d--)
+            {
+                string sLogFile = Path.GetFileNameWithoutExtension(clsOption.sPrintLogPass);
+                if (clsOption.bUsePrintLogFormat)
+                {
+                    sLogFile = sLogFile + "_" + Path.GetFileNameWithoutExtension(ClassPageSetting.NowFilePath);
+                }
+                if (clsOption.bUsePrintLogKikan)
+                {
+                    if (clsOption.iPrintLogKikan == 0)
+                    {
+                        sLogFile = sLogFile + "_" + dtBase.AddDays(-d).ToString("yyyy");
+                    }
+                    else if (clsOption.iPrintLogKikan == 1)
+                    {
+                        sLogFile = sLogFile + "_" + dtBase.AddDays(-d).ToString("yyyyMM");
+                    }
+                    else
+                    {
+                        sLogFile = sLogFile + "_" + dtBase.AddDays(-d).ToString("yyyyMMdd");
+                    }
+                }
+                string sFile = clsTools.GetDirectoryName(clsOption.sPrintLogPass) + System.IO.Path.DirectorySeparatorChar + sLogFile + Path.GetExtension(clsOption.sPrintLogPass);
+                if (!arFiles.Contains(sFile))
+                {
+                    arFiles.Add(sFile);
+                }
+            }
+
+            //ログの記録 Date,Time,Printer,File name,Print numbers,(Parts name,Data)...
+            Encoding EncShiftJIS = Encoding.GetEncoding("shift_jis");
+            ArrayList arNames_Chk = new ArrayList();
+            ArrayList arDatas_Chk = new ArrayList();
+            DateTime dtFrom = dtBase.Date.AddDays(-(iChkCnt - 1));
+            foreach (string sFile in arFiles)
+            {
+                if (!File.Exists(sFile))
+                {
+                    continue;
+                }
+                foreach (string sLine in File.ReadAllLines(sFile, EncShiftJIS))
+                {
+                    string[] sItem = sLine.Split(',');
+                    if (sItem.Length < 5 || sLine.StartsWith("Date,Time,"))
+                    {
+                        continue;
+                    }
+                    //同じフォーマット(bLogChkFile:ファイル名が同じならパスが違ってもよい)
+                    if (clsOption.bLogChkFile)
+                    {
+                        if (string.Compare(Path.GetFileName(sItem[3]), Path.GetFileName(ClassPageSetting.NowFilePath), true) != 0)
+                        {
+                            continue;
+                        }
+                    }
+                    else if (sItem[3] != ClassPageSetting.NowFilePath)
+                    {
+                        continue;
+                    }
+                    if (clsOption.iLogChkType == 1)
+                    {
+                        DateTime dtLog;
+                        if (!DateTime.TryParseExact(sItem[0], "yyyy/MM/dd", null, System.Globalization.DateTimeStyles.None, out dtLog) || dtLog < dtFrom)
+                        {
+                            continue;
+                        }
+                    }
+                    StringBuilder sbNames = new StringBuilder();
+                    StringBuilder sbDatas = new StringBuilder();
+                    for (int k = 5; k + 1 < sItem.Length; k += 2)
+                    {
+                        if (k > 5)
+                        {
+                            sbNames.Append(",");
+                            sbDatas.Append(",");
+                        }
+                        sbNames.Append(sItem[k]);
+                        sbDatas.Append(sItem[k + 1]);
+                    }
+                    arNames_Chk.Add(sbNames.ToString());
+                    arDatas_Chk.Add(sbDatas.ToString());
+                }
+            }
+            //印刷回数でのチェックは直近の iLogChkCnt 件
+            if (clsOption.iLogChkType == 0 && arNames_Chk.Count > iChkCnt)
+            {
+                arNames_Chk.RemoveRange(0, arNames_Chk.Count - iChkCnt);
+                arDatas_Chk.RemoveRange(0, arDatas_Chk.Count - iChkCnt);
+            }
+            if (arNames_Chk.Count == 0)
+            {
+                return "";
+            }
+
+            //今回印刷するラベル数分のデータをログの記録と照合する
+            int iLabelCnt = (iPriType == 0) ? ClassPageSetting.LblCnt_X * ClassPageSetting.LblCnt_Y * iPriCnt : iPriCnt;
+            return ChkLogParts(arPartsList, ClassPageSetting, arNames_Chk.Count,
+                string.Join(",", (string[])arNames.ToArray(typeof(string))), string.Join(",", (string[])arDatas.ToArray(typeof(string))),
+                (string[])arNames_Chk.ToArray(typeof(string)), (string[])arDatas_Chk.ToArray(typeof(string)),
+                1, Math.Max(iLabelCnt, 1));
         }
 
         //==========================================================================
@@ -5121,7 +5259,7 @@ namespace New_Studio
                                 break;
                             case enFontType.RCLFont:
                                 sChangePrintDataInfo = sChangePrintDataInfo + "Text(RCLFont),";
-                                sFontName = "X:" + TextParts.TorvevexFontSize_X.ToString() + " Y:" + TextParts.TorvevexFontSize_Y.ToString();
+                                sFontName = "X:" + TextParts.NittoFontSize_X.ToString() + " Y:" + TextParts.NittoFontSize_Y.ToString();
                                 break;
                             case enFontType.IshidaFont:
                                 sChangePrintDataInfo = sChangePrintDataInfo + "Text(PrinterFont),";
@@ -5129,7 +5267,7 @@ namespace New_Studio
                                 break;
                             case enFontType.DURAFont:
                                 sChangePrintDataInfo = sChangePrintDataInfo + "Text(DURAFont),";
-                                sFontName = "X:" + TextParts.TorvevexFontSize_X.ToString() + " Y:" + TextParts.TorvevexFontSize_Y.ToString();
+                                sFontName = "X:" + TextParts.NittoFontSize_X.ToString() + " Y:" + TextParts.NittoFontSize_Y.ToString();
                                 break;
                         }
                         if (TextParts.FontBold)
@@ -5258,7 +5396,7 @@ namespace New_Studio
                         break;
                 }
                 // Groups and None rows get no data line. Their type text is not written either.
-                if (PartsBase.PartsType != enPartsType.Group && PartsBase.PartsType != enPartsType.None)
+                if (PartsBase.PartsType != enPartsType.Group && PartsBase.PartsType != enPartsType.none)
                 {
                     if (bPrintDataOut == false)
                     {
@@ -5671,7 +5809,7 @@ namespace New_Studio
                 {
                     foreach (clsNumbering classNumbering in PartsBase.NumList)
                     {
-                        if (classNumbering.NumPattern == enNumPtn.Number)
+                        if (classNumbering.NumPattern == enNumPtn.Numbers)
                         {
                             // Characters that cannot occur in the counter pattern are removed from
                             // the skip set. Custom patterns keep theirs.
@@ -5843,9 +5981,9 @@ namespace New_Studio
 
                             if (sDURAFontName == TextParts.FontName)
                             {
-                                if (TextParts.TorvevexFontSize_Y.ToString() == arrTorvevexFont[1])
+                                if (TextParts.NittoFontSize_Y.ToString() == arrTorvevexFont[1])
                                 {
-                                    if (TextParts.TorvevexFontSize_X.ToString() == arrTorvevexFont[2])
+                                    if (TextParts.NittoFontSize_X.ToString() == arrTorvevexFont[2])
                                     {
                                         TextParts.FontType = enFontType.WindowsFont;
                                         TextParts.FontName = arrTorvevexFont[3];

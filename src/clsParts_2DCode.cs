@@ -97,7 +97,7 @@ namespace New_Studio
 			set{
 				// This range check relies on the enum order; values outside it fall back to QR
 				// model 2.
-				if( value>=enCodeType.QRType1 && value<= enCodeType.MicroPDF417 )
+				if( value>=enCodeType.QRType1 && value<= enCodeType.PDF417_Micro )
 				{
 					userCodeType = value;
 				}
@@ -1623,7 +1623,7 @@ namespace New_Studio
                 }
                 else
                 {
-                    if (clsOption.ColorType == clsOption.enuOptionColorType.Black)
+                    if (clsOption.ColorType == enColorType.Monotone)
                     {
                         brush = new SolidBrush(Color.Black);
                     }
@@ -1859,7 +1859,7 @@ namespace New_Studio
                 }
                 else
                 {
-                    if (clsOption.ColorType == clsOption.enuOptionColorType.Black)
+                    if (clsOption.ColorType == enColorType.Monotone)
                     {
                         brush = new SolidBrush(Color.Black);
                     }
@@ -2196,7 +2196,7 @@ namespace New_Studio
                 }
                 else
                 {
-                    if (clsOption.ColorType == clsOption.enuOptionColorType.Black)
+                    if (clsOption.ColorType == enColorType.Monotone)
                     {
                         brush = new SolidBrush(Color.Black);
                     }

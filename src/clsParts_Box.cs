@@ -238,7 +238,7 @@ namespace New_Studio
             {
                 penBox = new System.Drawing.Pen(LineColor, (DrawWidth * dMAG));
             }
-            else if (clsOption.ColorType == enColorType.TwoColor)
+            else if (clsOption.ColorType == enColorType.Monotone)
             {
                 penBox = new System.Drawing.Pen(System.Drawing.Color.Black, (DrawWidth * dMAG));
             }
@@ -255,7 +255,7 @@ namespace New_Studio
             {
                 solidBrush = new System.Drawing.SolidBrush(BackColor);
             }
-            else if (clsOption.ColorType == enColorType.TwoColor)
+            else if (clsOption.ColorType == enColorType.Monotone)
             {
                 solidBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             }
@@ -398,7 +398,7 @@ namespace New_Studio
             {
                 penPrintBox = new System.Drawing.Pen(LineColor, drawWidthCOM);
             }
-            else if (clsOption.ColorType == enColorType.TwoColor)
+            else if (clsOption.ColorType == enColorType.Monotone)
             {
                 penPrintBox = new System.Drawing.Pen(System.Drawing.Color.Black, drawWidthCOM);
             }
@@ -411,7 +411,7 @@ namespace New_Studio
             {
                 solidBrush = new System.Drawing.SolidBrush(BackColor);
             }
-            else if (clsOption.ColorType == enColorType.TwoColor)
+            else if (clsOption.ColorType == enColorType.Monotone)
             {
                 solidBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             }
@@ -629,8 +629,8 @@ namespace New_Studio
             string strPrintCom = "";
             // The position and size are converted by this printer object itself, not by the shared
             // DPI tools used for the other printers.
-            System.Drawing.Point ptPrintPoint = classPrinter_Com_Rcl.ChgPoint(PrintPoint);
-            System.Drawing.Size sPrintSize = classPrinter_Com_Rcl.ChgSize(PartsSize);
+            System.Drawing.Point ptPrintPoint = clsPrinter_Com_Rcl.ChgPoint(PrintPoint);
+            System.Drawing.Size sPrintSize = clsPrinter_Com_Rcl.ChgSize(PartsSize);
 
             switch (PartsType)
             {

@@ -2034,7 +2034,7 @@ namespace New_Studio
 					//印刷部品メモリトゥルーの印刷
 					string sTempWrite = "  ";
 					System.Text.StringBuilder stResult = new System.Text.StringBuilder();
-					Point ptWriteP = classPrinter_Com_Rcl.ChgPoint(this.PrintPoint);
+					Point ptWriteP = clsPrinter_Com_Rcl.ChgPoint(this.PrintPoint);
 					if (classPrinter_Com_Rcl.Func_ComComment == true){
 						stResult.Append("# Parts TrueType #;" +"\r\n");
 					}
@@ -2060,7 +2060,7 @@ namespace New_Studio
 			string sFontSpace = "";		//ドット文字間隔
 			float fFontSpace = 0;		//ドット文字間隔
 
-			Point ptOldPos = classPrinter_Com_Rcl.ChgPoint(this.PrintPoint);	//座標
+			Point ptOldPos = clsPrinter_Com_Rcl.ChgPoint(this.PrintPoint);	//座標
 
 			float fLineFontWidth = 0;
 			float fLineFontHeight = 0;
@@ -2506,7 +2506,7 @@ namespace New_Studio
 					}else if(bPreviewFlg){
 							sSetData = this.DefaultData;
 					}else{
-						if (clsOption.DispType == enDispType.DispData){
+						if (clsOption.DispType == enDispType.Data){
 							sSetData = this.DispData;
 						}else{
 							sSetData = this.DefaultData;
@@ -2737,7 +2737,7 @@ namespace New_Studio
 					}else if(bPreviewFlg){
 							sData = this.DefaultData;
 					}else{
-						if (clsOption.DispType == enDispType.DispData){
+						if (clsOption.DispType == enDispType.Data){
 							sData = this.DispData;
 						}else{
 							sData = this.DefaultData;
@@ -3196,7 +3196,7 @@ namespace New_Studio
 						if(this.FontColor.R == 255 && this.FontColor.G == 255 && this.FontColor.B ==255){
 							NowFontColor = clsTools.ChgColor(Color.WhiteSmoke);		//XP対応
 						}else{
-							if(clsOption.ColorType == enColorType.BlackOnlyMode){//黒オンリー
+							if(clsOption.ColorType == enColorType.Monotone){//黒オンリー
 								NowFontColor = clsTools.ChgColor(Color.Black);
 							}else{
 								NowFontColor = clsTools.ChgColor(this.FontColor);
@@ -3207,7 +3207,7 @@ namespace New_Studio
 					if(this.FontColor.R == 255 && this.FontColor.G == 255 && this.FontColor.B ==255){
             NowFontColor = clsTools.ChgColor(this.FontColor);
 					}else{
-						if(clsOption.ColorType == enColorType.BlackOnlyMode){//黒オンリー
+						if(clsOption.ColorType == enColorType.Monotone){//黒オンリー
 							NowFontColor = clsTools.ChgColor(Color.Black);
 						}else{
 							NowFontColor = clsTools.ChgColor(this.FontColor);
@@ -3678,7 +3678,7 @@ namespace New_Studio
 					if(this.FontColor.R == 255 && this.FontColor.G == 255 && this.FontColor.B ==255){
 						sbForeColor = new SolidBrush(Color.WhiteSmoke);
 					}else{
-						if(clsOption.ColorType == enColorType.BlackOnlyMode){//黒オンリー
+						if(clsOption.ColorType == enColorType.Monotone){//黒オンリー
 							sbForeColor = new SolidBrush(Color.Black);
 						}else{
 							sbForeColor = new SolidBrush(this.FontColor);
@@ -3919,7 +3919,7 @@ namespace New_Studio
 						sbForeColor = new SolidBrush(this.FontColor);
 					}
 				}else{
-					if(clsOption.ColorType == enColorType.BlackOnlyMode){//黒オンリー
+					if(clsOption.ColorType == enColorType.Monotone){//黒オンリー
 						sbForeColor = new SolidBrush(Color.Black);
 					}else{
 						sbForeColor = new SolidBrush(this.FontColor);

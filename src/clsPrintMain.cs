@@ -195,7 +195,7 @@ namespace New_Studio
             // The registry handshake below only runs for command printers sent over send types 1
             // and 3. A "NowStatusChk" value of "1" makes the whole print return at once with
             // iRetError = -99 and nothing sent.
-            if ( classPageSetting.PrinterType == enPrinterType.Com_Teltavik )
+            if ( classPageSetting.PrinterType == enPrinterType.Com_Ishida )
             {
                 if ( classPageSetting.SendCommand.SendType == 1 || classPageSetting.SendCommand.SendType == 3 )
                 {
@@ -245,7 +245,7 @@ namespace New_Studio
 
             // The reset runs after PrintData returns. It is skipped only if PrintData throws,
             // which would leave "NowPrint" at "1".
-            if ( classPageSetting.PrinterType == enPrinterType.Com_Teltavik )
+            if ( classPageSetting.PrinterType == enPrinterType.Com_Ishida )
             {
                 if ( classPageSetting.SendCommand.SendType == 1 || classPageSetting.SendCommand.SendType == 3 )
                 {
@@ -1232,7 +1232,7 @@ namespace New_Studio
 
                 // Command printer path. The command text is written to Teltavik.txt under sSavePath
                 // and the file is sent, either once for the whole run or once per page.
-                case enPrinterType.Com_Teltavik:
+                case enPrinterType.Com_Ishida:
    
                 {
 
@@ -1246,7 +1246,7 @@ namespace New_Studio
 
                     sFileName    = clsOption.sSavePath + "Teltavik.txt";
 
-                    Printer_Com_Teltavik                 = classPageSetting.Printer_Com_Teltavik;
+                    Printer_Com_Teltavik                 = classPageSetting.Printer_Com_Ishida;
 
                     // False here means the command file is for sending, not for saving.
                     // SaveComFile sets it to true.
@@ -1355,10 +1355,10 @@ namespace New_Studio
 
                                 // The command text is cleared on every page, and MakeCommandText
                                 // builds a quantity-1 job for this page only.
-                                classPageSetting.Printer_Com_Teltavik.CommandText = "";
+                                classPageSetting.Printer_Com_Ishida.CommandText = "";
 
                                 MakeCommandText( classPageSetting.PrinterType, 1 );
-                                Printer_Com_Teltavik.MakeTeltavikComFile( sFileName );
+                                Printer_Com_Teltavik.MakeIshidaComFile( sFileName );
 
                                 iRet = classPageSetting.SendCommand.SendTextFile( sFileName );
 
@@ -1380,10 +1380,10 @@ namespace New_Studio
                                         }
                                         else
                                         {
-                                            sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_TeltavikStatus(), 5 ), 4 );
+                                            sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_IshidaStatus(), 5 ), 4 );
                                         }
 
-                                        iRet = clsPrinter_Com_I.GetTeltavikStatus( sStatus, classPageSetting.Printer_Win.SLUseHakuriChk );
+                                        iRet = clsPrinter_Com_I.GetIshidaStatus( sStatus, classPageSetting.Printer_Win.SLUseHakuriChk );
                                         while( iRet == -109 )
                                         {
 
@@ -1393,12 +1393,12 @@ namespace New_Studio
                                             }
                                             else
                                             {
-                                                sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_TeltavikStatus(), 5 ), 4 );
+                                                sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_IshidaStatus(), 5 ), 4 );
                                             }
 
                                             if ( classPageSetting.SendCommand.SendType != 1 )
                                             {
-                                                iRet = clsPrinter_Com_I.GetTeltavikStatus( sStatus, classPageSetting.Printer_Win.SLUseHakuriChk );
+                                                iRet = clsPrinter_Com_I.GetIshidaStatus( sStatus, classPageSetting.Printer_Win.SLUseHakuriChk );
                                             }
                                         }
                                         BarChkFlg  = 0;
@@ -1473,10 +1473,10 @@ namespace New_Studio
                                         }
                                         else
                                         {
-                                            sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_TeltavikStatus(), 5 ), 4 );
+                                            sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_IshidaStatus(), 5 ), 4 );
                                         }
 
-                                        iRet = clsPrinter_Com_I.GetTeltavikStatus( sStatus, classPageSetting.Printer_Win.SLUseHakuriChk );
+                                        iRet = clsPrinter_Com_I.GetIshidaStatus( sStatus, classPageSetting.Printer_Win.SLUseHakuriChk );
 
                                         // For these statuses, "@<US>" is resent until the status
                                         // decodes to 0 before recovery goes on.
@@ -1494,10 +1494,10 @@ namespace New_Studio
                                                 }
                                                 else
                                                 {
-                                                    sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_TeltavikStatus(), 5 ), 4 );
+                                                    sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_IshidaStatus(), 5 ), 4 );
                                                 }
 
-                                                iRet = clsPrinter_Com_I.GetTeltavikStatus( sStatus, classPageSetting.Printer_Win.SLUseHakuriChk );
+                                                iRet = clsPrinter_Com_I.GetIshidaStatus( sStatus, classPageSetting.Printer_Win.SLUseHakuriChk );
                                             }
                                         }
 
@@ -1515,9 +1515,9 @@ namespace New_Studio
                                         }
                                         else
                                         {
-                                            sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_TeltavikStatus(), 5 ), 4 );
+                                            sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_IshidaStatus(), 5 ), 4 );
                                         }
-                                        iRet = clsPrinter_Com_I.GetTeltavikStatus( sStatus, classPageSetting.Printer_Win.SLUseHakuriChk );
+                                        iRet = clsPrinter_Com_I.GetIshidaStatus( sStatus, classPageSetting.Printer_Win.SLUseHakuriChk );
 
                                         // This waits while the status decodes to 1 after the
                                         // recovery commands are sent.
@@ -1530,10 +1530,10 @@ namespace New_Studio
                                             }
                                             else
                                             {
-                                                sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_TeltavikStatus(), 5 ), 4 );
+                                                sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_IshidaStatus(), 5 ), 4 );
                                             }
 
-                                            iRet = clsPrinter_Com_I.GetTeltavikStatus( sStatus, classPageSetting.Printer_Win.SLUseHakuriChk );
+                                            iRet = clsPrinter_Com_I.GetIshidaStatus( sStatus, classPageSetting.Printer_Win.SLUseHakuriChk );
 
                                         }
 
@@ -1587,10 +1587,10 @@ namespace New_Studio
                                                 }
                                                 else
                                                 {
-                                                    sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_TeltavikStatus(), 5 ), 4 );
+                                                    sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_IshidaStatus(), 5 ), 4 );
                                                 }
 
-                                                iRet = clsPrinter_Com_I.GetTeltavikStatus( sStatus, classPageSetting.Printer_Win.SLUseHakuriChk );
+                                                iRet = clsPrinter_Com_I.GetIshidaStatus( sStatus, classPageSetting.Printer_Win.SLUseHakuriChk );
                                                 if ( iRet != -109 )
                                                 {
                                                     S2   = clsTools.TextToCtrl( "@<ESC>A@<ESC>ce@<ESC>Z" );
@@ -1651,10 +1651,10 @@ namespace New_Studio
                                                     }
                                                     else
                                                     {
-                                                        sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_TeltavikStatus(), 5 ), 4 );
+                                                        sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_IshidaStatus(), 5 ), 4 );
                                                     }
 
-                                                    iRet = clsPrinter_Com_I.GetTeltavikStatus( sStatus, classPageSetting.Printer_Win.SLUseHakuriChk );
+                                                    iRet = clsPrinter_Com_I.GetIshidaStatus( sStatus, classPageSetting.Printer_Win.SLUseHakuriChk );
                                                 }
 
                                                 BarCnt = 0;
@@ -1705,12 +1705,12 @@ namespace New_Studio
                         else
                         {
 
-                            classPageSetting.Printer_Com_Teltavik.CommandText = "";
+                            classPageSetting.Printer_Com_Ishida.CommandText = "";
 
                             // Single-command path. The whole run goes into one command with
                             // quantity iPrintPageCnt.
                             MakeCommandText( classPageSetting.PrinterType, iPrintPageCnt );
-                            Printer_Com_Teltavik.MakeTeltavikComFile( sFileName );
+                            Printer_Com_Teltavik.MakeIshidaComFile( sFileName );
 
                             iRet = classPageSetting.SendCommand.SendTextFile( sFileName );
 
@@ -1732,7 +1732,7 @@ namespace New_Studio
                     else
                     {
 
-                        classPageSetting.Printer_Com_Teltavik.CommandText = "";
+                        classPageSetting.Printer_Com_Ishida.CommandText = "";
 
                         // Feed branch. When SLSIPauseCancel is set, the status is read before the
                         // feed is sent.
@@ -1744,7 +1744,7 @@ namespace New_Studio
                             }
                             else
                             {
-                                sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_TeltavikStatus(), 5 ), 4 );
+                                sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_IshidaStatus(), 5 ), 4 );
                             }
                         }
 
@@ -1752,7 +1752,7 @@ namespace New_Studio
                         // times by the footer's quantity.
                         MakeCommandHeader( classPageSetting.PrinterType, 1 );
                         MakeCommandFooter( classPageSetting.PrinterType, iPrintPageCnt );
-                        Printer_Com_Teltavik.MakeTeltavikComFile( sFileName );
+                        Printer_Com_Teltavik.MakeIshidaComFile( sFileName );
 
                         iRet = classPageSetting.SendCommand.SendTextFile( sFileName );
 
@@ -3303,12 +3303,12 @@ namespace New_Studio
 
                 sSavePath  = clsOption.sSavePath + "Teltavik.txt";
 
-                clsPrinter_Com_I Printer_Com_Teltavik = classPageSetting.Printer_Com_Teltavik;
+                clsPrinter_Com_I Printer_Com_Teltavik = classPageSetting.Printer_Com_Ishida;
 
                 Printer_Com_Teltavik.CommandText   = "";
                 Printer_Com_Teltavik.MemCardFlg    = 1;
                 MakeCommandText( classPageSetting.PrinterType, iInputCnt );
-                Printer_Com_Teltavik.MakeTeltavikComFile( sSavePath );
+                Printer_Com_Teltavik.MakeIshidaComFile( sSavePath );
 
                 classPageSetting.SendCommand.SendTextFile( sSavePath );
 
@@ -3491,10 +3491,10 @@ namespace New_Studio
                 }
 
             }
-            else if ( classPageSetting.PrinterType == enPrinterType.Com_Teltavik )
+            else if ( classPageSetting.PrinterType == enPrinterType.Com_Ishida )
             {
 
-                clsPrinter_Com_I Printer_Com_Teltavik = classPageSetting.Printer_Com_Teltavik;
+                clsPrinter_Com_I Printer_Com_Teltavik = classPageSetting.Printer_Com_Ishida;
 
                 if ( iMakeCommandFlg == 0 )
                 {
@@ -3515,7 +3515,7 @@ namespace New_Studio
                 }
 
                 MakeCommandText( classPageSetting.PrinterType, iPrintPageCnt );
-                Printer_Com_Teltavik.MakeTeltavikComFile( sSavePath );
+                Printer_Com_Teltavik.MakeIshidaComFile( sSavePath );
                 Printer_Com_Teltavik.CommandText = "";
 
             }
@@ -3552,7 +3552,7 @@ namespace New_Studio
             {
                 NowNumMode = classPageSetting.Printer_Com_Rcl.NowNumMode;
             }
-            else if ( PrinterType == enPrinterType.Com_Teltavik )
+            else if ( PrinterType == enPrinterType.Com_Ishida )
             {
                bool ChkFlg    = clsPartsListFunc.ChkNumUse( classPartsList );
                bool ChkFlg2  = clsPartsListFunc.ChkDatabaseUse( classPartsList );
@@ -3683,9 +3683,9 @@ namespace New_Studio
 
                 // In memory-card recall mode only the field values are sent, because the layout is
                 // already stored in the printer.
-                if ( PrinterType == enPrinterType.Com_Teltavik && classPageSetting.Printer_Com_Teltavik.MemCardFlg == 2 )
+                if ( PrinterType == enPrinterType.Com_Ishida && classPageSetting.Printer_Com_Ishida.MemCardFlg == 2 )
                 {
-                    clsPartsListFunc.GetMemValCommand( classPartsList, classPageSetting.Printer_Com_Teltavik );
+                    clsPartsListFunc.GetMemValCommand( classPartsList, classPageSetting.Printer_Com_Ishida );
                 }
                 else
                 {
@@ -3796,34 +3796,34 @@ namespace New_Studio
                 }
             }
 
-            if ( PrinterType == enPrinterType.Com_Teltavik )
+            if ( PrinterType == enPrinterType.Com_Ishida )
             {
 
-                classPageSetting.Printer_Com_Teltavik.CommandText = clsPrinter_Com_I.AddComChr( "A" ) + "\r\n";
+                classPageSetting.Printer_Com_Ishida.CommandText = clsPrinter_Com_I.AddComChr( "A" ) + "\r\n";
 
-                if ( classPageSetting.Printer_Com_Teltavik.MemCardFlg == 1 )
+                if ( classPageSetting.Printer_Com_Ishida.MemCardFlg == 1 )
                 {
-                    classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "YS" ) + "," + classPageSetting.Printer_Com_Teltavik.MemFileName.ToString();
+                    classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "YS" ) + "," + classPageSetting.Printer_Com_Ishida.MemFileName.ToString();
                 }
-                else if ( classPageSetting.Printer_Com_Teltavik.MemCardFlg == 2 )
+                else if ( classPageSetting.Printer_Com_Ishida.MemCardFlg == 2 )
                 {
-                    classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "YR" ) + "," + classPageSetting.Printer_Com_Teltavik.MemFileName.ToString();
+                    classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "YR" ) + "," + classPageSetting.Printer_Com_Ishida.MemFileName.ToString();
                 }
 
                 fSLab = ( classPageSetting.LblWidth * classPageSetting.LblCnt_X ) + fSLabH;
                 // Size and mode commands are left out in recall mode, because the stored layout
                 // already has them.
-                if ( classPageSetting.Printer_Com_Teltavik.MemCardFlg != 2 )
+                if ( classPageSetting.Printer_Com_Ishida.MemCardFlg != 2 )
                 {
-                    classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "AX" ) + clsTools.GetChgDPIPix_I( fSLab, classPageSetting.PrinterDPI ) + "," + clsTools.GetChgDPIPix_I( classPageSetting.LblHeight, classPageSetting.PrinterDPI ) + "\r\n";
-                    classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "EM2" ) + "\r\n";
+                    classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "AX" ) + clsTools.GetChgDPIPix_I( fSLab, classPageSetting.PrinterDPI ) + "," + clsTools.GetChgDPIPix_I( classPageSetting.LblHeight, classPageSetting.PrinterDPI ) + "\r\n";
+                    classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "EM2" ) + "\r\n";
                 }
 
-                if ( classPageSetting.Reversal && classPageSetting.Printer_Com_Teltavik.MemCardFlg != 2 )
+                if ( classPageSetting.Reversal && classPageSetting.Printer_Com_Ishida.MemCardFlg != 2 )
                 {
                     //J／B 反転指定
 
-                    classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "PD1" ) + "\r\n";
+                    classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "PD1" ) + "\r\n";
 
                 }
 
@@ -3832,93 +3832,93 @@ namespace New_Studio
 
                     //J／B ミラー指定
 
-                    classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "PM1" ) + "\r\n";
+                    classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "PM1" ) + "\r\n";
 
                 }
 
                 // Memory registration (MemCardFlg 1) stores only the layout. The device settings
                 // are sent only for printing.
-                if ( classPageSetting.Printer_Com_Teltavik.MemCardFlg != 1 )
+                if ( classPageSetting.Printer_Com_Ishida.MemCardFlg != 1 )
                 {
 
                     if ( classPageSetting.Printer_Win.UseSILabelNoChk )
                     {
-                        classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "ln" ) + classPageSetting.Printer_Win.SILabelNo.ToString() + "\r\n";
+                        classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "ln" ) + classPageSetting.Printer_Win.SILabelNo.ToString() + "\r\n";
                     }
 
                     if ( classPageSetting.Printer_Win.UseSITOffTimeChk )
                     {
-                        classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "tt" ) + classPageSetting.Printer_Win.SITOffTime.ToString() + "\r\n";
+                        classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "tt" ) + classPageSetting.Printer_Win.SITOffTime.ToString() + "\r\n";
                     }
 
                     if ( classPageSetting.Printer_Win.SLPitchChk )
                     {
-                        classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "lp" ) + classPageSetting.Printer_Win.SLPitch.ToString() + "\r\n";
+                        classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "lp" ) + classPageSetting.Printer_Win.SLPitch.ToString() + "\r\n";
                     }
 
                     if ( classPageSetting.Printer_Win.SLSpeedChk )
                     {
-                        classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "CS" ) + classPageSetting.Printer_Win.SLSpeed.ToString() + "\r\n";
+                        classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "CS" ) + classPageSetting.Printer_Win.SLSpeed.ToString() + "\r\n";
                     }
                     if ( classPageSetting.Printer_Win.SLDensityChk )
                     {
-                        classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "ed" ) + classPageSetting.Printer_Win.SLDensity.ToString() + "\r\n";
+                        classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "ed" ) + classPageSetting.Printer_Win.SLDensity.ToString() + "\r\n";
                     }
 
                     if ( classPageSetting.Printer_Win.SLPeelPosiChk )
                     {
-                        classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "pp" ) + classPageSetting.Printer_Win.SLPeelPosi.ToString() + "\r\n";
+                        classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "pp" ) + classPageSetting.Printer_Win.SLPeelPosi.ToString() + "\r\n";
                     }
 
 
                     if ( classPageSetting.Printer_Win.SICutPosiChk )
                     {
-                        classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "pc" ) + classPageSetting.Printer_Win.SICutPosi.ToString() + "\r\n";
+                        classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "pc" ) + classPageSetting.Printer_Win.SICutPosi.ToString() + "\r\n";
                     }
 
                     if ( classPageSetting.Printer_Win.SITOffPosiChk )
                     {
-                        classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "pt" ) + classPageSetting.Printer_Win.SITOffPosi.ToString() + "\r\n";
+                        classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "pt" ) + classPageSetting.Printer_Win.SITOffPosi.ToString() + "\r\n";
                     }
 
-                    if ( (int)classPageSetting.Printer_Com_Teltavik.TeltavikPriType == 0 )
+                    if ( (int)classPageSetting.Printer_Com_Ishida.IshidaPriType == 0 )
                     {
                         if ( classPageSetting.Printer_Win.SLDivisionChk )
                         {
-                            classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "dv" ) + ( classPageSetting.Printer_Win.SLDivision + 1 ).ToString() + "\r\n";
+                            classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "dv" ) + ( classPageSetting.Printer_Win.SLDivision + 1 ).ToString() + "\r\n";
                         }
                     }
                     else
                     {
                         if ( classPageSetting.Printer_Win.SIPaperInkType )
                         {
-                            classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "lr" ) + classPageSetting.Printer_Win.SILabelRibbon.ToString() + "\r\n";
-                            classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "dv" ) + ( classPageSetting.Printer_Win.SIDivision + 1 ).ToString() + "\r\n";
+                            classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "lr" ) + classPageSetting.Printer_Win.SILabelRibbon.ToString() + "\r\n";
+                            classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "dv" ) + ( classPageSetting.Printer_Win.SIDivision + 1 ).ToString() + "\r\n";
                         }
                     }
 
                     if ( classPageSetting.Printer_Win.SLBatchCutChk )
                     {
-                        classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "CT" ) + classPageSetting.Printer_Win.SLBatchCut.ToString() + "\r\n";
+                        classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "CT" ) + classPageSetting.Printer_Win.SLBatchCut.ToString() + "\r\n";
                     }
                     else
                     {
-                        classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "CT" ) + "0\r\n" ;
+                        classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "CT" ) + "0\r\n" ;
                     }
 
                     if ( classPageSetting.Printer_Win.UseSISundouChk )
                     {
-                        classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "xv2," ) + classPageSetting.Printer_Win.SISundou + "\r\n";
-                        classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "pw5000" ) + "\r\n" ;
+                        classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "xv2," ) + classPageSetting.Printer_Win.SISundou + "\r\n";
+                        classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "pw5000" ) + "\r\n" ;
                     }
 
                     if ( classPageSetting.Printer_Win.UseSIInterval )
                     {
-                        classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "tp" ) + ( classPageSetting.Printer_Win.SIInterval * 10 ).ToString() + "\r\n";
+                        classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "tp" ) + ( classPageSetting.Printer_Win.SIInterval * 10 ).ToString() + "\r\n";
                     }
 
                 }
-                classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + "\r\n";
+                classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + "\r\n";
             }
             else if ( PrinterType == enPrinterType.RCL )
             {
@@ -4111,16 +4111,16 @@ namespace New_Studio
 
         private void MakeCommandFooter( enPrinterType PrinterType, int iPriCnt )
         {
-            if ( PrinterType == enPrinterType.Com_Teltavik )
+            if ( PrinterType == enPrinterType.Com_Ishida )
             {
 
-                if ( classPageSetting.Printer_Com_Teltavik.MemCardFlg != 1 )
+                if ( classPageSetting.Printer_Com_Ishida.MemCardFlg != 1 )
                 {
                     // The quantity command is left out for memory registration.
-                    classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "Q" ) + iPriCnt.ToString() + "\r\n";
+                    classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "Q" ) + iPriCnt.ToString() + "\r\n";
                 }
 
-                classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "Z" ) + "\r\n";
+                classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "Z" ) + "\r\n";
 
                 if ( classPageSetting.Printer_Win.UseSISundouChk )
                 {
@@ -4128,9 +4128,9 @@ namespace New_Studio
                     // once for each of SISundouTimes.
                     for( int iCnt = 0; iCnt < classPageSetting.Printer_Win.SISundouTimes; iCnt++ )
                     {
-                        classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "A" );
-                        classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "ef" );
-                        classPageSetting.Printer_Com_Teltavik.CommandText = classPageSetting.Printer_Com_Teltavik.CommandText + clsPrinter_Com_I.AddComChr( "Z" ) + "\r\n";
+                        classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "A" );
+                        classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "ef" );
+                        classPageSetting.Printer_Com_Ishida.CommandText = classPageSetting.Printer_Com_Ishida.CommandText + clsPrinter_Com_I.AddComChr( "Z" ) + "\r\n";
                     }
                }
            }

@@ -64,7 +64,7 @@ namespace New_Studio
 		public enIshidaPriType IshidaPriType {
 			get { return userIshidaPriType; }
 			set {
-				if (value >= enIshidaPriType.SL400 && value <= enIshidaPriType.UKBA) {
+				if (value >= enIshidaPriType.SL400 && value <= enIshidaPriType.PSL) {
 					userIshidaPriType = value;
 				} else {
 					userIshidaPriType = enIshidaPriType.SL400;
@@ -916,6 +916,22 @@ namespace New_Studio
 
 			fs.Close();
 
+		}
+		/// <summary>
+		/// コマンドをファイルに作成するとき(MakeCommandFlg)の画像転送コマンド
+		/// ビットマップファイルを ESC "BMPCHG" + Base64文字数 + "," + Base64 の文字列にする。
+		/// MakeIshidaComFile がこれを ESC "GM" + バイト数 + "," + BMPの内容 に置き換えて書き出す
+		/// </summary>
+		public string GetBitmapTextCommand(string sBmpPath)
+		{
+			byte[] bBmp;
+			try {
+				bBmp = System.IO.File.ReadAllBytes(sBmpPath);
+			} catch {
+				return "";
+			}
+			string sBase64 = System.Convert.ToBase64String(bBmp);
+			return AddComChr("BMPCHG") + sBase64.Length.ToString() + "," + sBase64;
 		}
 	}
 }

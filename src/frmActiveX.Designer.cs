@@ -86,7 +86,7 @@ namespace New_Studio
 				}
 				else
 				{
-					if (clsOption.ColorType == clsOption.enumCodeColor.K)
+					if (clsOption.ColorType == enColorType.Monotone)
 					{
 						this.axQRmakerPro1.ForeBColor = System.Drawing.Color.Black;
 					}

@@ -109,7 +109,7 @@ namespace New_Studio {
 
             PointF pt;
             SizeF size;
-            if (clsOption.UnitCode == enUnitCode.Metric) {
+            if (clsOption.UnitCode == enUnitCode.Mili) {
                 pt = clsTools.PMComv_Scr(ClassMyBox.PartsPoint);
                 size = clsTools.PMComv_ScrSize(ClassMyBox.PartsSize);
                 lblUnit_01.Text = "mm";
@@ -145,14 +145,14 @@ namespace New_Studio {
                 // lblLineWidth alone; the mm/inch text for it is computed explicitly below.
                 nudLineWidth.Value = Value;
                 optUnit_1.Checked = true;
-                if (clsOption.UnitCode == enUnitCode.Metric) {
+                if (clsOption.UnitCode == enUnitCode.Mili) {
                     Dummy = (float) Math.Round(clsTools.PMComv_PF((float) nudLineWidth.Value, ClassMyPageSetting.PrinterDPI), 3);
                 } else {
                     Dummy = (float) Math.Round(clsTools.PIComv_PF((float) nudLineWidth.Value, ClassMyPageSetting.PrinterDPI), 3);
                 }
                 lblLineWidth.Text = Dummy.ToString();
             } else {
-                if (clsOption.UnitCode == enUnitCode.Metric) {
+                if (clsOption.UnitCode == enUnitCode.Mili) {
                     Dummy = clsTools.PMComv_ScrF(ClassMyBox.DrawWidth);
                 } else {
                     Dummy = clsTools.PIComv_ScrF(ClassMyBox.DrawWidth);
@@ -252,7 +252,7 @@ namespace New_Studio {
                         chkRound.Visible = true;
                         chkRound.Checked = ClassMyBox.Round;
                         decimal Round = 0;
-                        if (clsOption.UnitCode == enUnitCode.Metric) {
+                        if (clsOption.UnitCode == enUnitCode.Mili) {
                             // Radius is kept within nudRound's range: at least its designer
                             // Minimum of 0.1, at most 300 mm or 10 inch as set above.
                             Round = (decimal) clsTools.MinLimit(clsTools.PMComv_ScrF(ClassMyBox.RLength), 0.1f);
@@ -1290,7 +1290,7 @@ namespace New_Studio {
                     }
                 } else {
                     decimal TmpValue = 0;
-                    if (clsOption.UnitCode == enUnitCode.Metric) {
+                    if (clsOption.UnitCode == enUnitCode.Mili) {
                         TmpValue = (decimal) Math.Round(clsTools.MPComv_PF((float) nudLineWidth.Value, ClassMyPageSetting.PrinterDPI));
                     } else {
                         TmpValue = (decimal) Math.Round(clsTools.IPComv_PF((float) nudLineWidth.Value, ClassMyPageSetting.PrinterDPI));
@@ -1301,7 +1301,7 @@ namespace New_Studio {
                     if (TmpValue > 99) {
                         TmpValue = 99;
                     }
-                    if (clsOption.UnitCode == enUnitCode.Metric) {
+                    if (clsOption.UnitCode == enUnitCode.Mili) {
                         nudLineWidth.Value = (decimal) Math.Round(clsTools.PMComv_PF((float) TmpValue, ClassMyPageSetting.PrinterDPI), 3);
                     } else {
                         nudLineWidth.Value = (decimal) Math.Round(clsTools.PIComv_PF((float) TmpValue, ClassMyPageSetting.PrinterDPI), 3);
@@ -1333,7 +1333,7 @@ namespace New_Studio {
 
             } else {
                 ClassMyBox.LineUnit = enLineUnit.mm_or_inch;
-                if (clsOption.UnitCode == enUnitCode.Metric) {
+                if (clsOption.UnitCode == enUnitCode.Mili) {
                     ClassMyBox.DrawWidth = clsTools.MPComv_ScrF((float) nudLineWidth.Value);
                 } else {
                     ClassMyBox.DrawWidth = clsTools.IPComv_ScrF((float) nudLineWidth.Value);
@@ -1349,7 +1349,7 @@ namespace New_Studio {
                 PointF pt_E;
                 // The start point is read from the X/Y boxes and the end point from the
                 // width/height boxes, mirroring the constructor's layout.
-                if (clsOption.UnitCode == enUnitCode.Metric) {
+                if (clsOption.UnitCode == enUnitCode.Mili) {
                     pt_S = clsTools.MPComv_Scr(new PointF((float) nudStartX.Value, (float) nudStartY.Value)
                         );
                     //	終点を出す
@@ -1378,7 +1378,7 @@ namespace New_Studio {
                 if (ClassMyBox.PartsType == enPartsType.Box) {
                     //	丸枠情報
                     ClassMyBox.Round = chkRound.Checked;
-                    if (clsOption.UnitCode == enUnitCode.Metric) {
+                    if (clsOption.UnitCode == enUnitCode.Mili) {
                         ClassMyBox.RLength = clsTools.MPComv_ScrF((float) nudRound.Value);
                     } else {
                         ClassMyBox.RLength = clsTools.IPComv_ScrF((float) nudRound.Value);
@@ -1397,7 +1397,7 @@ namespace New_Studio {
                 }
                 // Box and circle sizes are stored from the width/height boxes as a size, not as an
                 // end point.
-                if (clsOption.UnitCode == enUnitCode.Metric) {
+                if (clsOption.UnitCode == enUnitCode.Mili) {
                     ClassMyBox.PartsPoint = clsTools.MPComv_Scr(new PointF((float) nudStartX.Value,
                         (float) nudStartY.Value));
                     //	サイズを格納					
@@ -1474,7 +1474,7 @@ namespace New_Studio {
                 lblUnit_04.Visible = false;
             } else {
                 decimal Value = 0;
-                if (clsOption.UnitCode == enUnitCode.Metric) {
+                if (clsOption.UnitCode == enUnitCode.Mili) {
                     Value = (decimal) Math.Round(clsTools.MPComv_PF((float) nudLineWidth.Value, ClassMyPageSetting.PrinterDPI));
                 } else {
                     Value = (decimal) Math.Round(clsTools.IPComv_PF((float) nudLineWidth.Value, ClassMyPageSetting.PrinterDPI));
@@ -1496,7 +1496,7 @@ namespace New_Studio {
         private void nudLineWidth_ValueChanged(object sender, EventArgs e) {
             if (optUnit_1.Checked) {
                 float Dummy = 0;
-                if (clsOption.UnitCode == enUnitCode.Metric) {
+                if (clsOption.UnitCode == enUnitCode.Mili) {
                     Dummy = (float) Math.Round(clsTools.PMComv_PF((float) nudLineWidth.Value, ClassMyPageSetting.PrinterDPI), 3);
                 } else {
                     Dummy = (float) Math.Round(clsTools.PIComv_PF((float) nudLineWidth.Value, ClassMyPageSetting.PrinterDPI), 3);

@@ -38,7 +38,7 @@ namespace New_Studio
 
                     //マウスが移動した
                     //ライン、四角、まる処理（新規パーツ作成)
-                    if (userInsertMode != enPartsType.None)
+                    if (userInsertMode != enPartsType.none)
                     {
                         switch (userInsertMode)
                         {
@@ -693,7 +693,7 @@ namespace New_Studio
             float fRunRuler = 0;
             int iStX = 0;
             int iEdX = 0;
-            if ((int)clsOption.UnitCode == (int)enUnitCode.MilliMeter)
+            if ((int)clsOption.UnitCode == (int)enUnitCode.Mili)
             {
                 fRunRuler = clsTools.MPComv_ScrF(1) * fDispMag;
             }
@@ -719,7 +719,7 @@ namespace New_Studio
             {
                 if (i % 10 == 0)
                 {
-                    if ((int)clsOption.UnitCode == (int)enUnitCode.MilliMeter)
+                    if ((int)clsOption.UnitCode == (int)enUnitCode.Mili)
                     {
                         if ((fDispMag >= 0.75) || ((i % 50 == 0) && (fDispMag < 0.75)))
                         {
@@ -756,7 +756,7 @@ namespace New_Studio
                 }
                 else if (i % 5 == 0)
                 {
-                    if ((int)clsOption.UnitCode == (int)enUnitCode.MilliMeter)
+                    if ((int)clsOption.UnitCode == (int)enUnitCode.Mili)
                     {
                         if (fDispMag >= 0.75)
                         {
@@ -796,7 +796,7 @@ namespace New_Studio
             float fRunRuler = 0;
             int iStY = 0;
             int iEdY = 0;
-            if ((int)clsOption.UnitCode == (int)enUnitCode.MilliMeter)
+            if ((int)clsOption.UnitCode == (int)enUnitCode.Mili)
             {
                 fRunRuler = clsTools.MPComv_ScrF(1) * fDispMag;
             }
@@ -815,7 +815,7 @@ namespace New_Studio
             {
                 if (i % 10 == 0)
                 {
-                    if ((int)clsOption.UnitCode == (int)enUnitCode.MilliMeter)
+                    if ((int)clsOption.UnitCode == (int)enUnitCode.Mili)
                     {
                         if ((fDispMag >= 0.75) || ((i % 50 == 0) && (fDispMag < 0.75)))
                         {
@@ -851,7 +851,7 @@ namespace New_Studio
                 }
                 else if (i % 5 == 0)
                 {
-                    if ((int)clsOption.UnitCode == (int)enUnitCode.MilliMeter)
+                    if ((int)clsOption.UnitCode == (int)enUnitCode.Mili)
                     {
                         if (fDispMag >= 0.75)
                         {

@@ -362,9 +362,9 @@ namespace New_Studio
 			// && binds tighter than ||. RCL therefore always shows the pitch in parentheses, while
 			// Com_Teltavik and Windows show it only when SLPitchChk is set. Height is listed before
 			// width.
-			if(classPageSetting.Printer_Win.SLPitchChk && (classPageSetting.PrinterType == enPrinterType.Com_Teltavik || classPageSetting.PrinterType == enPrinterType.Windows) || classPageSetting.PrinterType == enPrinterType.RCL)
+			if(classPageSetting.Printer_Win.SLPitchChk && (classPageSetting.PrinterType == enPrinterType.Com_Ishida || classPageSetting.PrinterType == enPrinterType.Windows) || classPageSetting.PrinterType == enPrinterType.RCL)
 			{
-				if(clsOption.UnitCode == enUnit.mm)
+				if(clsOption.UnitCode == enUnitCode.Mili)
 				{
 					ultraStatusBar1.Panels[3].Text = "Size: " + Math.Round(clsTools.PMComv_ScrF(classPageSetting.LblHeight), 3) + "(" + Math.Round(clsTools.PMComv_ScrF(classPageSetting.LblPitch), 3) + ") x " + Math.Round(clsTools.PMComv_ScrF(classPageSetting.LblWidth), 3);
 				}
@@ -375,7 +375,7 @@ namespace New_Studio
 			}
 			else
 			{
-				if(clsOption.UnitCode == enUnit.mm)
+				if(clsOption.UnitCode == enUnitCode.Mili)
 				{
 					ultraStatusBar1.Panels[3].Text = "Size: " + Math.Round(clsTools.PMComv_ScrF(classPageSetting.LblHeight), 3) + " x " + Math.Round(clsTools.PMComv_ScrF(classPageSetting.LblWidth), 3);
 				}
@@ -425,7 +425,7 @@ namespace New_Studio
 				clsParts_Base classParts = (clsParts_Base)ClassPartsList[iNowSelectPartsNo];
 
 				//絶対座標
-				if(clsOption.UnitCode == enUnit.mm)
+				if(clsOption.UnitCode == enUnitCode.Mili)
 				{
 					if(classParts.PointKijun == 0)
 					{

@@ -22,7 +22,7 @@ namespace New_Studio
             // The cast throws if the "t_FontColor" key holds some other tool type. In mono mode
             // the picker is hidden because colour cannot be used.
             Infragistics.Win.UltraWinToolbars.PopupColorPickerTool tPal = (Infragistics.Win.UltraWinToolbars.PopupColorPickerTool)ultraToolbarsManager1.Tools["t_FontColor"];
-            if (clsOption.ColorType == enColorType.Mono)
+            if (clsOption.ColorType == enColorType.Monotone)
             {
                 tPal.SharedProps.Visible = false;
             }

@@ -147,7 +147,7 @@ namespace New_Studio
 			// 印字位置
 			PointF pPoint;
 			SizeF pSize;
-			if (clsOption.UnitCode == enUnitCode.Mm)
+			if (clsOption.UnitCode == enUnitCode.Mili)
 			{
 				if (classMyImage.PointKijun == 0)
 				{
@@ -1359,7 +1359,7 @@ namespace New_Studio
 			{
 				pSize =  clsTools.GetChgImageSize(bTmp.Size, Dpi );
 			}
-			else if (clsOption.UnitCode == enUnitCode.Mm)
+			else if (clsOption.UnitCode == enUnitCode.Mili)
 			{
 				pSize = clsTools.MPComv_ScrSize(new SizeF((float)nudWidth.Value, (float)nudHeight.Value));
 			}
@@ -1382,7 +1382,7 @@ namespace New_Studio
                 }
 
 				classMyImage.PointKijun = cmbKaishiKijun.SelectedIndex;
-				if (clsOption.UnitCode == enUnitCode.Mm)
+				if (clsOption.UnitCode == enUnitCode.Mili)
 				{
 					// Both points receive the entered coordinate. SetKijunToPoint runs at the end,
 					// after PointKijun and PartsSize are stored.

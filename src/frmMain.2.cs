@@ -38,7 +38,7 @@ namespace New_Studio
 			// パーツの設定
 			ISetup isetup = (ISetup)NowPartsList[index];
 
-			System.Drawing.Graphics g_map = doc.PageSetting;
+			clsPageSetting g_map = doc.PageSetting;
 			// The part is edited against the active document's page graphics.
 			isetup.PartsEdit(g_map);
 			// グループの場合グループのポイントを再設定する
@@ -65,7 +65,7 @@ namespace New_Studio
 			SetDispData(NowPartsList);
 			// リンク情報を再設定
 			frmDocument doc = (frmDocument)this.ActiveMdiChild;
-			System.Drawing.Graphics g_map = doc.PageSetting;
+			clsPageSetting g_map = doc.PageSetting;
 
 			// Links are recomputed after the list is rebuilt, because the deleted part may have
 			// been a link source.

@@ -155,7 +155,7 @@ namespace New_Studio
             Tool = ((Infragistics.Win.UltraWinToolbars.StateButtonTool)(this.ultraToolbarsManager1.Tools["DispVal"]));
             // The toolbar check follows clsOption.DispType as it stands after the settings file is
             // loaded. It is on only for ValName.
-            if (clsOption.DispType == clsOption.enDispType.ValName)
+            if (clsOption.DispType == enDispType.ValName)
             {
                 Tool.Checked = true;
             }

@@ -225,7 +225,7 @@ namespace New_Studio
 			{
 				// For these RCL types an FF is sent and followed by a 1 second wait before the
 				// status check.
-				if (classPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.NONE || classPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR_RSS || classPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SRs || classPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SRs_RSS)
+				if (classPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR || classPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR_RSS || classPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SRs || classPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SRs_RSS)
 				{
 					//*****************
 					//* FFコマンド発行

@@ -1916,7 +1916,7 @@ namespace New_Studio
             sPrIn = sPrIn + "通信ポート            : " + clsPartsListFunc.NowPageSetting.PortName + "\r\n";
 
             if (clsPartsListFunc.NowPageSetting.PrinterType == enPrinterType.RCL
-                || clsPartsListFunc.NowPageSetting.PrinterType == enPrinterType.Com_Teltavik)
+                || clsPartsListFunc.NowPageSetting.PrinterType == enPrinterType.Com_Ishida)
             {
                 // Port details are listed only for RCL and Com_Teltavik printers whose SendType is
                 // 1.
@@ -2010,7 +2010,7 @@ namespace New_Studio
                     }
                 }
             }
-            else if (clsPartsListFunc.NowPageSetting.PrinterType == enPrinterType.Com_Teltavik)
+            else if (clsPartsListFunc.NowPageSetting.PrinterType == enPrinterType.Com_Ishida)
             {
                 sPrIn = sPrIn + "\r\n";
                 sPrIn = sPrIn + ("＜プリンタ機能設定＞" + "\r\n");
@@ -2025,7 +2025,7 @@ namespace New_Studio
                 sPrIn = sPrIn + "エラー停止後の再印字           : " + GetUseString(clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.Reprint) + "\r\n";
                 sPrIn = sPrIn + "ポーズの自動解除               : " + GetUseString(clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.PauseOff) + "\r\n";
                 sPrIn = sPrIn + "連番使用時はソフト連番を使用   : " + GetUseString(clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.UseSoftCounter) + "\r\n";
-                if (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.NotUse
+                if (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR
                                                                                     || clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR_RSS
                                                                                     || clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SRs
                                                                                     || clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SRs_RSS
@@ -2060,7 +2060,7 @@ namespace New_Studio
                         sPrIn = sPrIn + "カッター設定                   : ハーフカット後フルカット" + "\r\n";
                     }
                 }
-                else if (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType != enRclPriType.NotUse
+                else if (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType != enRclPriType.DURA_SR
                             && clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType != enRclPriType.DURA_SR_RSS)
                 {
                     if (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.Cutter == 0)
@@ -2076,7 +2076,7 @@ namespace New_Studio
                         sPrIn = sPrIn + "カッター設定                   : バッチカット" + "\r\n";
                     }
                 }
-                if (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.NotUse
+                if (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR
                                                                             || clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR_RSS
                                                                             || clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SG)
                 {
@@ -2090,7 +2090,7 @@ namespace New_Studio
                     }
                 }
 
-                if (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.NotUse
+                if (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR
                     || clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR_RSS)
                 {
                     if (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.NumWhiteBox == 0)
@@ -2113,7 +2113,7 @@ namespace New_Studio
                         sPrIn = sPrIn + "プリンタモード(R)              : マウンタモード" + "\r\n";
                     }
                 }
-                if (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.NotUse
+                if (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR
                     || clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR_RSS)
                 {
                     sPrIn = sPrIn + "AQLレベル                      : " + clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.AQL + "\r\n";
@@ -2147,7 +2147,7 @@ namespace New_Studio
                 sPrIn = sPrIn + "印刷時機能設定を送信           : " + GetUseString(clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.Func_SendFunc) + "\r\n";
                 sPrIn = sPrIn + "印刷時コメントを送信           : " + GetUseString(clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.Func_ComComment) + "\r\n";
 
-                if (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.NotUse
+                if (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR
                     || clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR_RSS
                     || clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SRs
                     || clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SRs_RSS)
@@ -2157,7 +2157,7 @@ namespace New_Studio
                     sPrIn = sPrIn + "側長方法(0)                    : " + (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.Func_Sokutyo + 1) + "\r\n";
                     sPrIn = sPrIn + "プリンタモード(1)              : " + (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.Func_PriMode + 1) + "\r\n";
                     sPrIn = sPrIn + "印字開始位置上下(2)            : " + (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.Func_PriPosiUD + 1) + "\r\n";
-                    if (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.NotUse
+                    if (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR
                         || clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR_RSS)
                     {
                         sPrIn = sPrIn + "検証動作(3)                    : " + (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.Func_Kensho + 1) + "\r\n";
@@ -2166,7 +2166,7 @@ namespace New_Studio
 
                     sPrIn = sPrIn + "オンデマンド量(5)              : " + (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.Func_OnDemand + 1) + "\r\n";
                     sPrIn = sPrIn + "ヘッドチェック(6)              : " + (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.Func_HeadChk + 1) + "\r\n";
-                    if (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.NotUse
+                    if (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR
                         || clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR_RSS)
                     {
                         sPrIn = sPrIn + "ジャム検出(7)                  : " + (clsPartsListFunc.NowPageSetting.Printer_Com_Rcl.Func_Jam + 1) + "\r\n";

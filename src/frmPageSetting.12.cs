@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using Microsoft.Win32;
-using LabelStudioN;
 using Leadtools;
 using Leadtools.Codecs;
 
@@ -695,14 +694,14 @@ namespace New_Studio
                 {
                     objS.SendType = 1;
                     objS.PortNo = New_Studio.clsTools.Parse_int(li.SubItems[1].Text.Replace("COM", ""));
-                    objS.Baudorate = New_Studio.classMyPage.SendCommand.Baudorate;
-                    strStatus = objS.GetPrinterData_TeltavikStatus();
+                    objS.Baudorate = this.classMyPage.SendCommand.Baudorate;
+                    strStatus = objS.GetPrinterData_IshidaStatus();
                 }
                 else if (li.SubItems[1].Text.IndexOf("LAN") > -1)
                 {
                     objS.SendType = 3;
                     objS.IPAdress = txtIPAdress.Text;
-                    strStatus = objS.GetPrinterData_TeltavikStatus();
+                    strStatus = objS.GetPrinterData_IshidaStatus();
                 }
             }
 

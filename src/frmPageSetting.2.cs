@@ -52,7 +52,7 @@ namespace New_Studio
             this.cmbSFInk.Items.Add(this.strMessage[29]);
             // optPriType_2 is chosen only for OtherWin in pro mode 1. OtherWin without pro mode,
             // like any unmatched type, falls through to optPriType_3.
-            if (classMyPage.SelectPriType == enSelectPriType.Windows)
+            if (classMyPage.SelectPriType == enSelectPriType.DURAWin)
                 this.optPriType_1.Checked = true;
             else if (classMyPage.SelectPriType == enSelectPriType.Command)
                 this.optPriType_4.Checked = true;
@@ -66,7 +66,7 @@ namespace New_Studio
             if (this.optPriType_1.Checked)
             {
                 string driver = "";
-                if (clsPrinter_Win.PrinterDriverChk(this.TorvevexName, ref driver))
+                if (clsPrinter_Win.PrinterDriverChk(TorvevexName, ref driver))
                     this.SetPrinterView((int)this.classMyPage.SelectPriType, this.classMyPage.PrinterName);
                 else
                 {

@@ -3,7 +3,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Microsoft.VisualBasic;
-using Win32API_.NET;
 using System.Drawing.Printing;
 using Microsoft.Win32;
 using Infragistics.Win.UltraWinTabControl;
@@ -153,8 +152,8 @@ namespace New_Studio
 							var enIshi = iNowPrinterSelect;
 							if (enIshi < 3)
 							{
-									classMyPage.PrinterType = enPrinterType.Com_Teltavik;
-									classMyPage.Printer_Com_Teltavik.TeltavikPriType = (enTeltavikPriType)enIshi;
+									classMyPage.PrinterType = enPrinterType.Com_Ishida;
+									classMyPage.Printer_Com_Ishida.IshidaPriType = (enIshidaPriType)enIshi;
 							} else {
 									classMyPage.PrinterType = enPrinterType.RCL;
 									classMyPage.Printer_Com_Rcl.RclPriType = (enRclPriType)(enIshi - 3);
@@ -651,7 +650,7 @@ namespace New_Studio
 										{
 													classMyPage.SendCommand.PrinterType = classMyPage.PrinterType;
 													classMyPage.SendCommand.RclPriType = classMyPage.Printer_Com_Rcl.RclPriType;
-													classMyPage.SendCommand.TeltavikPriType = classMyPage.Printer_Com_Teltavik.TeltavikPriType;
+													classMyPage.SendCommand.IshidaPriType = classMyPage.Printer_Com_Ishida.IshidaPriType;
 													classMyPage.SendCommand.SendType = clsCommSen.SendType;
 													classMyPage.SendCommand.PortNo = clsCommSen.PortNo;
 													classMyPage.SendCommand.Baudorate = clsCommSen.Baudorate;

@@ -3,10 +3,8 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
-using cTool;
 using System.Reflection.Emit;
 using System.IO;
-using EXICARD_PRINTER;
 using Infragistics.Win.UltraWinTabControl;
 
 namespace New_Studio

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Leadtools;
 using Leadtools.Codecs;
 using Leadtools.Twain;
-using CommonModule;
 
 namespace New_Studio
 {

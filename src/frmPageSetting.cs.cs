@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
-using New_Studio.Common;
 using System.Drawing.Drawing2D;
 using Leadtools;
 

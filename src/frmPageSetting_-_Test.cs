@@ -8,13 +8,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
-using New_Studio.Preference;
-using Printer.Ishida;
-using Printer.Other;
-using Printer.Postec;
-using Printer.Tec;
-using Printer.Toshiba;
-using Printer.Ubd;
 namespace New_Studio
 {
     internal partial class frmPageSetting : Form

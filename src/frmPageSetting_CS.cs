@@ -446,15 +446,15 @@ namespace New_Studio
 				sNowDriverName = rpd.DriverName;
 
 				// SL-420/500 or SF-300/600 or SW-150/220/220X専用ドライバの場合
-				if (rpd.DriverName.IndexOf(this.SLName) > -1
-					|| rpd.DriverName.IndexOf(this.SIName) > -1
-					|| rpd.DriverName.IndexOf(this.SFName) > -1
+				if (rpd.DriverName.IndexOf(SLName) > -1
+					|| rpd.DriverName.IndexOf(SIName) > -1
+					|| rpd.DriverName.IndexOf(SFName) > -1
 					) {
 
 					// プリンタ邸着用の設定項目を表示
 					this.utabPage.Tabs["PrinterSetting"].Visible = true;
 
-					if (rpd.DriverName.IndexOf(this.SLName) > -1 || rpd.DriverName.IndexOf(this.SIName) > -1) {
+					if (rpd.DriverName.IndexOf(SLName) > -1 || rpd.DriverName.IndexOf(SIName) > -1) {
 
 						#region SL or SI
 						this.grpSF.Visible = false;
@@ -483,7 +483,7 @@ namespace New_Studio
 						this.lblSICutPosi_Unit.Visible = this.chkSICutPosi.Checked;
 
 						// SI-600はﾙﾋﾞﾝ接触設定を低接触まで指定可能
-						if (rpd.DriverName.IndexOf(this.SIName) > -1) {
+						if (rpd.DriverName.IndexOf(SIName) > -1) {
 							if (this.tbarSLDensity.Value > 100) {
 								this.tbarSLDensity.Value = 100;
 							}
@@ -512,7 +512,7 @@ namespace New_Studio
 						}
 
 						#endregion
-					} else if (rpd.DriverName.IndexOf(this.SFName) > -1) {
+					} else if (rpd.DriverName.IndexOf(SFName) > -1) {
 
 						#region SF
 						this.grpSF.Visible = true;
@@ -553,9 +553,9 @@ namespace New_Studio
 				}
 
 				// SF-300、SF-300Lのドライバを利用している場合は、プロパティボタンの表示を変える
-				if (OptionManager.clsOption.bNoDispProBtnSrSw) {
+				if (clsOption.bNoDispProBtnSrSw) {
 					// SF-600,SW-600,SW-610
-					if (rpd.DriverName.IndexOf(this.SFName) > -1 || rpd.DriverName.IndexOf(this.SWName) > -1) {					
+					if (rpd.DriverName.IndexOf(SFName) > -1 || rpd.DriverName.IndexOf(SWName) > -1) {					
 						this.btnProperty.Visible = false;
 						this.lblSFMsg.Visible = true;
 
@@ -963,19 +963,19 @@ namespace New_Studio
 				this.lblUnit_07.Visible = true;
 
 				if(this.optLSizeType_1.Checked){
-					if(OptionManager.clsOption.LangCode==enLangCode.Chinese){
+					if(clsOption.LangCode==enLangCode.Chinese){
 						this.picLabelSize.Image = this.imageListLSize.Images[3];
-					}else if(OptionManager.clsOption.LangCode==enLangCode.English){
+					}else if(clsOption.LangCode==enLangCode.English){
 						this.picLabelSize.Image = this.imageListLSize.Images[4];
-					}else if((int)OptionManager.clsOption.LangCode==0){
+					}else if((int)clsOption.LangCode==0){
 						this.picLabelSize.Image = this.imageListLSize.Images[5];
 					}
 				}else{
-					if(OptionManager.clsOption.LangCode==enLangCode.Chinese){
+					if(clsOption.LangCode==enLangCode.Chinese){
 						this.picLabelSize.Image = this.imageListLSize.Images[8];
-					}else if(OptionManager.clsOption.LangCode==enLangCode.English){
+					}else if(clsOption.LangCode==enLangCode.English){
 						this.picLabelSize.Image = this.imageListLSize.Images[9];
-					}else if((int)OptionManager.clsOption.LangCode==0){
+					}else if((int)clsOption.LangCode==0){
 						this.picLabelSize.Image = this.imageListLSize.Images[10];
 					}
 				}
@@ -986,16 +986,16 @@ namespace New_Studio
 				this.lblUnit_07.Visible = false;
 
 				if(this.optLSizeType_1.Checked){
-					if(OptionManager.clsOption.LangCode==enLangCode.Chinese){
+					if(clsOption.LangCode==enLangCode.Chinese){
 						this.picLabelSize.Image = this.imageListLSize.Images[0];
-					}else if(OptionManager.clsOption.LangCode==enLangCode.English){
+					}else if(clsOption.LangCode==enLangCode.English){
 						this.picLabelSize.Image = this.imageListLSize.Images[1];
-					}else if((int)OptionManager.clsOption.LangCode==0){
+					}else if((int)clsOption.LangCode==0){
 						this.picLabelSize.Image = this.imageListLSize.Images[2];
 					}
 				}else{
 					// 2010-07-26 中国語対応
-					if(OptionManager.clsOption.LangCode==enLangCode.English){
+					if(clsOption.LangCode==enLangCode.English){
 						this.picLabelSize.Image = this.imageListLSize.Images[7];
 					}else{
 						this.picLabelSize.Image = this.imageListLSize.Images[6];

@@ -1436,7 +1436,7 @@ namespace New_Studio {
                     if (classPageSetting.Printer_Win.DriverName.IndexOf("SL") > -1 || classPageSetting.Printer_Win.DriverName.IndexOf("SI") > -1) {
                         // 印刷のモードで使用するコマンドが使用可能か確認
                         // Check that the commands of the print mode can be used
-                        if (classPageSetting.SelectPriType == enSelectPriType.Normal) {
+                        if (classPageSetting.SelectPriType == enSelectPriType.DURAWin) {
                             // USB の場合は、接続状態確認の命令を送って切断されてないか確認
                             // If the USB, send an order to confirm the connection status to check whether they're disconnected
                             if (classPageSetting.PortName.IndexOf("USB") > -1) {
@@ -1471,7 +1471,7 @@ namespace New_Studio {
                     }
                 }
 
-                if (classPageSetting.Printer_Win.SFUseStatusChk && (classPageSetting.PortName.IndexOf("USB") > -1 && classPageSetting.Printer_Win.DriverName.IndexOf("SF") > -1 && classPageSetting.SelectPriType == enSelectPriType.Normal)) {
+                if (classPageSetting.Printer_Win.SFUseStatusChk && (classPageSetting.PortName.IndexOf("USB") > -1 && classPageSetting.Printer_Win.DriverName.IndexOf("SF") > -1 && classPageSetting.SelectPriType == enSelectPriType.DURAWin)) {
                     // USB の場合は、接続状態確認の命令を送って切断されてないか確認
                     // If the USB, send an order to confirm the connection status to check whether they're disconnected
                     if (classPageSetting.PortName.IndexOf("USB") > -1) {
@@ -1835,7 +1835,7 @@ namespace New_Studio {
             }
             // プリンタが「SFで半トリ、アプリ制御」、印刷モードが「NormalMode」、なら
             // The printer is "SF, half cut, application control", if the print mode is "NormalMode"
-            if (classPageSetting.SelectPriType == enSelectPriType.Normal && classPageSetting.Printer_Win.DriverName.IndexOf("SF") > -1 && classPageSetting.Printer_Win.SFPHansoMode != 0 && classPageSetting.Printer_Win.SFAppCtrlMode == true) {
+            if (classPageSetting.SelectPriType == enSelectPriType.DURAWin && classPageSetting.Printer_Win.DriverName.IndexOf("SF") > -1 && classPageSetting.Printer_Win.SFPHansoMode != 0 && classPageSetting.Printer_Win.SFAppCtrlMode == true) {
                 btnSokutei.Visible = true;
             }
         }
