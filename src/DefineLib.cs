@@ -13,8 +13,8 @@ namespace OwnedFuncLb
         /// </summary>
         internal static class enPrinterType
         {
-            /// <summary>使えるプリンタが無く、ページ設定の初期化に失敗した</summary>
-            public const New_Studio.enPrinterType err = (New_Studio.enPrinterType)(-1);
+            /// <summary>プリンタが選ばれず（ページ設定をキャンセル）、ページ設定の初期化に失敗した</summary>
+            public const New_Studio.enPrinterType err = New_Studio.enPrinterType.None;
         }
     }
 }
