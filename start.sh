@@ -4,6 +4,7 @@
 cd "$(dirname "$0")"
 exe=src/bin/Debug/net48/New_Studio.exe
 [ -f "$exe" ] || dotnet build src/New_Studio.csproj -nologo -v q || exit 1
+bash stubs/native/build.sh || exit 1
 export MONO_IOMAP=all
 arg=()
 [ $# -gt 0 ] && arg=("$(realpath "$1")")

@@ -102,6 +102,12 @@ namespace New_Studio
 			SFBatchCut = 1;
 			SLBatchCut = 1;
 			SISundouTimes = 1;
+			//トラックバーの範囲内の初期値(画面の初期値と同じ)
+			SLSpeed = 5;
+			SLDensity = 95;
+			SFSpeed = 1;
+			SILabelNo = 1;
+			SFTOffTime = 1;
 		}
 
 		#region 共通

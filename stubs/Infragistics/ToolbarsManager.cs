@@ -927,6 +927,7 @@ namespace Infragistics.Win.UltraWinToolbars
                         thickness = Math.Max(thickness, size.Height);
                     }
                 }
+                foreach (ToolStrip strip in strips) strip.PerformLayout();
                 int total = across + thickness;
                 if (vertical) { if (Width != total) Width = total; }
                 else if (Height != total) Height = total;
