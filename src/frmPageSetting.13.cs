@@ -595,38 +595,16 @@ namespace New_Studio
 			}
 			// ラベルピッチの表示は印刷設定で変わる
 			this.ChklblPitch();
-			if (iNow != this.iLocalPrintFlg)
-			{
-				MessageBox.Show(this, strMessage[31], "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Information);
-			}
 		}
 		//===========================================================
 		// USB接続設定
 		//===========================================================
+		// USB接続設定はOKボタン(cmdOk_Click)がレジストリへ書き込む
 		private void optUSB_01_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if (this.optUSB_01.Checked)
-			{
-				this.ChkLocalUsb(0);
-			}
 		}
 		private void optUSB_02_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if (this.optUSB_02.Checked)
-			{
-				this.ChkLocalUsb(1);
-			}
-		}
-		/// <summary>
-		/// USB接続設定が起動時(iLocalUsbFlg 0:optUSB_01 1:optUSB_02)と変わったら知らせる
-		/// (レジストリへは cmdOk_Click が書き込む)
-		/// </summary>
-		private void ChkLocalUsb(int iNow)
-		{
-			if (this.bPreviewStart && iNow != this.iLocalUsbFlg)
-			{
-				MessageBox.Show(this, strMessage[17], "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Information);
-			}
 		}
 		//===========================================================
 		// 用紙の測定(ラベルピッチ/センサレベル)
