@@ -234,11 +234,11 @@ namespace New_Studio
 						classMyPage.Position_L = clsTools.IPComv_ScrF((float)numPosiLeft.Value);
 						classMyPage.PosiSpace_TB = clsTools.IPComv_ScrF((float)numPosiSpaceTB.Value);
 						classMyPage.PosiSpace_LR = clsTools.IPComv_ScrF((float)numPosiSpaceLR.Value);
-						classMyPage.LblPitch = clsTools.IPComv_ScrF((int)nudLabelPitch.Value);
+						classMyPage.LblPitch = clsTools.IPComv_ScrF((float)nudLabelPitch.Value);
 						// In inch mode the pitch is first converted to millimetres and then
 						// multiplied by 10, so SLPitch stays in tenths of a millimetre whatever
 						// the unit setting is.
-						classMyPage.Printer_Win.SLPitch = (int)(clsTools.IMComv_Scr((int)nudLabelPitch.Value) * 10f);
+						classMyPage.Printer_Win.SLPitch = (int)(clsTools.IMComv_Scr((float)nudLabelPitch.Value) * 10f);
 					}
 
 					if (optLSizeType_1.Checked)

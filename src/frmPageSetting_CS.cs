@@ -844,6 +844,7 @@ namespace New_Studio
 							//プリンターリスト復帰
 							if (lstPrinter.Items[iSel].Text == sSelectName)
 							{
+								lstPrinter.Items[0].Selected = false;	// 一行選択なので先に選んだ先頭行は外す（Mono は外さない）
 								lstPrinter.Items[iSel].Selected = true;
 								lstPrinter.Items[iSel].EnsureVisible();
 								bCk = true;
