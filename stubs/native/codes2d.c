@@ -242,6 +242,11 @@ static struct zint_symbol *pdf_encode(const char *data, int cols, int rows, int 
 		data ? data : "");
 	if (s)
 		*cw = (s->width - 17 - (style == 0 ? 18 : 1)) / 17;
+	/* libzint widens a symbol whose set columns / rows the data does not fit: that is a failure here */
+	if (s && ((cols > 0 && *cw != cols + (style == 0 ? 2 : 1)) || (rows > 0 && s->rows != rows))) {
+		ZBarcode_Delete(s);
+		s = NULL;
+	}
 	return s;
 }
 
