@@ -2294,7 +2294,7 @@ namespace New_Studio
             IDataObject iData = Clipboard.GetDataObject();
             // Clipboard image data takes priority over the copied parts. Only one image part is
             // created, and the parts in arCopyList are ignored.
-            if (iData.GetDataPresent("PNG") || iData.GetDataPresent(DataFormats.Dib))
+            if (iData != null && (iData.GetDataPresent("PNG") || iData.GetDataPresent(DataFormats.Dib)))
             {
                 clsParts_Image classImage = new clsParts_Image();
                 classImage.PartsType = enPartsType.Image;

@@ -183,6 +183,15 @@ namespace New_Studio
 			this.SetScreenDisp();
 		}
 
+		/// <summary>
+		/// 帳票も描き直す（Mono の Control.Refresh は子の子である panel1 上の picMainScreen を描き直さない）
+		/// </summary>
+		public override void Refresh()
+		{
+			base.Refresh();
+			picMainScreen.Refresh();
+		}
+
 		//フォームがコンポーネントの一覧をクリーンアップするために dispose をオーバーライドします。
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		protected override void Dispose(bool disposing)

@@ -1055,6 +1055,41 @@ namespace C1.Win.C1FlexGrid
             UpdateCellButton();
         }
 
+        /// <summary>
+        /// Draws the cell text itself: Mono's DataGridView leaves out text whose line is taller than
+        /// the cell (rows of 16 pixels with the default font), so the text is drawn clipped instead.
+        /// </summary>
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            if (e.Handled || e.ColumnIndex < 0 || e.CellStyle == null)
+            {
+                return;
+            }
+            e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+            string text = e.RowIndex < 0 ? Columns[e.ColumnIndex].HeaderText : Convert.ToString(e.FormattedValue);
+            if (!string.IsNullOrEmpty(text))
+            {
+                bool selected = e.RowIndex >= 0 && (e.State & DataGridViewElementStates.Selected) != 0;
+                Color fore = selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
+                if (fore.IsEmpty) { fore = selected ? SystemColors.HighlightText : SystemColors.ControlText; }
+                Rectangle rc = Rectangle.FromLTRB(e.CellBounds.Left + 2, e.CellBounds.Top, e.CellBounds.Right - 2, e.CellBounds.Bottom - 1);
+                using (StringFormat sf = new StringFormat())
+                using (SolidBrush brush = new SolidBrush(fore))
+                {
+                    sf.LineAlignment = StringAlignment.Center;
+                    sf.Alignment = (e.CellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter) ? StringAlignment.Center : StringAlignment.Near;
+                    sf.Trimming = StringTrimming.EllipsisCharacter;
+                    if (text.IndexOf('\n') < 0) { sf.FormatFlags |= StringFormatFlags.NoWrap; }
+                    Region old = e.Graphics.Clip;
+                    e.Graphics.SetClip(rc, System.Drawing.Drawing2D.CombineMode.Intersect);
+                    e.Graphics.DrawString(text, e.CellStyle.Font ?? Font, brush, rc, sf);
+                    e.Graphics.Clip = old;
+                }
+            }
+            e.Handled = true;
+        }
+
         protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
         {
             base.OnCellDoubleClick(e);

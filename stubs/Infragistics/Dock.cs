@@ -119,11 +119,13 @@ namespace Infragistics.Win.UltraWinDock
 
     public class UnpinnedTabArea : Control
     {
+        public UnpinnedTabArea() { SetStyle(ControlStyles.Selectable, false); TabStop = false; }
         public UltraDockManager Owner { get; set; }
     }
 
     public class AutoHideControl : Control
     {
+        public AutoHideControl() { SetStyle(ControlStyles.Selectable, false); TabStop = false; }
         public UltraDockManager Owner { get; set; }
     }
 

@@ -442,8 +442,11 @@ namespace Infragistics.Win.UltraWinToolbars
                 combo.AutoSize = false;
                 combo.Width = ui.Instance.InstanceProps.Width > 0 ? ui.Instance.InstanceProps.Width : 100;
                 combo.SelectedIndexChanged += delegate { ComboPicked(ui, combo); };
+                combo.TextUpdate += delegate { if (updating == 0) ui.TextEdited = true; };
+                combo.KeyPress += delegate { if (updating == 0) ui.TextEdited = true; };
                 combo.KeyDown += delegate(object sender, KeyEventArgs e)
                 {
+                    if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) ui.TextEdited = true;
                     if (e.KeyCode != Keys.Enter) return;
                     e.Handled = true;
                     e.SuppressKeyPress = true;
@@ -478,9 +481,11 @@ namespace Infragistics.Win.UltraWinToolbars
             if (tool != null) tool.SelectedIndex = combo.SelectedIndex;
         }
 
+        /// <summary>Text typed by the user goes to the tool (on Enter or leaving); a combo left without typing sends nothing.</summary>
         private void ComboTyped(ToolUi ui, ToolStripComboBox combo)
         {
-            if (updating > 0) return;
+            if (updating > 0 || !ui.TextEdited) return;
+            ui.TextEdited = false;
             TextBoxTool tool = Resolve(ui) as TextBoxTool;
             if (tool != null && tool.Text != combo.Text) tool.Text = combo.Text;
         }
@@ -633,10 +638,13 @@ namespace Infragistics.Win.UltraWinToolbars
                     ui.ItemsVersion = items.Version;
                 }
                 int index = comboTool.SelectedIndex < combo.Items.Count ? comboTool.SelectedIndex : -1;
-                if (combo.SelectedIndex != index) combo.SelectedIndex = index;
+                if (combo.SelectedIndex != index) { combo.SelectedIndex = index; ui.TextEdited = false; }
             }
             if (textTool != null && (comboTool == null || comboTool.SelectedIndex < 0) && combo.Text != textTool.Text)
+            {
                 combo.Text = textTool.Text;
+                ui.TextEdited = false;
+            }
         }
 
         /// <summary>Entries of a list tool (one per item) or of the MDI window list, made as the menu opens.</summary>
@@ -788,6 +796,8 @@ namespace Infragistics.Win.UltraWinToolbars
             public int ItemsVersion = -1;
             public string ColorKey;
             public Image ColorImage;
+            /// <summary>The user typed into the combo since it was last brought up to date.</summary>
+            public bool TextEdited;
         }
     }
 
@@ -802,6 +812,9 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             Dock = DockStyle.Top;
             Height = 0;
+            // ツールバーの領域はフォーカスを取らない（取ると Mono ではフォームの Ctrl+矢印キーが次のコントロールへの移動に使われる）
+            SetStyle(ControlStyles.Selectable, false);
+            TabStop = false;
         }
 
         public DockedPosition DockedPosition
