@@ -690,7 +690,8 @@ namespace New_Studio
 			Bitmap bmDraw;
 			if (classDisp_Main.PreviewFlg)
 			{
-				bmDraw = this.PreviewImage;
+				//画像など印刷データで変わらない部品はプレビューイメージを作らない(MakePreviewImage)
+				bmDraw = this.PreviewImage != null ? this.PreviewImage : this.PartsImage;
 			}
 			else
 			{

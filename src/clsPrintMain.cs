@@ -395,6 +395,8 @@ namespace New_Studio
             // The DEVMODE is edited through a locked global copy and then handed back with
             // SetHdevmode. Unlock must come before SetHdevmode, and the handle is freed after it
             // because SetHdevmode keeps its own copy.
+            try
+            {
             devHandle = Print.PrinterSettings.GetHdevmode( Print.DefaultPageSettings );
             pDevMode  = cls_WinAPI.GlobalLock( devHandle );
 
@@ -468,6 +470,11 @@ namespace New_Studio
             cls_WinAPI.GlobalUnlock( devHandle );
             Print.PrinterSettings.SetHdevmode( devHandle );
             cls_WinAPI.GlobalFree( devHandle );
+            }
+            catch ( NotImplementedException )
+            {
+                SetPageSettings_NoDevMode( Print );
+            }
 
             Print.PrintController = new StandardPrintController();
             Print.DocumentName    = "Label Studio .NET";
@@ -617,6 +624,8 @@ namespace New_Studio
                         }
                     }
 
+                    try
+                    {
                     devHandle = Print.PrinterSettings.GetHdevmode( Print.DefaultPageSettings );
                     pDevMode  = cls_WinAPI.GlobalLock( devHandle );
 
@@ -681,6 +690,11 @@ namespace New_Studio
                     cls_WinAPI.GlobalUnlock( devHandle );
                     Print.PrinterSettings.SetHdevmode( devHandle );
                     cls_WinAPI.GlobalFree( devHandle );
+                    }
+                    catch ( NotImplementedException )
+                    {
+                        SetPageSettings_NoDevMode( Print );
+                    }
 
                     Print.PrintController = new StandardPrintController();
                     Print.DocumentName    = "Label Studio .NET";
@@ -2327,6 +2341,36 @@ namespace New_Studio
         }
 
         /// <summary>
+        /// DEVMODEを扱えない環境(Monoの印刷はCUPS)で、DEVMODEに設定するのと同じ用紙と向きをPageSettingsに設定する
+        /// </summary>
+        private void SetPageSettings_NoDevMode( PrintDocument Print )
+        {
+            PageSettings pg = Print.DefaultPageSettings;
+            if ( classPageSetting.Printer_Win.PaperNo == 256 ||
+                 ( classPageSetting.Printer_Win.DriverName.IndexOf( "SF" ) > -1 && classPageSetting.Printer_Win.SFAppCtrlMode ) )
+            {
+                float fW = classPageSetting.UseUserPaper ? classPageSetting.UserPaperWidth  : classPageSetting.LblWidth;
+                float fH = classPageSetting.UseUserPaper ? classPageSetting.UserPaperHeight : classPageSetting.LblHeight;
+                // 内部単位(1/96インチ)→1/100インチ。横向きは縦横を入れ替えた用紙を回転する
+                int iW = (int)Math.Round( fW * 100f / 96f );
+                int iH = (int)Math.Round( fH * 100f / 96f );
+                pg.PaperSize = classPageSetting.Orientation == 0 ? new PaperSize( "Custom", iW, iH ) : new PaperSize( "Custom", iH, iW );
+            }
+            else
+            {
+                foreach ( PaperSize pz in Print.PrinterSettings.PaperSizes )
+                {
+                    if ( pz.PaperName == classPageSetting.Printer_Win.PaperName || ( pz.RawKind != 0 && pz.RawKind == classPageSetting.Printer_Win.PaperNo ) )
+                    {
+                        pg.PaperSize = pz;
+                        break;
+                    }
+                }
+            }
+            pg.Landscape = classPageSetting.Orientation == 1;
+        }
+
+        /// <summary>
         /// Shows a PrintPreviewDialog for the layout. Hidden toolbar items are renamed or removed
         /// by fixed index, and a save-as-image button is added. The preview is rendered once
         /// through PreviewPrintController so SaveButton_Click can read its page images.
@@ -2375,6 +2419,9 @@ namespace New_Studio
 
             preDlg.TopLevelControl.Text = clsMessage.gMessage[ 45 ];
 
+            // MonoのPrintPreviewDialogはToolStripでなくToolBarのため、ツールバーはそのまま使う
+            if ( preDlg.Controls[1] is ToolStrip )
+            {
             ToolStrip toolStrip = (ToolStrip)preDlg.Controls[1];
 
             Int32     itemCount = toolStrip.Items.Count;
@@ -2441,6 +2488,7 @@ namespace New_Studio
             toolStrip.Items.Add( saveButton );
 
             toolStrip.Items.Add( ts );
+            }
 
             int iCnt_In = 0;
 

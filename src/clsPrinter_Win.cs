@@ -242,6 +242,21 @@ namespace New_Studio
 			}
 		}
 
+		/// <summary>
+		/// 用紙番号(RawKind)。Mono(CUPS)ではPPDの用紙がすべて0になるため、ドライバ定義用紙と同じく
+		/// 257以降の番号を用紙一覧の順で振る
+		/// </summary>
+		private static int GetPaperNo(PrinterSettings ps, PaperSize pz)
+		{
+			int i = 0;
+			foreach (PaperSize p in ps.PaperSizes)
+			{
+				if (p.PaperName == pz.PaperName) return p.RawKind != 0 ? p.RawKind : 257 + i;
+				i++;
+			}
+			return pz.RawKind;
+		}
+
 		/// <summary>インストール済みプリンタの一覧</summary>
 		private static ArrayList GetInstalledPrinters()
 		{
@@ -317,7 +332,7 @@ namespace New_Studio
 					}
 					ret.Dpi = Math.Max(iDpi, 0);
 					ret.DefPaperName = pg.PaperSize.PaperName;
-					ret.DefPaperNo = pg.PaperSize.RawKind;
+					ret.DefPaperNo = GetPaperNo(ps, pg.PaperSize);
 				}
 				catch
 				{
@@ -420,8 +435,8 @@ namespace New_Studio
 				{
 					clsRetPaperData pd = new clsRetPaperData();
 					pd.PaperName = pz.PaperName;
-					pd.PaperNo = pz.RawKind;
-					pd.PaperSize = new Size((int)Math.Round(pz.Width * 0.254), (int)Math.Round(pz.Height * 0.254));
+					pd.PaperNo = GetPaperNo(ps, pz);
+					pd.PaperSize = new Size((int)Math.Round(pz.Width * 2.54), (int)Math.Round(pz.Height * 2.54));	// 0.1mm単位
 					arPaper.Add(pd);
 				}
 			}
@@ -442,7 +457,7 @@ namespace New_Studio
 				PageSettings pg = (PageSettings)ps.DefaultPageSettings.Clone();
 				foreach (PaperSize pz in ps.PaperSizes)
 				{
-					if (pz.RawKind == iPaperNo)
+					if (GetPaperNo(ps, pz) == iPaperNo)
 					{
 						pg.PaperSize = pz;
 						break;
@@ -479,7 +494,7 @@ namespace New_Studio
 			{
 				foreach (PaperSize pz in ps.PaperSizes)
 				{
-					if (pz.RawKind == iPaperNo) return true;
+					if (GetPaperNo(ps, pz) == iPaperNo) return true;
 				}
 			}
 			catch

@@ -1,0 +1,585 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace New_Studio.Tests
+{
+    /// <summary>
+    /// Printing to command printers (RCL and Ishida command languages) over LAN: the print dialog and
+    /// clsPrintMain send to a printer on 127.0.0.1 (the test's own listener on an ephemeral port),
+    /// the status reply is read back and parsed, and the print log drives the duplicate check.
+    /// </summary>
+    public class PrintTests : IDisposable
+    {
+        private readonly string sTmpDir;
+        private readonly string sSavePath = clsOption.sSavePath;
+        private readonly string sPrintLogPass = clsOption.sPrintLogPass;
+        private static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
+
+        public PrintTests()
+        {
+            clsOption.sInstallPath = clsTools.GetAppPath();
+            clsOption.LangCode = enLangCode.English;
+            clsMessage.SetScreenDisp();
+            clsOption.DispType = enDispType.Data;
+            sTmpDir = Path.Combine(Path.GetTempPath(), "PrintTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sTmpDir);
+            clsOption.sSavePath = sTmpDir + Path.DirectorySeparatorChar;
+            clsOption.sPrintLogPass = Path.Combine(sTmpDir, "log.txt");
+            SetLog(false, false, false);
+            clsPartsListFunc.NowAdmini = new clsAdmini();
+        }
+
+        public void Dispose()
+        {
+            SetLog(false, false, false);
+            clsOption.sSavePath = sSavePath;
+            clsOption.sPrintLogPass = sPrintLogPass;
+            clsPartsListFunc.RefPartsList = null;
+            Directory.Delete(sTmpDir, true);
+        }
+
+        /// <summary>Print log options as frmOption / frmAdmini set them (one log file, check over the last 10 prints).</summary>
+        private static void SetLog(bool bLog, bool bChk, bool bNoPrint)
+        {
+            clsOption.bUsePrintLog = bLog;
+            clsOption.bUseLogChk = bChk;
+            clsOption.bLogChkNoPrint = bNoPrint;
+            clsOption.bUsePrintLogFormat = false;
+            clsOption.bUsePrintLogKikan = false;
+            clsOption.bUseLogDetail = false;
+            clsOption.bLogChkFile = false;
+            clsOption.iLogChkType = 0;
+            clsOption.iLogChkCnt = 10;
+        }
+
+        /// <summary>A command printer page on LAN as frmPageSetting leaves it (model row: name, DPI, port "LAN", IP address).</summary>
+        private clsPageSetting CommandPage(enPrinterType type, int iPort)
+        {
+            clsPageSetting ps = new clsPageSetting(false);
+            ps.SelectPriType = enSelectPriType.Command;
+            ps.PrinterType = type;
+            if (type == enPrinterType.RCL)
+            {
+                ps.Printer_Com_Rcl.RclPriType = enRclPriType.DURA_SR;
+                ps.PrinterName = "DURA-SR";
+                ps.PrinterDPI = 400;
+            }
+            else
+            {
+                ps.Printer_Com_Ishida.IshidaPriType = enIshidaPriType.SL400;
+                ps.PrinterName = "SL-400(Command)";
+                ps.PrinterDPI = 406;
+            }
+            ps.PortName = "LAN";
+            ps.SendCommand.PrinterType = type;
+            ps.SendCommand.RclPriType = ps.Printer_Com_Rcl.RclPriType;
+            ps.SendCommand.IshidaPriType = ps.Printer_Com_Ishida.IshidaPriType;
+            ps.SendCommand.SendType = 3;
+            ps.SendCommand.IPAdress = "127.0.0.1:" + iPort;
+            ps.LblWidth = 378;
+            ps.LblHeight = 189;
+            ps.LblPitch = 189;
+            ps.NowFilePath = Path.Combine(sTmpDir, "label.lsdn");
+            clsPartsListFunc.NowPageSetting = ps;
+            return ps;
+        }
+
+        private static void SetData(clsParts_Base parts, string sData)
+        {
+            parts.DefaultData = sData;
+            parts.DispData = sData;
+            parts.PrintData = sData;
+        }
+
+        private static clsParts_Barcode Barcode(string sData)
+        {
+            clsParts_Barcode bar = new clsParts_Barcode();
+            bar.PartsType = enPartsType.Barcode;
+            bar.PartsName = "Bar1";
+            bar.PartsPoint = new PointF(12, 70);
+            bar.BarcodeType = enBarcodeType.Code39;
+            bar.BarNarrow = 2;
+            bar.BarWidth = 5;
+            bar.BarWRatio = 3;
+            bar.BarHeight = 40;
+            bar.FontName = "DejaVu Sans";
+            bar.FontSize = 8;
+            bar.UseLogSave = true;
+            bar.UseLogChk = true;
+            SetData(bar, sData);
+            return bar;
+        }
+
+        /// <summary>Parts list as a document holds it (RefPartsList, part images made at the printer's DPI).</summary>
+        private static ArrayList Document(clsPageSetting ps, params clsParts_Base[] parts)
+        {
+            ArrayList list = new ArrayList(parts);
+            clsPartsListFunc.RefPartsList = list;
+            clsPartsListFunc.MakeAllDataPartsImage(list, ps.PrinterDPI);
+            return list;
+        }
+
+        /// <summary>Text, barcode, QR code, image and box.</summary>
+        private static clsParts_Base[] FullLabel()
+        {
+            clsParts_Text text = new clsParts_Text();
+            text.PartsType = enPartsType.Text;
+            text.PartsName = "Text1";
+            text.PartsPoint = new PointF(12, 8);
+            text.FontName = "DejaVu Sans";
+            text.FontSize = 12;
+            text.UseLogSave = true;
+            SetData(text, "LOT-42");
+            clsParts_2DCode qr = new clsParts_2DCode();
+            qr.PartsType = enPartsType.D2Code;
+            qr.PartsName = "QR1";
+            qr.PartsPoint = new PointF(250, 20);
+            qr.CodeType = enCodeType.QRType2;
+            qr.CellSize = 4;
+            qr.QRErrLevel = enQRErrLevel.Level_M;
+            SetData(qr, "HELLO-QR");
+            clsParts_Image image = new clsParts_Image();
+            image.PartsType = enPartsType.Image;
+            image.PartsName = "Logo";
+            image.PartsPoint = new PointF(200, 120);
+            using (Bitmap bm = new Bitmap(48, 24))
+            using (MemoryStream ms = new MemoryStream())
+            {
+                using (Graphics g = Graphics.FromImage(bm))
+                {
+                    g.Clear(Color.White);
+                    g.FillEllipse(Brushes.Black, 2, 2, 44, 20);
+                }
+                bm.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                image.ImageData = ms.ToArray();
+                image.ImageLength = (int)ms.Length;
+            }
+            image.PartsImage = new Bitmap(new MemoryStream(image.ImageData));
+            image.ImageDpi = 96;
+            image.PartsSize = clsTools.GetChgImageSize(image.PartsImage.Size, image.ImageDpi);
+            image.FilePath = "logo.png";
+            image.GetImageType = 1;
+            clsParts_Box box = new clsParts_Box();
+            box.PartsType = enPartsType.Box;
+            box.PartsName = "Box1";
+            box.PartsPoint = new PointF(4, 4);
+            box.PartsSize = new SizeF(360, 170);
+            box.DrawWidth = 2;
+            return new clsParts_Base[] { text, Barcode("ABC123"), qr, image, box };
+        }
+
+        private static string LogText()
+        {
+            return File.Exists(clsOption.sPrintLogPass) ? File.ReadAllText(clsOption.sPrintLogPass, Encoding.GetEncoding("shift_jis")) : "";
+        }
+
+        // ------------------------------------------------------------------
+        // Print dialog → clsPrintMain → clsSendCommand (LAN) → printer (J46, J48, J52)
+        // ------------------------------------------------------------------
+
+        [Theory]
+        [InlineData((int)enPrinterType.RCL, "TRM;\\", "~^\"TORVEVEX\";2;|\"ABC123\";|\"AHELLO-QR\";|LOGO;|DBOX;")]
+        [InlineData((int)enPrinterType.Com_Ishida, "\x1b" + "Z", "\x1b" + "A\r\n|*ABC123*|\x1b" + "DS2,HELLO-QR|\x1b" + "GM|\x1b" + "FW|\x1b" + "Q2\r\n")]
+        public void PrintDialog_SendsTheLabelToTheLanPrinterAndLogsIt(int iType, string sJobEnd, string sParts)
+        {
+            enPrinterType type = (enPrinterType)iType;
+            SetLog(true, false, false);
+            using (Listener lis = new Listener(type))
+            {
+                clsPageSetting ps = CommandPage(type, lis.Port);
+                ArrayList list = Document(ps, FullLabel());
+
+                List<string> shown = PrintFromDialog(list, ps, 2);
+
+                Assert.Empty(shown);
+                string s = lis.Text(sJobEnd);
+                // the status request of cmdPrint_Click comes first, then one job for both copies
+                Assert.StartsWith("\x05", s);
+                Assert.Equal(1, Count(s, sJobEnd));
+                foreach (string sPart in sParts.Split('|'))
+                {
+                    Assert.Contains(sPart, s);
+                }
+                Assert.Contains("," + ps.PrinterName + "," + ps.NowFilePath + ",2,Text1,LOT-42,Bar1,ABC123", LogText());
+            }
+        }
+
+        /// <summary>
+        /// The Windows printer (CUPS queue of stubs/printers/setup.sh, driver "TORVEVEX ...", cups-pdf backend):
+        /// the label printed from the dialog ends as a PDF page of the chosen label paper (100 x 50 mm), and is logged.
+        /// </summary>
+        [Fact]
+        public void PrintDialog_PrintsTheLabelOnTheWindowsPrinterAsAPdfPage()
+        {
+            SetLog(true, false, false);
+            string sPrinter = "";
+            Assert.True(clsPrinter_Win.PrinterDriverChk("TORVEVEX", ref sPrinter));
+            clsPageSetting ps = new clsPageSetting(false);
+            ps.SelectPriType = enSelectPriType.DURAWin;
+            ps.PrinterType = enPrinterType.Windows;
+            ps.PrinterName = sPrinter;
+            clsPrinter_Win.SetPrinterInf(ps);
+            ArrayList papers = new ArrayList();
+            clsPrinter_Win.GetDefPrinterInf(sPrinter, papers);
+            foreach (clsRetPaperData pd in papers)
+            {
+                if (pd.PaperName == "Label 100x50mm")
+                {
+                    ps.Printer_Win.PaperName = pd.PaperName;
+                    ps.Printer_Win.PaperNo = pd.PaperNo;
+                }
+            }
+            Assert.True(clsPrinter_Win.PaperChk(sPrinter, ps.Printer_Win.PaperNo));
+            ps.LblWidth = 378;
+            ps.LblHeight = 189;
+            ps.LblPitch = 189;
+            ps.NowFilePath = Path.Combine(sTmpDir, "label.lsdn");
+            clsPartsListFunc.NowPageSetting = ps;
+            ArrayList list = Document(ps, FullLabel());
+            string sPdfDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            HashSet<string> before = new HashSet<string>(Directory.Exists(sPdfDir) ? Directory.GetFiles(sPdfDir) : new string[0]);
+
+            Assert.Empty(PrintFromDialog(list, ps, 1));
+            Assert.Contains("," + sPrinter + "," + ps.NowFilePath + ",1,Text1,LOT-42,Bar1,ABC123", LogText());
+
+            string sPdf = null;
+            for (DateTime dtEnd = DateTime.Now.AddSeconds(30); sPdf == null && DateTime.Now < dtEnd; Thread.Sleep(200))
+            {
+                if (!Directory.Exists(sPdfDir)) continue;
+                foreach (string f in Directory.GetFiles(sPdfDir, "*.pdf"))
+                {
+                    if (!before.Contains(f) && new FileInfo(f).Length > 0) sPdf = f;
+                }
+            }
+            Assert.NotNull(sPdf);
+            Thread.Sleep(500);
+            string sText = Latin1.GetString(File.ReadAllBytes(sPdf));
+            File.Delete(sPdf);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(sText, @"/Type\s*/Page(?!s)"));
+            Assert.Matches(@"MediaBox\s*\[0 0 28[23](\.\d+)? 14[12](\.\d+)?\]", sText);
+        }
+
+        /// <summary>Feed and test print of the print dialog (buttons shown with Shift): a blank label, then one label of the layout.</summary>
+        [Fact]
+        public void FeedAndTestPrint_SendOneLabelEach()
+        {
+            using (Listener lis = new Listener(enPrinterType.Com_Ishida))
+            {
+                clsPageSetting ps = CommandPage(enPrinterType.Com_Ishida, lis.Port);
+                ArrayList list = Document(ps, Barcode("ABC123"));
+
+                Assert.Empty(ClickInDialog(list, ps, "btnFeed"));
+                string sFeed = lis.Text("\x1b" + "Z");
+                Assert.Contains("\x1b" + "Q1\r\n", sFeed);
+                Assert.DoesNotContain("ABC123", sFeed);
+                lis.Clear();
+
+                Assert.Empty(ClickInDialog(list, ps, "btnTestPrint"));
+                string sTest = lis.Text("\x1b" + "Z");
+                Assert.Contains("*ABC123*", sTest);
+                Assert.Contains("\x1b" + "Q1\r\n", sTest);
+            }
+        }
+
+        /// <summary>
+        /// A numbered barcode printed 3 times: the numbers of the copies reach the printer (RCL: the first number
+        /// and the printer's counting command; Ishida: one label each), and the next print goes on from there.
+        /// </summary>
+        [Theory]
+        [InlineData((int)enPrinterType.RCL, "TRM;\\", "~^\"TORVEVEX\";3;|NUM;\r\n  \"A001\";\r\n  BVLP;3;1;")]
+        [InlineData((int)enPrinterType.Com_Ishida, "*A003*", "*A001*|*A002*|*A003*")]
+        public void Numbering_AdvancesAcrossCopies(int iType, string sJobEnd, string sCopies)
+        {
+            enPrinterType type = (enPrinterType)iType;
+            using (Listener lis = new Listener(type))
+            {
+                clsPageSetting ps = CommandPage(type, lis.Port);
+                clsParts_Barcode bar = Barcode("A001");
+                bar.Numbering = true;
+                bar.SeqSave = true;
+                clsNumbering num = new clsNumbering();
+                num.StartFig = 2;
+                num.Length = 3;
+                num.MaxNum = "999";
+                bar.NumList.Add(num);
+                ArrayList list = Document(ps, bar);
+
+                new clsPrintMain(list, ps, 0, 3, 0, 0).PrintStart();
+                string s = lis.Text(sJobEnd);
+                foreach (string sCopy in sCopies.Split('|'))
+                {
+                    Assert.Contains(sCopy, s);
+                }
+                Assert.DoesNotContain("A004", s);
+
+                lis.Clear();
+                new clsPrintMain(list, ps, 0, 1, 0, 0).PrintStart();
+                string s2 = lis.Text("A004");
+                Assert.Contains("A004", s2);
+                Assert.DoesNotContain("A001", s2);
+                Assert.Equal("A005", bar.DefaultData);   // the number the next print starts at
+            }
+        }
+
+        // ------------------------------------------------------------------
+        // Status request and reply (frmPrint RCLStatusChk / IshidaStatusChk, clsPrintMain)
+        // ------------------------------------------------------------------
+
+        [Theory]
+        [InlineData((int)enPrinterType.RCL, "\x02\x00\x00\x03", 0)]         // ready
+        [InlineData((int)enPrinterType.RCL, "\x02\x84\x00\x03", -3)]        // status bit 2 (bit 7 is ignored)
+        [InlineData((int)enPrinterType.RCL, "\x02\x00\x04\x03", 1)]         // buzzer
+        [InlineData((int)enPrinterType.Com_Ishida, "\x02" + "0000\x03", 0)]   // ready
+        [InlineData((int)enPrinterType.Com_Ishida, "\x02" + "0010\x03", -102)] // head
+        [InlineData((int)enPrinterType.Com_Ishida, "\x02" + "0002\x03", -105)]
+        public void StatusReply_IsReadBackAndParsed(int iType, string sReply, int iExpected)
+        {
+            enPrinterType type = (enPrinterType)iType;
+            using (Listener lis = new Listener(Latin1.GetBytes(sReply)))
+            {
+                clsPageSetting ps = CommandPage(type, lis.Port);
+                int iRet;
+                if (type == enPrinterType.RCL)
+                {
+                    iRet = ps.SendCommand.GetPrinterStatus(ps.Printer_Com_Rcl.PauseOff, false, 0, ps.LblPitch);
+                }
+                else
+                {
+                    string sStatus = clsTools.Left(clsTools.Right(ps.SendCommand.GetPrinterData_IshidaStatus(), 5), 4);
+                    iRet = clsPrinter_Com_I.GetIshidaStatus(sStatus, ps.Printer_Win.SLUseHakuriChk);
+                }
+                ps.SendCommand.LANClose();
+                Assert.Equal(iExpected, iRet);
+                Assert.Equal("\x05", lis.Text("\x05"));
+            }
+        }
+
+        [Fact]
+        public void StatusRequest_WithoutPrinter_IsACommunicationError()
+        {
+            int iPort;
+            using (Listener lis = new Listener(enPrinterType.RCL)) iPort = lis.Port;
+            clsPageSetting ps = CommandPage(enPrinterType.RCL, iPort);
+            Assert.Equal(-10, ps.SendCommand.GetPrinterStatus(false, false, 0, ps.LblPitch));
+            Assert.Equal("", ps.SendCommand.GetPrinterData_IshidaStatus());
+            Assert.True(ps.SendCommand.SendText("X") < 0);
+        }
+
+        // ------------------------------------------------------------------
+        // Print log and duplicate check (J52)
+        // ------------------------------------------------------------------
+
+        /// <summary>ChkLogFile over a log that WriteLogFile wrote: a print of a logged value is a duplicate, a new value is not.</summary>
+        [Theory]
+        [InlineData("ABC123", 1, "Bar1,ABC123")]
+        [InlineData("ABC124", 1, "")]
+        [InlineData("ABC124", 3, "")]   // labels ABC124..ABC126 with numbering below: none is logged ...
+        [InlineData("ABC121", 3, "Bar1,ABC123")] // ... ABC121..ABC123: the third is
+        public void ChkLogFile_FindsALoggedValue(string sData, int iCount, string sExpected)
+        {
+            clsPageSetting ps = CommandPage(enPrinterType.RCL, 9);
+            ps.PrintDateTime = DateTime.Now;
+            clsParts_Barcode bar = Barcode("ABC123");
+            ArrayList logged = Document(ps, bar);
+            clsPartsListFunc.WriteLogFile(logged, ps, 1, "");
+            clsPartsListFunc.WriteLogFile(Document(ps, Barcode("XYZ999")), ps, 1, "");
+
+            clsParts_Barcode now = Barcode(sData);
+            now.Numbering = true;
+            clsNumbering num = new clsNumbering();
+            num.StartFig = 4;
+            num.Length = 3;
+            num.MaxNum = "999";
+            now.NumList.Add(num);
+            Assert.Equal(sExpected, clsPartsListFunc.ChkLogFile(Document(ps, now), ps, iCount, 1));
+        }
+
+        /// <summary>With the administrator's "no print on duplicate" set, printing the same label again is refused with a message and nothing is sent.</summary>
+        [Fact]
+        public void DuplicateCheck_RefusesARepeatedPrintWhenTheAdministratorSetsIt()
+        {
+            SetLog(true, true, true);
+            using (Listener lis = new Listener(enPrinterType.RCL))
+            {
+                clsPageSetting ps = CommandPage(enPrinterType.RCL, lis.Port);
+                ArrayList list = Document(ps, Barcode("ABC123"));
+
+                Assert.Empty(PrintFromDialog(list, ps, 1));
+                Assert.Contains("\"ABC123\";", lis.Text("TRM;\\"));
+                lis.Clear();
+
+                List<string> shown = PrintFromDialog(list, ps, 1);
+
+                Assert.Single(shown);
+                Assert.Contains("Bar1", shown[0]);
+                Assert.Contains("ABC123", shown[0]);
+                Assert.DoesNotContain("ABC123", lis.Text(null));
+                Assert.Equal(2, LogText().Split('\n').Length - 1);   // header + the first print
+            }
+        }
+
+        // ------------------------------------------------------------------
+
+        /// <summary>
+        /// Opens the print dialog of a document on the label (as f_Print does), sets the copies and clicks Print (or
+        /// sButton); waits until the print thread and the dialog's monitoring are done. Returns the texts of message boxes shown.
+        /// </summary>
+        private static List<string> PrintFromDialog(ArrayList list, clsPageSetting ps, int iCopies)
+        {
+            return ClickInDialog(list, ps, "cmdPrint", iCopies);
+        }
+
+        private static List<string> ClickInDialog(ArrayList list, clsPageSetting ps, string sButton, int iCopies = 1)
+        {
+            clsAdmini admini = new clsAdmini();
+            clsPartsListFunc.NowAdmini = admini;
+            using (frmDocument doc = new frmDocument(list, ps, admini))
+            using (frmPrint frm = new frmPrint(list, ps, doc, admini))
+            {
+                List<string> shown = new List<string>();
+                CloseMessages(shown, () =>
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Field<NumericUpDown>(frm, "udPrintCnt").Value = iCopies;
+                    typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Button>(frm, sButton), new object[] { EventArgs.Empty });
+                    DateTime dtEnd = DateTime.Now.AddSeconds(30);
+                    while ((Field<int>(frm, "iPrintBtnFlg") != 0 || clsPrintMain.bNowPrintingFlg) && DateTime.Now < dtEnd)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
+                });
+                frm.Close();
+                return shown;
+            }
+        }
+
+        private static T Field<T>(object o, string sName)
+        {
+            return (T)o.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>Runs act; message boxes opened meanwhile are closed at once and their texts collected.</summary>
+        private static void CloseMessages(List<string> shown, Action act)
+        {
+            HashSet<Form> before = new HashSet<Form>();
+            foreach (Form f in Application.OpenForms) before.Add(f);
+            using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer())
+            {
+                t.Interval = 20;
+                t.Tick += (s, e) =>
+                {
+                    List<Form> open = new List<Form>();
+                    foreach (Form f in Application.OpenForms) open.Add(f);
+                    foreach (Form f in open)
+                    {
+                        if (before.Contains(f) || !f.Modal) continue;
+                        FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        shown.Add(fi != null ? (string)fi.GetValue(f) : f.Text);
+                        f.Close();
+                    }
+                };
+                t.Start();
+                act();
+                t.Stop();
+            }
+        }
+
+        private static int Count(string s, string sPart)
+        {
+            int n = 0;
+            for (int i = s.IndexOf(sPart); i >= 0; i = s.IndexOf(sPart, i + sPart.Length)) n++;
+            return n;
+        }
+
+        /// <summary>A printer on 127.0.0.1 (ephemeral port): keeps every byte and answers the status request (ENQ) with a ready status.</summary>
+        private sealed class Listener : IDisposable
+        {
+            private readonly TcpListener tl = new TcpListener(IPAddress.Loopback, 0);
+            private readonly MemoryStream ms = new MemoryStream();
+            private readonly byte[] bReply;
+            public int Port { get { return ((IPEndPoint)tl.LocalEndpoint).Port; } }
+
+            public Listener(enPrinterType type)
+                : this(Latin1.GetBytes(type == enPrinterType.RCL ? "\x02\x00\x00\x03" : "\x02" + "0000\x03"))
+            {
+            }
+
+            public Listener(byte[] reply)
+            {
+                bReply = reply;
+                tl.Start();
+                new Thread(Run) { IsBackground = true }.Start();
+            }
+
+            private void Run()
+            {
+                try
+                {
+                    while (true)
+                    {
+                        TcpClient c = tl.AcceptTcpClient();
+                        new Thread(() => Serve(c)) { IsBackground = true }.Start();
+                    }
+                }
+                catch
+                {
+                }
+            }
+
+            private void Serve(TcpClient c)
+            {
+                try
+                {
+                    using (c)
+                    using (NetworkStream ns = c.GetStream())
+                    {
+                        byte[] b = new byte[65536];
+                        int n;
+                        while ((n = ns.Read(b, 0, b.Length)) > 0)
+                        {
+                            lock (ms) ms.Write(b, 0, n);
+                            if (b[n - 1] == 5) ns.Write(bReply, 0, bReply.Length);
+                        }
+                    }
+                }
+                catch
+                {
+                }
+            }
+
+            /// <summary>What arrived, once sEnd has arrived (or after 5 s); null: what arrived within 0.5 s.</summary>
+            public string Text(string sEnd)
+            {
+                DateTime dtEnd = DateTime.Now.AddMilliseconds(sEnd == null ? 500 : 5000);
+                while (DateTime.Now < dtEnd)
+                {
+                    lock (ms) if (sEnd != null && Latin1.GetString(ms.ToArray()).Contains(sEnd)) break;
+                    Thread.Sleep(20);
+                }
+                lock (ms) return Latin1.GetString(ms.ToArray());
+            }
+
+            public void Clear()
+            {
+                lock (ms) ms.SetLength(0);
+            }
+
+            public void Dispose()
+            {
+                tl.Stop();
+            }
+        }
+    }
+}
