@@ -998,6 +998,25 @@ namespace New_Studio
 		}
 
 		/// <summary>
+		/// 機種で範囲を変えた後のスクロールバーの値
+		/// ページ設定のプリンタなら保存値を(SetRclFuncDataToCmb は範囲を変える前に呼ばれるので)入れ直し、
+		/// それ以外は今の値を範囲内に収める(Mono の TrackBar は Minimum/Maximum を変えても Value を直さない)
+		/// </summary>
+		private void LimitRclBarValues()
+		{
+			TrackBar[] tbBar = { sbRcl_Top, sbRcl_Left, sbRcl_CutTop, sbRcl_PriSpeed, sbRcl_HanSpeed, sbRcl_Noudo, sbRcl_CutSpeed };
+			int[] iValue = { sbRcl_Top.Value, sbRcl_Left.Value, sbRcl_CutTop.Value, sbRcl_PriSpeed.Value, sbRcl_HanSpeed.Value, sbRcl_Noudo.Value, sbRcl_CutSpeed.Value };
+			if (this.classMyPage.PrinterName == this.sNowPrinterName)
+			{
+				clsPrinter_Com_Rcl Rcl = this.classMyPage.Printer_Com_Rcl;
+				iValue = new int[] { Rcl.Func_PriPosiUD, Rcl.Func_PriPosiLR, Rcl.Func_CutPosi_LSP, Rcl.Func_PriSpeed_LSP, Rcl.Func_HanSpeed_LSP, Rcl.Func_PriNoudo_LSP, Rcl.Func_CutSpeed_LSP };
+			}
+			for (int i = 0; i < tbBar.Length; i++)
+			{
+				clsTools.SetTrackValue(tbBar[i], iValue[i]);
+			}
+		}
+		/// <summary>
 		/// コンボの項目を入れ替える(選択位置は範囲内なら残す)
 		/// </summary>
 		private void SetRclCmbItems(ComboBox cmb, string[] sItems)

@@ -199,9 +199,7 @@ namespace New_Studio
 						//MM単位　：　ML,LH,PosiT,PosiL,LblPitch,PossiSpace_TB, PosiSpace_LR
 						classMyPage.LblWidth = clsTools.MPComv_ScrF((float)numLblWidth.Value);
 						classMyPage.LblHeight = clsTools.MPComv_ScrF((float)numLblHeight.Value);
-						// This branch reads UseUserPaper as it was before this save. The checkbox
-						// value is written to it only after the sizes are converted.
-						if (classMyPage.UseUserPaper)
+						if (chkUserPaperSize.Checked)
 						{
 								classMyPage.UserPaperWidth = clsTools.MPComv_ScrF((float)numPaperWidth.Value);
 								classMyPage.UserPaperHeight = clsTools.MPComv_ScrF((float)numPaperHeight.Value);
@@ -221,7 +219,7 @@ namespace New_Studio
 						//INCH単位　： ML,LH,PosiT,PosiL,LblPitch,PossiSpace_TB・・・PosiSpaceLR小数2"
 						classMyPage.LblWidth = clsTools.IPComv_ScrF((float)numLblWidth.Value);
 						classMyPage.LblHeight = clsTools.IPComv_ScrF((float)numLblHeight.Value);
-						if (classMyPage.UseUserPaper)
+						if (chkUserPaperSize.Checked)
 						{
 								classMyPage.UserPaperWidth = clsTools.IPComv_ScrF((float)numPaperWidth.Value);
 								classMyPage.UserPaperHeight = clsTools.IPComv_ScrF((float)numPaperHeight.Value);

@@ -64,7 +64,6 @@ namespace New_Studio {
             // 
             this.ultraTabPageControl2.Controls.Add(this.lblCopyPrint);
             this.ultraTabPageControl2.Controls.Add(this.chkCopyPrint);
-            this.ultraTabPageControl2.Controls.Add(this.lstPrinter);
             this.ultraTabPageControl2.Controls.Add(this.lblPrinter_Page);
             this.ultraTabPageControl2.Controls.Add(this.chkUserPaperSize);
             this.ultraTabPageControl2.Controls.Add(this.gbUserPaperSize);

@@ -295,6 +295,7 @@ namespace New_Studio
 							#endregion
 
 							//ステータススクロールバー設定
+							this.LimitRclBarValues();
 							this.SetRclBarValueAll();
 
 						} else if (this.optPriType_4.Checked && this.iNowPrinterSelect < 3) {
