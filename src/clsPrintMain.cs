@@ -2893,6 +2893,15 @@ namespace New_Studio
             float fAddSpace = 0;
 
             classPageSetting.Printer_Win.WinPrinter        = e.Graphics;
+            // MonoのPreviewPrintControllerは用紙を1/100インチの粗いビットマップに描くため、プリンタのDPIの画像に描いて縮小する
+            Bitmap bmpPreview = null;
+            if ( bPreViewFlg && e.Graphics.DpiX < classPageSetting.PrinterDPI )
+            {
+                bmpPreview = new Bitmap( e.PageBounds.Width * classPageSetting.PrinterDPI / 100, e.PageBounds.Height * classPageSetting.PrinterDPI / 100 );
+                bmpPreview.SetResolution( classPageSetting.PrinterDPI, classPageSetting.PrinterDPI );
+                classPageSetting.Printer_Win.WinPrinter = Graphics.FromImage( bmpPreview );
+                classPageSetting.Printer_Win.WinPrinter.Clear( Color.White );
+            }
             classPageSetting.Printer_Win.WinPrinter.PageUnit  = GraphicsUnit.Pixel;
 
             // With APICutFlg, the batch cut count goes through GDI passthrough before anything is
@@ -3103,6 +3112,14 @@ namespace New_Studio
                     break;
                 }
 
+            }
+
+            if ( bmpPreview != null )
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Pixel;
+                e.Graphics.DrawImage( bmpPreview, 0, 0, e.PageBounds.Width, e.PageBounds.Height );
+                classPageSetting.Printer_Win.WinPrinter.Dispose();
+                bmpPreview.Dispose();
             }
 
             if ( iNowPrintPage < iPrintPageCnt && !bPrintStopFlg )

@@ -3139,6 +3139,8 @@ namespace New_Studio {
                 fgrdParts.SetData(iNow, "SortNo", iNow - 1);
                 fgrdParts.Sort(C1.Win.C1FlexGrid.SortFlags.Ascending, 4);
                 fgrdParts.Row = iNow - 1;
+                sDefDspList = SwapDefData(sDefDspList, iNow - 1, iNow);
+                sFirstDataList = SwapDefData(sFirstDataList, iNow - 1, iNow);
             } else {
                 // Down なら現在行の +1 行と SortNo を入れ替える
                 // If Down, swap SortNo with the row below
@@ -3146,7 +3148,19 @@ namespace New_Studio {
                 fgrdParts.SetData(iNow, "SortNo", iNow + 1);
                 fgrdParts.Sort(C1.Win.C1FlexGrid.SortFlags.Ascending, 4);
                 fgrdParts.Row = iNow + 1;
+                sDefDspList = SwapDefData(sDefDspList, iNow, iNow + 1);
+                sFirstDataList = SwapDefData(sFirstDataList, iNow, iNow + 1);
             }
+        }
+
+        // 退避データ(Undo用と変更チェック用)は行順なので、行を入れ替えたら退避データも入れ替える
+        // The saved data (for Undo and the change check) is in row order, so it follows swapped rows
+        private static string SwapDefData(string sList, int iRow1, int iRow2) {
+            string[] parts = sList.Split(Convert.ToChar(","));
+            string sTmp = parts[iRow1 - 1];
+            parts[iRow1 - 1] = parts[iRow2 - 1];
+            parts[iRow2 - 1] = sTmp;
+            return string.Join(",", parts);
         }
 
         // SortNo の Max を返す
@@ -4458,12 +4472,15 @@ namespace New_Studio {
         //データベース印字開始行の設定
 
         private void SetDBLine() {
-            clsPartsListFunc.SetAllDBLine(arPartsPrint, (int)nudDBLine.Value);
+            // 印刷開始行に合わせるのはデータベースファイル共通設定の時だけ(パーツごとのデータベースは印刷で進んだ行のまま)
+            // Only the shared database file follows the start row; a part's own database keeps the row printing reached
+            if (classAdmini.UseDBFile)
+                clsPartsListFunc.SetAllDBLine(arPartsPrint, (int)nudDBLine.Value);
             clsPartsListFunc.SetAllLinkData(arPartsPrint, classPageSetting, false);
             SetTable(arPartsPrint);
             // The displayed row is loaded first, then the parts move one row ahead, but only while
             // that row is within the maximum.
-            if (nudDBLine.Value + 1 <= nudDBLine.Maximum) {
+            if (classAdmini.UseDBFile && nudDBLine.Value + 1 <= nudDBLine.Maximum) {
                 clsPartsListFunc.SetAllDBLine(arPartsPrint, (int)nudDBLine.Value + 1);
             }
 

@@ -101,6 +101,7 @@ void cairo_fill(cairo_t *cr);
 int cairo_status(cairo_t *cr);
 cairo_surface_t *cairo_get_target(cairo_t *cr);
 void cairo_surface_flush(cairo_surface_t *s);
+int cairo_surface_get_type(cairo_surface_t *s);
 
 /* ---- helpers (wingdi.c) ---- */
 /* UTF-8 -> UTF-16 (NUL-terminated, malloc'ed) and UTF-16 -> UTF-8 (malloc'ed) */

@@ -163,6 +163,23 @@ void nsr_measure(GpFont *font, const WCHAR *s, int len, float *w, float *h)
 }
 
 /*
+ * On a printer page (a PostScript or PDF cairo surface) libgdiplus sizes and places text in points
+ * although the page unit is the device pixel, so text there is drawn scaled by 72 / dpi.
+ */
+static float text_scale(GpGraphics *g)
+{
+	struct { int backend; cairo_t *ct; } *gr = (void *)g;
+	float dpi = 0;
+	if (gr->backend != 0 || !gr->ct)
+		return 1;
+	int type = cairo_surface_get_type(cairo_get_target(gr->ct));
+	if (type != 1 && type != 2)  /* CAIRO_SURFACE_TYPE_PDF, _PS */
+		return 1;
+	GdipGetDpiX(g, &dpi);
+	return dpi > 0 ? 72 / dpi : 1;
+}
+
+/*
  * text at (x, y) of the transform base (6 numbers, GDI+ order), x scaled by sx, extra pixels after
  * each character. libgdiplus does not scale the glyph advances with a non-uniform transform, so
  * scaled or spaced text is placed character by character.
@@ -171,7 +188,8 @@ void nsr_draw_text(GpGraphics *g, const float *b, float x, float y, float sx, fl
 	const WCHAR *s, int n, GpBrush *br)
 {
 	GpMatrix *m = NULL;
-	GdipCreateMatrix2(sx * b[0], sx * b[1], b[2], b[3], x * b[0] + y * b[2] + b[4], x * b[1] + y * b[3] + b[5], &m);
+	float k = text_scale(g);
+	GdipCreateMatrix2(k * sx * b[0], k * sx * b[1], k * b[2], k * b[3], x * b[0] + y * b[2] + b[4], x * b[1] + y * b[3] + b[5], &m);
 	GdipSetWorldTransform(g, m);
 	GdipDeleteMatrix(m);
 	if (sx == 1 && extra == 0) {
