@@ -1082,6 +1082,11 @@ namespace New_Studio
 				// This GDI+ path uses point size directly and does not apply FontSpace or
 				// LineSpace.
 				Font fnPrintFont = new Font(this.FontName,this.FontSize,fStyle);	//印刷に使うフォント
+				// Mono(libgdiplus)は文字を描画面の1インチ=96単位の大きさで描く。面の1インチ(印刷ページのPDFは72ポイント・
+				// ページの表示領域は空、プレビューの画像はそのDPI)に合わせてポイント数を直す
+				if(Type.GetType("Mono.Runtime") != null){
+					fnPrintFont = new Font(this.FontName,this.FontSize * (classPrinter_Win.WinPrinter.VisibleClipBounds.IsEmpty ? 72f : classPrinter_Win.WinPrinter.DpiY) / 96f,fStyle);
+				}
 				//文字色
 				SolidBrush sbForeColor = new SolidBrush(this.FontColor);
 				//文字揃え
