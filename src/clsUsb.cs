@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Text;
-using System.Threading.Tasks;
 
 namespace New_Studio
 {

@@ -13,17 +13,12 @@ namespace New_Studio
 		#region 定数
 		/// <summary>SetBkMode 背景を塗りつぶさない</summary>
 		public const int TRANSPARENT = 1;
-		/// <summary>SetBkMode 背景色で塗りつぶす</summary>
-		public const int OPAQUE = 2;
 		/// <summary>SetGraphicsMode ワールド変換を使う</summary>
 		public const int GM_ADVANCED = 2;
 		/// <summary>ModifyWorldTransform 単位行列に戻す</summary>
 		public const int MWT_IDENTITY = 1;
-		/// <summary>Escape PASSTHROUGH(プリンタへ直接データを送る)</summary>
-		public const int PASSTHROUGH = 19;
 		/// <summary>OpenPrinter アクセス権</summary>
 		public const int PRINTER_ACCESS_USE = 0x00000008;
-		public const int PRINTER_ACCESS_ADMINISTER = 0x00000004;
 		public const int PRINTER_ALL_ACCESS = 0x000F000C;
 		/// <summary>SetPrinter 全ジョブ削除</summary>
 		public const int PRINTER_CONTROL_PURGE = 3;
@@ -39,46 +34,20 @@ namespace New_Studio
 		/// <summary>GetDeviceCapsの項目</summary>
 		public enum DeviceCap : int
 		{
-			HORZSIZE = 4,
-			VERTSIZE = 6,
-			HORZRES = 8,
-			VERTRES = 10,
 			LOGPIXELSX = 88,
-			LOGPIXELSY = 90,
-			PHYSICALWIDTH = 110,
-			PHYSICALHEIGHT = 111,
-			PHYSICALOFFSETX = 112,
-			PHYSICALOFFSETY = 113,
 		}
 
 		/// <summary>LOGFONT.lfWeight フォントの太さ</summary>
 		public enum FontWeight : int
 		{
-			FW_DONTCARE = 0,
-			FW_THIN = 100,
-			FW_EXTRALIGHT = 200,
-			FW_LIGHT = 300,
 			FW_NORMAL = 400,
-			FW_MEDIUM = 500,
-			FW_SEMIBOLD = 600,
 			FW_BOLD = 700,
-			FW_EXTRABOLD = 800,
-			FW_HEAVY = 900,
 		}
 
 		/// <summary>LOGFONT.lfOutPrecision 出力精度</summary>
 		public enum FontPrecision : byte
 		{
 			OUT_DEFAULT_PRECIS = 0,
-			OUT_STRING_PRECIS = 1,
-			OUT_CHARACTER_PRECIS = 2,
-			OUT_STROKE_PRECIS = 3,
-			OUT_TT_PRECIS = 4,
-			OUT_DEVICE_PRECIS = 5,
-			OUT_RASTER_PRECIS = 6,
-			OUT_TT_ONLY_PRECIS = 7,
-			OUT_OUTLINE_PRECIS = 8,
-			OUT_SCREEN_OUTLINE_PRECIS = 9,
 			OUT_PS_ONLY_PRECIS = 10,
 		}
 		#endregion
