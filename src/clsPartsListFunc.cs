@@ -4573,27 +4573,7 @@ namespace New_Studio
             int iDays = (clsOption.iLogChkType == 1 && clsOption.bUsePrintLogKikan) ? iChkCnt : 1;
             for (int d = iDays - 1; d >= 0; d--)
             {
-                string sLogFile = Path.GetFileNameWithoutExtension(clsOption.sPrintLogPass);
-                if (clsOption.bUsePrintLogFormat)
-                {
-                    sLogFile = sLogFile + "_" + Path.GetFileNameWithoutExtension(ClassPageSetting.NowFilePath);
-                }
-                if (clsOption.bUsePrintLogKikan)
-                {
-                    if (clsOption.iPrintLogKikan == 0)
-                    {
-                        sLogFile = sLogFile + "_" + dtBase.AddDays(-d).ToString("yyyy");
-                    }
-                    else if (clsOption.iPrintLogKikan == 1)
-                    {
-                        sLogFile = sLogFile + "_" + dtBase.AddDays(-d).ToString("yyyyMM");
-                    }
-                    else
-                    {
-                        sLogFile = sLogFile + "_" + dtBase.AddDays(-d).ToString("yyyyMMdd");
-                    }
-                }
-                string sFile = clsTools.GetDirectoryName(clsOption.sPrintLogPass) + System.IO.Path.DirectorySeparatorChar + sLogFile + Path.GetExtension(clsOption.sPrintLogPass);
+                string sFile = GetLogFilePath(ClassPageSetting, dtBase.AddDays(-d));
                 if (!arFiles.Contains(sFile))
                 {
                     arFiles.Add(sFile);
@@ -4674,6 +4654,36 @@ namespace New_Studio
         }
 
         //==========================================================================
+        //印刷ログのファイル名(フォーマット別・期間別の指定を付ける)
+        //==========================================================================
+        private static string GetLogFilePath(clsPageSetting ClassPageSetting, DateTime dtLog)
+        {
+            string sLogFile = Path.GetFileNameWithoutExtension(clsOption.sPrintLogPass);
+            if (clsOption.bUsePrintLogFormat)
+            {
+                sLogFile = sLogFile + "_" + Path.GetFileNameWithoutExtension(ClassPageSetting.NowFilePath);
+            }
+            // Period option 0 gives a yearly file, 1 a monthly file, and any other value a daily
+            // file, taken from the print time.
+            if (clsOption.bUsePrintLogKikan)
+            {
+                if (clsOption.iPrintLogKikan == 0)
+                {
+                    sLogFile = sLogFile + "_" + dtLog.ToString("yyyy");
+                }
+                else if (clsOption.iPrintLogKikan == 1)
+                {
+                    sLogFile = sLogFile + "_" + dtLog.ToString("yyyyMM");
+                }
+                else
+                {
+                    sLogFile = sLogFile + "_" + dtLog.ToString("yyyyMMdd");
+                }
+            }
+            return clsTools.GetDirectoryName(clsOption.sPrintLogPass) + System.IO.Path.DirectorySeparatorChar + sLogFile + Path.GetExtension(clsOption.sPrintLogPass);
+        }
+
+        //==========================================================================
         //印刷ログ書き込み
         //==========================================================================
         public static void WriteLogFile(ArrayList arPartsList, clsPageSetting ClassPageSetting, int iPriCnt, string sBarReadData)
@@ -4718,30 +4728,8 @@ namespace New_Studio
             // The log is appended in Shift-JIS. The header is written only when the file is
             // created.
             Encoding EncShiftJIS = Encoding.GetEncoding("shift_jis");
-            string sLogFile = Path.GetFileNameWithoutExtension(clsOption.sPrintLogPass);
-            if (clsOption.bUsePrintLogFormat)
             {
-                sLogFile = sLogFile + "_" + Path.GetFileNameWithoutExtension(ClassPageSetting.NowFilePath);
-            }
-            // Period option 0 gives a yearly file, 1 a monthly file, and any other value a daily
-            // file, taken from the print time.
-            if (clsOption.bUsePrintLogKikan)
-            {
-                if (clsOption.iPrintLogKikan == 0)
-                {
-                    sLogFile = sLogFile + "_" + ClassPageSetting.PrintDateTime.ToString("yyyy");
-                }
-                else if (clsOption.iPrintLogKikan == 1)
-                {
-                    sLogFile = sLogFile + "_" + ClassPageSetting.PrintDateTime.ToString("yyyyMM");
-                }
-                else
-                {
-                    sLogFile = sLogFile + "_" + ClassPageSetting.PrintDateTime.ToString("yyyyMMdd");
-                }
-            }
-            {
-                string sFile = clsTools.GetDirectoryName(clsOption.sPrintLogPass) + System.IO.Path.DirectorySeparatorChar + sLogFile + Path.GetExtension(clsOption.sPrintLogPass);
+                string sFile = GetLogFilePath(ClassPageSetting, ClassPageSetting.PrintDateTime);
 
                 bool bChk = File.Exists(sFile);
                 if (bChk == false)
