@@ -100,6 +100,16 @@ namespace New_Studio
 				clsPartsListFunc.SetAllPrintDataDefault(arPartsList);
 				clsPartsListFunc.SetAllNumbering_PrintData(arPartsList, 0);
 
+				// 印刷しないパーツを除く
+				ArrayList arDrawList = new ArrayList();
+				foreach (clsParts_Base PartsBase in arPartsList)
+				{
+					if (!PartsBase.NoPrint)
+					{
+						arDrawList.Add(PartsBase);
+					}
+				}
+
 				for (int i = 0; i < iLabelCnt; i++)
 				{
 					//	データを印刷用に整形
@@ -119,7 +129,8 @@ namespace New_Studio
 						classDisp.PrinterType = classPageSetting.PrinterType;
 						classDisp.PrinterName = classPageSetting.PrinterName;
 						classDisp.PrinterDPI = classPageSetting.PrinterDPI;
-						DrawParts(classDisp);
+						// 反転の矩形は最後に描く
+						clsPartsListFunc.RedrawAllParts(arDrawList, classDisp);
 
 						// ラベルの外形
 						using (Pen pen = new Pen(Color.Blue, 1))
@@ -152,32 +163,6 @@ namespace New_Studio
 			int iRowCnt = (iLabelCnt + iColCnt - 1) / iColCnt;
 			picPreview.Size = new Size(iSpace + (iW + 1 + iSpace) * Math.Min(iLabelCnt, iColCnt),
 				iSpace + (iH + 1 + iSpace) * iRowCnt);
-		}
-
-		/// <summary>
-		/// 印刷しないパーツを除いて描く。反転の矩形は最後に描く（RedrawAllParts と同じ順序）
-		/// </summary>
-		private void DrawParts(clsDisp_Main classDisp)
-		{
-			for (int iPass = 0; iPass < 2; iPass++)
-			{
-				foreach (clsParts_Base PartsBase in arPartsList)
-				{
-					if (PartsBase.NoPrint)
-					{
-						continue;
-					}
-					bool bReverse = false;
-					if (PartsBase.PartsType == enPartsType.Box)
-					{
-						bReverse = ((clsParts_Box)PartsBase).DrawMode == enDrawMode.Reverse;
-					}
-					if (bReverse == (iPass == 1))
-					{
-						((IPrint)PartsBase).PartsPrint(classDisp);
-					}
-				}
-			}
 		}
 
 		private void picPreview_Paint(object sender, PaintEventArgs e)
