@@ -68,8 +68,7 @@ namespace C1.Win.C1FlexGrid
 
     public class RangeEventArgs : EventArgs
     {
-        public RangeEventArgs(CellRange oldRange, CellRange newRange) { OldRange = oldRange; NewRange = newRange; }
-        public CellRange OldRange { get; private set; }
+        public RangeEventArgs(CellRange newRange) { NewRange = newRange; }
         public CellRange NewRange { get; private set; }
     }
     public delegate void RangeEventHandler(object sender, RangeEventArgs e);
@@ -1021,7 +1020,6 @@ namespace C1.Win.C1FlexGrid
                 return;
             }
             if (bEditing) { EndEditing(false); }
-            CellRange oldRange = new CellRange(this, iLastRow, iLastCol);
             iLastRow = row;
             iLastCol = col;
             // ボタン表示の判定のため、セルに入ったときにも BeforeEdit を通知する
@@ -1032,7 +1030,7 @@ namespace C1.Win.C1FlexGrid
             UpdateCellButton();
             if (AfterSelChange != null)
             {
-                AfterSelChange(this, new RangeEventArgs(oldRange, new CellRange(this, row, col)));
+                AfterSelChange(this, new RangeEventArgs(new CellRange(this, row, col)));
             }
         }
 

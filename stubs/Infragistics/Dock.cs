@@ -3,7 +3,6 @@
 // The dock manager keeps each pane's control filling its docked window; the designer code already puts
 // that window in a docking area on the form's edge. The tabbed-MDI manager leaves MDI children as windows.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -47,41 +46,19 @@ namespace Infragistics.Win.UltraWinDock
         public DockAreaPane(DockedLocation location, Guid id)
         {
             DockedLocation = location;
-            Panes = new DockablePanesCollection();
+            Panes = new List<DockablePaneBase>();
         }
 
         public DockedLocation DockedLocation { get; private set; }
 
-        public DockablePanesCollection Panes { get; private set; }
-    }
-
-    public class DockablePanesCollection : IEnumerable<DockablePaneBase>
-    {
-        private readonly List<DockablePaneBase> panes = new List<DockablePaneBase>();
-
-        public void AddRange(DockablePaneBase[] panesToAdd) { panes.AddRange(panesToAdd); }
-
-        public IEnumerator<DockablePaneBase> GetEnumerator() { return panes.GetEnumerator(); }
-
-        IEnumerator IEnumerable.GetEnumerator() { return panes.GetEnumerator(); }
-    }
-
-    public class DockAreasCollection : IEnumerable<DockAreaPane>
-    {
-        private readonly List<DockAreaPane> areas = new List<DockAreaPane>();
-
-        public void AddRange(DockAreaPane[] areasToAdd) { areas.AddRange(areasToAdd); }
-
-        public IEnumerator<DockAreaPane> GetEnumerator() { return areas.GetEnumerator(); }
-
-        IEnumerator IEnumerable.GetEnumerator() { return areas.GetEnumerator(); }
+        public List<DockablePaneBase> Panes { get; private set; }
     }
 
     public class UltraDockManager : Component, ISupportInitialize
     {
         public UltraDockManager()
         {
-            DockAreas = new DockAreasCollection();
+            DockAreas = new List<DockAreaPane>();
         }
 
         public UltraDockManager(IContainer container) : this()
@@ -95,7 +72,7 @@ namespace Infragistics.Win.UltraWinDock
         public event ControlPaneEventHandler AfterHideFlyout;
 #pragma warning restore 67
 
-        public DockAreasCollection DockAreas { get; private set; }
+        public List<DockAreaPane> DockAreas { get; private set; }
 
         public Control HostControl { get; set; }
 

@@ -36,10 +36,6 @@ namespace AxQRmakerProLib
             InputData = "";
         }
 
-        /// <summary>Saved ActiveX state from the form's resources (kept only).</summary>
-        [Browsable(false)]
-        public AxHost.State OcxState { get; set; }
-
         /// <summary>Dots per inch of the output.</summary>
         public short CellUnit { get; set; }
         public QRmakerProLib.enumCodeType CodeType { get; set; }

@@ -248,10 +248,14 @@ static void set_text(Symbol *sy, int hum, const char *text, const char *font, in
 	sy->text_color = (COLORREF)ccolor & 0xFFFFFF;
 }
 
-/* finish: lay out, then write the file (file != NULL) or draw on hdc */
-static int64_t finish(Symbol *sy, void *hdc, const char *file, int x, int y, int rotate)
+/* finish: colours and text (t is freed), lay out, then write the file (file != NULL) or draw on hdc */
+static int64_t finish(Symbol *sy, void *hdc, const char *file, int x, int y, int rotate, int cbar, int hum, char *t,
+	const char *font, int fx, int fy, int chum)
 {
 	int ok = 0;
+	sy->bar_color = cbar;
+	set_text(sy, hum, t, font, fx, fy, chum);
+	free(t);
 	if (sy->bars.n > 0) {
 		layout(sy);
 		ok = file ? write_image(sy, file) : draw_hdc(sy, hdc, x, y, rotate);
@@ -347,10 +351,7 @@ static int64_t code39(void *hdc, const char *file, int x, int y, const char *dat
 		}
 		ZBarcode_Delete(s);
 	}
-	sy.bar_color = cbar;
-	set_text(&sy, hum, t, font, fx, fy, chum);
-	free(t);
-	return finish(&sy, hdc, file, x, y, rot);
+	return finish(&sy, hdc, file, x, y, rot, cbar, hum, t, font, fx, fy, chum);
 }
 
 static int64_t nw7(void *hdc, const char *file, int x, int y, unsigned char st, unsigned char ed, const char *data,
@@ -371,10 +372,7 @@ static int64_t nw7(void *hdc, const char *file, int x, int y, unsigned char st, 
 		ZBarcode_Delete(s);
 	}
 	free(d);
-	sy.bar_color = cbar;
-	set_text(&sy, hum, t, font, fx, fy, chum);
-	free(t);
-	return finish(&sy, hdc, file, x, y, rot);
+	return finish(&sy, hdc, file, x, y, rot, cbar, hum, t, font, fx, fy, chum);
 }
 
 static int64_t itf(void *hdc, const char *file, int x, int y, const char *data, int narrow, int wide, int height,
@@ -395,10 +393,7 @@ static int64_t itf(void *hdc, const char *file, int x, int y, const char *data, 
 		t = zint_text(s);
 		ZBarcode_Delete(s);
 	}
-	sy.bar_color = cbar;
-	set_text(&sy, hum, t, font, fx, fy, chum);
-	free(t);
-	return finish(&sy, hdc, file, x, y, rot);
+	return finish(&sy, hdc, file, x, y, rot, cbar, hum, t, font, fx, fy, chum);
 }
 
 static int64_t ind2of5(void *hdc, const char *file, int x, int y, const char *data, int narrow, int wide, int gap,
@@ -412,10 +407,7 @@ static int64_t ind2of5(void *hdc, const char *file, int x, int y, const char *da
 		t = zint_text(s);
 		ZBarcode_Delete(s);
 	}
-	sy.bar_color = cbar;
-	set_text(&sy, hum, t, font, fx, fy, chum);
-	free(t);
-	return finish(&sy, hdc, file, x, y, rot);
+	return finish(&sy, hdc, file, x, y, rot, cbar, hum, t, font, fx, fy, chum);
 }
 
 /* Code 128; data with FNC1 (GS1-128 / EAN-128) is made as GS1-128 from its element string */
@@ -441,10 +433,7 @@ static int64_t code128(void *hdc, const char *file, int x, int y, const char *da
 		ZBarcode_Delete(s);
 	}
 	free(d);
-	sy.bar_color = cbar;
-	set_text(&sy, hum, t, font, fx, fy, chum);
-	free(t);
-	return finish(&sy, hdc, file, x, y, rot);
+	return finish(&sy, hdc, file, x, y, rot, cbar, hum, t, font, fx, fy, chum);
 }
 
 static int64_t code93(void *hdc, const char *file, int x, int y, const char *data, int mod, int height, int rot,
@@ -458,10 +447,7 @@ static int64_t code93(void *hdc, const char *file, int x, int y, const char *dat
 		t = zint_text(s);
 		ZBarcode_Delete(s);
 	}
-	sy.bar_color = cbar;
-	set_text(&sy, hum, t, font, fx, fy, chum);
-	free(t);
-	return finish(&sy, hdc, file, x, y, rot);
+	return finish(&sy, hdc, file, x, y, rot, cbar, hum, t, font, fx, fy, chum);
 }
 
 /*
@@ -505,10 +491,7 @@ static int64_t jan(void *hdc, const char *file, int x, int y, int kind, int addl
 		ZBarcode_Delete(s);
 	}
 	free(d);
-	sy.bar_color = cbar;
-	set_text(&sy, hum, t, font, fx, fy, chum);
-	free(t);
-	return finish(&sy, hdc, file, x, y, rot);
+	return finish(&sy, hdc, file, x, y, rot, cbar, hum, t, font, fx, fy, chum);
 }
 
 /* ---------------------------------------------------------------- exports (NSR2000.dll) */
@@ -660,9 +643,7 @@ EXPORT int MakeRSS(int dpi, int type, int height, int comheight, int sepheight, 
 	sy.bars.w = s->width * mod;
 	sy.bars.h = y;
 	ZBarcode_Delete(s);
-	sy.bar_color = color;
-	set_text(&sy, 0, "", "", 0, 0, 0);
-	return finish(&sy, NULL, file, 0, 0, 0) == 0 ? 0 : 1;
+	return finish(&sy, NULL, file, 0, 0, 0, color, 0, NULL, "", 0, 0, 0) == 0 ? 0 : 1;
 }
 
 /* ---------------------------------------------------------------- ImgDsp32.dll */

@@ -345,6 +345,19 @@ static void dc_init(DcState *d, intptr_t hdc)
 	d->dpi = 96;
 }
 
+/* a free slot, else the oldest one not made by CreateDC */
+static DcState *dc_slot(void)
+{
+	for (int i = 0; i < DC_MAX; i++) {
+		int k = (dc_next + i) % DC_MAX;
+		if (dcs[k].hdc == 0 || !dcs[k].fake) {
+			dc_next = k + 1;
+			return &dcs[k];
+		}
+	}
+	return NULL;
+}
+
 static DcState *dc_of(void *hdc)
 {
 	intptr_t h = (intptr_t)hdc;
@@ -355,16 +368,11 @@ static DcState *dc_of(void *hdc)
 			return &dcs[i];
 	if (h < 0x100000)           /* a memory DC handle that is not (or no longer) ours */
 		return NULL;
-	/* a libgdiplus Graphics seen for the first time: fresh state (oldest slot reused) */
-	for (int i = 0; i < DC_MAX; i++) {
-		int k = (dc_next + i) % DC_MAX;
-		if (dcs[k].hdc == 0 || !dcs[k].fake) {
-			dc_next = k + 1;
-			dc_init(&dcs[k], h);
-			return &dcs[k];
-		}
-	}
-	return NULL;
+	/* a libgdiplus Graphics seen for the first time: fresh state */
+	DcState *d = dc_slot();
+	if (d)
+		dc_init(d, h);
+	return d;
 }
 
 /* cairo context of a libgdiplus Graphics (NULL for our memory DCs) */
@@ -380,19 +388,13 @@ static cairo_t *cairo_of(DcState *d)
 
 EXPORT void *CreateDCW(const WCHAR *driver, const WCHAR *device, const WCHAR *output, void *init)
 {
-	if (!device || !device[0])
+	DcState *d;
+	if (!device || !device[0] || !(d = dc_slot()))
 		return NULL;
-	for (int i = 0; i < DC_MAX; i++) {
-		int k = (dc_next + i) % DC_MAX;
-		if (dcs[k].hdc == 0 || !dcs[k].fake) {
-			dc_next = k + 1;
-			dc_init(&dcs[k], FAKE_DC_BASE + k);
-			dcs[k].fake = 1;
-			dcs[k].dpi = 300;
-			return (void *)dcs[k].hdc;
-		}
-	}
-	return NULL;
+	dc_init(d, FAKE_DC_BASE + (d - dcs));
+	d->fake = 1;
+	d->dpi = 300;
+	return (void *)d->hdc;
 }
 
 EXPORT BOOL DeleteDC(void *hdc)

@@ -93,14 +93,9 @@ EXPORT int OpenPrinterW(const WCHAR *name, void **ph, void *defaults)
 	return open_printer(name ? nsr_utf8(name, (int)nsr_wcslen(name)) : NULL, ph);
 }
 
-EXPORT int OpenPrinterA(const char *name, void **ph, void *defaults)
-{
-	return open_printer(name ? strdup(name) : NULL, ph);
-}
-
 EXPORT int OpenPrinter(const char *name, void **ph, void *defaults)
 {
-	return OpenPrinterA(name, ph, defaults);
+	return open_printer(name ? strdup(name) : NULL, ph);
 }
 
 EXPORT int ClosePrinter(void *h)
@@ -138,16 +133,10 @@ static int start_doc(Printer *p, char *outfile)
 }
 
 typedef struct { const char *pDocName, *pOutputFile, *pDatatype; } DOC_INFO_1A;
-typedef struct { const WCHAR *pDocName, *pOutputFile, *pDatatype; } DOC_INFO_1W;
 
 EXPORT int StartDocPrinterA(void *h, int level, const DOC_INFO_1A *di)
 {
 	return start_doc(h, di && di->pOutputFile ? strdup(di->pOutputFile) : NULL);
-}
-
-EXPORT int StartDocPrinterW(void *h, int level, const DOC_INFO_1W *di)
-{
-	return start_doc(h, di && di->pOutputFile ? nsr_utf8(di->pOutputFile, (int)nsr_wcslen(di->pOutputFile)) : NULL);
 }
 
 EXPORT int WritePrinter(void *h, const void *buf, int n, int *written)
@@ -268,11 +257,6 @@ EXPORT int GetPrinterW(void *h, int level, unsigned char *buf, int cb, int *need
 	return get_printer(h, level, buf, cb, needed, 1);
 }
 
-EXPORT int GetPrinterA(void *h, int level, unsigned char *buf, int cb, int *needed)
-{
-	return get_printer(h, level, buf, cb, needed, 0);
-}
-
 EXPORT int GetPrinter(void *h, int level, unsigned char *buf, int cb, int *needed)
 {
 	return get_printer(h, level, buf, cb, needed, 0);
@@ -293,11 +277,6 @@ EXPORT int SetPrinterW(void *h, int level, void *info, int cmd)
 	return set_printer(h, level, info, cmd);
 }
 
-EXPORT int SetPrinterA(void *h, int level, void *info, int cmd)
-{
-	return set_printer(h, level, info, cmd);
-}
-
 EXPORT int SetPrinter(void *h, int level, void *info, int cmd)
 {
 	return set_printer(h, level, info, cmd);
@@ -306,16 +285,6 @@ EXPORT int SetPrinter(void *h, int level, void *info, int cmd)
 /* ---------------------------------------------------------------- kernel32 */
 
 EXPORT void *OpenFileMapping(uint32_t access, BOOL inherit, const char *name)
-{
-	return NULL;
-}
-
-EXPORT void *OpenFileMappingA(uint32_t access, BOOL inherit, const char *name)
-{
-	return NULL;
-}
-
-EXPORT void *OpenFileMappingW(uint32_t access, BOOL inherit, const WCHAR *name)
 {
 	return NULL;
 }
