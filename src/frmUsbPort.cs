@@ -95,15 +95,8 @@ namespace New_Studio
 		}
 
 		#region プリンタのポート変更（winspool）
-		[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
-		private struct PRINTER_DEFAULTS
-		{
-			public IntPtr pDatatype;
-			public IntPtr pDevMode;
-			public int DesiredAccess;
-		}
-
-		[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+		/// <summary>GetPrinter レベル5のプリンタ情報(PRINTER_INFO_5W)</summary>
+		[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 		private struct PRINTER_INFO_5
 		{
 			public string pPrinterName;
@@ -112,20 +105,6 @@ namespace New_Studio
 			public int DeviceNotSelectedTimeout;
 			public int TransmissionRetryTimeout;
 		}
-
-		private const int PRINTER_ALL_ACCESS = 0x000F000C;
-
-		[DllImport("winspool.drv", CharSet = CharSet.Auto, SetLastError = true)]
-		private static extern bool OpenPrinter(string pPrinterName, out IntPtr phPrinter, ref PRINTER_DEFAULTS pDefault);
-
-		[DllImport("winspool.drv", SetLastError = true)]
-		private static extern bool ClosePrinter(IntPtr hPrinter);
-
-		[DllImport("winspool.drv", CharSet = CharSet.Auto, SetLastError = true)]
-		private static extern bool GetPrinter(IntPtr hPrinter, int Level, IntPtr pPrinter, int cbBuf, out int pcbNeeded);
-
-		[DllImport("winspool.drv", CharSet = CharSet.Auto, SetLastError = true)]
-		private static extern bool SetPrinter(IntPtr hPrinter, int Level, IntPtr pPrinter, int Command);
 
 		/// <summary>
 		/// プリンタドライバーのポートを sPort に変更する（PRINTER_INFO_5）
@@ -137,20 +116,20 @@ namespace New_Studio
 			IntPtr pNew = IntPtr.Zero;
 			try
 			{
-				PRINTER_DEFAULTS pd = new PRINTER_DEFAULTS();
-				pd.DesiredAccess = PRINTER_ALL_ACCESS;
-				if (!OpenPrinter(sPrinterName, out hPrinter, ref pd))
+				cls_WinAPI.PRINTER_DEFAULTS pd = new cls_WinAPI.PRINTER_DEFAULTS();
+				pd.DesiredAccess = cls_WinAPI.PRINTER_ALL_ACCESS;
+				if (cls_WinAPI.OpenPrinter(sPrinterName, out hPrinter, ref pd) == 0)
 				{
 					return false;
 				}
 				int iNeeded;
-				GetPrinter(hPrinter, 5, IntPtr.Zero, 0, out iNeeded);
+				cls_WinAPI.GetPrinter(hPrinter, 5, IntPtr.Zero, 0, out iNeeded);
 				if (iNeeded <= 0)
 				{
 					return false;
 				}
 				pInfo = Marshal.AllocHGlobal(iNeeded);
-				if (!GetPrinter(hPrinter, 5, pInfo, iNeeded, out iNeeded))
+				if (!cls_WinAPI.GetPrinter(hPrinter, 5, pInfo, iNeeded, out iNeeded))
 				{
 					return false;
 				}
@@ -158,7 +137,7 @@ namespace New_Studio
 				info.pPortName = sPort;
 				pNew = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(PRINTER_INFO_5)));
 				Marshal.StructureToPtr(info, pNew, false);
-				bool bRet = SetPrinter(hPrinter, 5, pNew, 0);
+				bool bRet = cls_WinAPI.SetPrinter(hPrinter, 5, pNew, 0);
 				Marshal.DestroyStructure(pNew, typeof(PRINTER_INFO_5));
 				return bRet;
 			}
@@ -171,7 +150,7 @@ namespace New_Studio
 			{
 				if (pNew != IntPtr.Zero) Marshal.FreeHGlobal(pNew);
 				if (pInfo != IntPtr.Zero) Marshal.FreeHGlobal(pInfo);
-				if (hPrinter != IntPtr.Zero) ClosePrinter(hPrinter);
+				if (hPrinter != IntPtr.Zero) cls_WinAPI.ClosePrinter(hPrinter);
 			}
 		}
 		#endregion
