@@ -971,12 +971,25 @@ namespace New_Studio
 			bLoading = bBack;
 		}
 
-		/// <summary>一覧の項目を入れ替える</summary>
-		private static void SwapItem(ArrayList ar, int i, int j)
+		/// <summary>一覧で選択中の項目を削除して一覧を作り直す</summary>
+		private static void DelItem(ListBox lst, ArrayList ar, Action<int> refresh)
 		{
+			int i = lst.SelectedIndex;
+			if (i < 0) return;
+			ar.RemoveAt(i);
+			refresh(i);
+		}
+
+		/// <summary>一覧で選択中の項目を iStep（-1:上 1:下）へ動かして一覧を作り直す</summary>
+		private static void MoveItem(ListBox lst, ArrayList ar, int iStep, Action<int> refresh)
+		{
+			int i = lst.SelectedIndex;
+			int j = i + iStep;
+			if (i < 0 || j < 0 || j >= ar.Count) return;
 			object o = ar[i];
 			ar[i] = ar[j];
 			ar[j] = o;
+			refresh(j);
 		}
 		#endregion
 
@@ -1076,26 +1089,17 @@ namespace New_Studio
 
 		private void btnNumDel_Click(object sender, EventArgs e)
 		{
-			int i = lstNum.SelectedIndex;
-			if (i < 0) return;
-			wkNumList.RemoveAt(i);
-			RefreshNumList(i);
+			DelItem(lstNum, wkNumList, RefreshNumList);
 		}
 
 		private void btnNumUp_Click(object sender, EventArgs e)
 		{
-			int i = lstNum.SelectedIndex;
-			if (i <= 0) return;
-			SwapItem(wkNumList, i, i - 1);
-			RefreshNumList(i - 1);
+			MoveItem(lstNum, wkNumList, -1, RefreshNumList);
 		}
 
 		private void btnNumDown_Click(object sender, EventArgs e)
 		{
-			int i = lstNum.SelectedIndex;
-			if (i < 0 || i >= wkNumList.Count - 1) return;
-			SwapItem(wkNumList, i, i + 1);
-			RefreshNumList(i + 1);
+			MoveItem(lstNum, wkNumList, 1, RefreshNumList);
 		}
 		#endregion
 
@@ -1182,26 +1186,17 @@ namespace New_Studio
 
 		private void btnDateDel_Click(object sender, EventArgs e)
 		{
-			int i = lstDate.SelectedIndex;
-			if (i < 0) return;
-			wkDateList.RemoveAt(i);
-			RefreshDateList(i);
+			DelItem(lstDate, wkDateList, RefreshDateList);
 		}
 
 		private void btnDateUp_Click(object sender, EventArgs e)
 		{
-			int i = lstDate.SelectedIndex;
-			if (i <= 0) return;
-			SwapItem(wkDateList, i, i - 1);
-			RefreshDateList(i - 1);
+			MoveItem(lstDate, wkDateList, -1, RefreshDateList);
 		}
 
 		private void btnDateDown_Click(object sender, EventArgs e)
 		{
-			int i = lstDate.SelectedIndex;
-			if (i < 0 || i >= wkDateList.Count - 1) return;
-			SwapItem(wkDateList, i, i + 1);
-			RefreshDateList(i + 1);
+			MoveItem(lstDate, wkDateList, 1, RefreshDateList);
 		}
 		#endregion
 
@@ -1284,26 +1279,17 @@ namespace New_Studio
 
 		private void btnLinkDel_Click(object sender, EventArgs e)
 		{
-			int i = lstLink.SelectedIndex;
-			if (i < 0) return;
-			wkLinkList.RemoveAt(i);
-			RefreshLinkList(i);
+			DelItem(lstLink, wkLinkList, RefreshLinkList);
 		}
 
 		private void btnLinkUp_Click(object sender, EventArgs e)
 		{
-			int i = lstLink.SelectedIndex;
-			if (i <= 0) return;
-			SwapItem(wkLinkList, i, i - 1);
-			RefreshLinkList(i - 1);
+			MoveItem(lstLink, wkLinkList, -1, RefreshLinkList);
 		}
 
 		private void btnLinkDown_Click(object sender, EventArgs e)
 		{
-			int i = lstLink.SelectedIndex;
-			if (i < 0 || i >= wkLinkList.Count - 1) return;
-			SwapItem(wkLinkList, i, i + 1);
-			RefreshLinkList(i + 1);
+			MoveItem(lstLink, wkLinkList, 1, RefreshLinkList);
 		}
 		#endregion
 
