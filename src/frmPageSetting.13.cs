@@ -464,76 +464,47 @@ namespace New_Studio
 		#endregion
 
 		#region "SL/SI 機能"
-		private void chkSLUseStatusChk_CheckedChanged(object sender, System.EventArgs e)
+		/// <summary>
+		/// チェックを外す時は確認する(キャンセルでチェックを戻す。戻した時は CheckedChanged が Checked = true で再度呼ばれる)
+		/// </summary>
+		private void ConfirmUncheck(CheckBox chk)
 		{
-			// 外す時は確認する(キャンセルでチェックを戻す。戻した時はこのイベントが Checked = true で再度呼ばれる)
-			if (this.chkSLUseStatusChk.Checked == false)
+			if (chk.Checked == false)
 			{
 				if (MessageBox.Show(this, strMessage[0], "Label Studio .NET", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
 				{
-					this.chkSLUseStatusChk.Checked = true;
+					chk.Checked = true;
 				}
 			}
+		}
+		private void chkSLUseStatusChk_CheckedChanged(object sender, System.EventArgs e)
+		{
+			this.ConfirmUncheck(this.chkSLUseStatusChk);
 		}
 		private void chkSLPriEnd_CheckedChanged(object sender, System.EventArgs e)
 		{
-			// 外す時は確認する(キャンセルでチェックを戻す。戻した時はこのイベントが Checked = true で再度呼ばれる)
-			if (this.chkSLPriEnd.Checked == false)
-			{
-				if (MessageBox.Show(this, strMessage[0], "Label Studio .NET", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
-				{
-					this.chkSLPriEnd.Checked = true;
-				}
-			}
+			this.ConfirmUncheck(this.chkSLPriEnd);
 		}
 		private void chkSLJobDivision_CheckedChanged(object sender, System.EventArgs e)
 		{
-			// 外す時は確認する(キャンセルでチェックを戻す。戻した時はこのイベントが Checked = true で再度呼ばれる)
-			if (this.chkSLJobDivision.Checked == false)
-			{
-				if (MessageBox.Show(this, strMessage[0], "Label Studio .NET", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
-				{
-					this.chkSLJobDivision.Checked = true;
-				}
-			}
+			this.ConfirmUncheck(this.chkSLJobDivision);
 		}
 		#endregion
 
 		#region "SF 機能"
 		private void chkSFUseStatusChk_CheckedChanged(object sender, System.EventArgs e)
 		{
-			// 外す時は確認する(キャンセルでチェックを戻す。戻した時はこのイベントが Checked = true で再度呼ばれる)
-			if (this.chkSFUseStatusChk.Checked == false)
-			{
-				if (MessageBox.Show(this, strMessage[0], "Label Studio .NET", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
-				{
-					this.chkSFUseStatusChk.Checked = true;
-				}
-			}
+			this.ConfirmUncheck(this.chkSFUseStatusChk);
 			// ステータス確認時のみ「ポーズ中でもデータを送信する」
 			this.gbSFStatusPause.Visible = this.chkSFUseStatusChk.Checked;
 		}
 		private void chkSFPriEnd_CheckedChanged(object sender, System.EventArgs e)
 		{
-			// 外す時は確認する(キャンセルでチェックを戻す。戻した時はこのイベントが Checked = true で再度呼ばれる)
-			if (this.chkSFPriEnd.Checked == false)
-			{
-				if (MessageBox.Show(this, strMessage[0], "Label Studio .NET", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
-				{
-					this.chkSFPriEnd.Checked = true;
-				}
-			}
+			this.ConfirmUncheck(this.chkSFPriEnd);
 		}
 		private void chkSFTOff_CheckedChanged(object sender, System.EventArgs e)
 		{
-			// 外す時は確認する(キャンセルでチェックを戻す。戻した時はこのイベントが Checked = true で再度呼ばれる)
-			if (this.chkSFTOff.Checked == false)
-			{
-				if (MessageBox.Show(this, strMessage[0], "Label Studio .NET", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
-				{
-					this.chkSFTOff.Checked = true;
-				}
-			}
+			this.ConfirmUncheck(this.chkSFTOff);
 			// テアオフ時間はテアオフ動作をする時のみ
 			this.lblSFTOff.Enabled = this.chkSFTOff.Checked;
 			this.nudSFTOff.Enabled = this.chkSFTOff.Checked;
