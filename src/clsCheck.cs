@@ -1,4 +1,3 @@
-using System;
 using System.Text;
 
 namespace New_Studio
@@ -12,30 +11,12 @@ namespace New_Studio
     //===============================================================================
     internal static class clsCheck
     {
-        private static Encoding encSJis = null;
-        private static bool bSJisChecked = false;
-
         /// <summary>
         /// 全角（Shift-JIS で2バイト）の文字か
         /// </summary>
         private static bool IsZenkaku(char c)
         {
-            if (c < 0x80) return false;
-            if (c >= '\uFF61' && c <= '\uFF9F') return false;     //半角カナ
-            if (!bSJisChecked)
-            {
-                bSJisChecked = true;
-                try
-                {
-                    encSJis = Encoding.GetEncoding(932);
-                }
-                catch (Exception)
-                {
-                    encSJis = null;
-                }
-            }
-            if (encSJis == null) return true;
-            return encSJis.GetByteCount(new char[] { c }) >= 2;
+            return clsTools.SJisByteCnt(c) >= 2;
         }
 
         /// <summary>

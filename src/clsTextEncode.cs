@@ -92,7 +92,10 @@ namespace New_Studio
             return GetEncodingOrNull(932);
         }
 
-        private static Encoding GetEncodingOrNull(int iCodePage)
+        /// <summary>
+        /// コードページのエンコーディング。使えない環境では null
+        /// </summary>
+        internal static Encoding GetEncodingOrNull(int iCodePage)
         {
             try
             {

@@ -25,7 +25,7 @@ namespace New_Studio
     {
         #region 定数
         /// <summary>内部単位（画面単位）の DPI。部品の座標・サイズはこの単位で持つ</summary>
-        public const float SCR_DPI = 96f;
+        private const float SCR_DPI = 96f;
         /// <summary>1inch の mm</summary>
         private const float MM_PER_INCH = 25.4f;
         /// <summary>1inch の twip</summary>
@@ -44,36 +44,15 @@ namespace New_Studio
         #endregion
 
         #region Shift-JIS
-        private static Encoding encSJis = null;
-        private static bool bSJisChecked = false;
-
         /// <summary>
         /// Shift-JIS のエンコーディング。使えない環境では null
         /// </summary>
-        private static Encoding SJis
-        {
-            get
-            {
-                if (!bSJisChecked)
-                {
-                    bSJisChecked = true;
-                    try
-                    {
-                        encSJis = Encoding.GetEncoding(932);
-                    }
-                    catch (Exception)
-                    {
-                        encSJis = null;
-                    }
-                }
-                return encSJis;
-            }
-        }
+        private static readonly Encoding SJis = clsTextEncode.GetEncodingOrNull(932);
 
         /// <summary>
         /// 1文字の Shift-JIS のバイト数（1 または 2）
         /// </summary>
-        private static int SJisByteCnt(char c)
+        internal static int SJisByteCnt(char c)
         {
             if (c < 0x80) return 1;
             if (c >= '\uFF61' && c <= '\uFF9F') return 1;  //半角カナ
