@@ -2,9 +2,10 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static New_Studio.Tests.DialogDriver;
+using static New_Studio.Tests.TestSupport;
 
 namespace New_Studio.Tests
 {
@@ -16,40 +17,18 @@ namespace New_Studio.Tests
     /// </summary>
     public class CodesImageTests : IDisposable
     {
-        private const int DPI = 600;
+        private const int DPI = 600;    // printer DPI of NewFormatOnlyPage
         private readonly string sTmpDir;
 
         public CodesImageTests()
         {
-            clsOption.sInstallPath = clsTools.GetAppPath();
-            clsOption.LangCode = enLangCode.English;
-            clsMessage.SetScreenDisp();
-            clsOption.DispType = enDispType.Data;
+            sTmpDir = SetUpParts("CodesImageTests_");
             clsOption.ColorType = enColorType.Monotone;
-            sTmpDir = Path.Combine(Path.GetTempPath(), "CodesImageTests_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(sTmpDir);
-            clsOption.sSavePath = sTmpDir + Path.DirectorySeparatorChar;
         }
 
         public void Dispose()
         {
             Directory.Delete(sTmpDir, true);
-        }
-
-        /// <summary>"Layout only" page (no printer checks, no message boxes), as in PartsTests.</summary>
-        private static clsPageSetting NewFormatOnlyPage()
-        {
-            clsPageSetting page = new clsPageSetting(false);
-            page.SelectPriType = enSelectPriType.FormatOnly;
-            page.PrinterType = enPrinterType.Windows;
-            page.PrinterName = " SF-600";
-            page.PrinterDPI = DPI;
-            page.LblWidth = 400;
-            page.LblHeight = 200;
-            clsPartsListFunc.NowPageSetting = page;
-            clsPartsListFunc.NowAdmini = new clsAdmini();
-            clsPartsListFunc.RefPartsList = new ArrayList();
-            return page;
         }
 
         /// <summary>As the part form does on OK: data in, display data and picture rebuilt.</summary>
@@ -450,11 +429,6 @@ namespace New_Studio.Tests
         // Image part: load (frmImage), turn 90 degrees (LeftRightTurn), 1-bit BMP for a command printer
         // ------------------------------------------------------------------
 
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         [Fact]
         public void ImagePart_LoadTurnAndSendAs1BitBmp()
         {
@@ -481,8 +455,7 @@ namespace New_Studio.Tests
                 {
                     Field<PictureBox>(frm, "picImage").Image = new Bitmap(fs);
                 }
-                Button ok = Field<Button>(frm, "cmdOk");
-                typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ok, new object[] { EventArgs.Empty });
+                Click(Field<Button>(frm, "cmdOk"));
             }
             Assert.Equal(enPartsType.Image, image.PartsType);
             Assert.Equal(File.ReadAllBytes(sPng), image.ImageData);

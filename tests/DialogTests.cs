@@ -1,75 +1,10 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
 namespace New_Studio.Tests
 {
-	/// <summary>
-	/// Drives dialogs without ShowDialog: controls are set, buttons are clicked through their wired
-	/// Click events, and message boxes the handlers open are closed as soon as they appear.
-	/// </summary>
-	internal static class DialogDriver
-	{
-		public static void Setup(enUnitCode unit)
-		{
-			clsOption.sInstallPath = Path.GetDirectoryName(typeof(clsOption).Assembly.Location) + Path.DirectorySeparatorChar;
-			clsOption.LangCode = enLangCode.Japanese;
-			clsOption.UnitCode = (enUnitCode)unit; // 0:mm 1:inch
-			clsOption.bUsePrintLog = false;
-			clsMessage.SetScreenDisp();
-			clsPartsListFunc.NowAdmini = new clsAdmini();
-		}
-
-		public static T Field<T>(object o, string name)
-		{
-			return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-		}
-
-		/// <summary>Raises the button's Click event (as a user click does); returns the texts of the message boxes it opened.</summary>
-		public static List<string> Click(Button btn)
-		{
-			List<string> shown = new List<string>();
-			HashSet<Form> before = new HashSet<Form>();
-			foreach (Form f in Application.OpenForms) before.Add(f);
-			using (Timer t = new Timer())
-			{
-				t.Interval = 20;
-				t.Tick += (s, e) =>
-				{
-					foreach (Form f in new List<Form>(ToList(Application.OpenForms)))
-					{
-						if (!before.Contains(f) && f.Modal)
-						{
-							shown.Add(f.Text + ":" + MessageText(f));
-							f.Close();
-						}
-					}
-				};
-				t.Start();
-				typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(btn, new object[] { EventArgs.Empty });
-				t.Stop();
-			}
-			return shown;
-		}
-
-		private static List<Form> ToList(FormCollection fc)
-		{
-			List<Form> l = new List<Form>();
-			foreach (Form f in fc) l.Add(f);
-			return l;
-		}
-
-		private static string MessageText(Form f)
-		{
-			FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-			return (fi != null) ? (string)fi.GetValue(f) : "";
-		}
-	}
-
 	public class DialogTests : IDisposable
 	{
 		public DialogTests()

@@ -15,15 +15,12 @@ namespace New_Studio.Tests
     /// </summary>
     public class MainWindowTests : IDisposable
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "ns_main_" + Guid.NewGuid().ToString("N"));
+        private readonly string dir = TestSupport.NewTempDir("ns_main_");
         private frmMain main;
 
         public MainWindowTests()
         {
-            Directory.CreateDirectory(dir);
-            clsOption.sInstallPath = clsTools.GetAppPath();
-            clsOption.LangCode = enLangCode.Japanese;
-            clsMessage.SetScreenDisp();
+            TestSupport.SetLanguage(enLangCode.Japanese);
         }
 
         public void Dispose()
@@ -101,7 +98,7 @@ namespace New_Studio.Tests
 
         private C1FlexGrid Grid
         {
-            get { return (C1FlexGrid)typeof(frmMain).GetField("InputData", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main); }
+            get { return DialogDriver.Field<C1FlexGrid>(main, "InputData"); }
         }
 
         [Fact]
@@ -132,7 +129,7 @@ namespace New_Studio.Tests
             Assert.Equal("2", grid.GetDataDisplay(2, 3));
 
             // 開いたドキュメントで編集用ツールが有効になり、最近使ったファイルに入る
-            UltraToolbarsManager tb = (UltraToolbarsManager)typeof(frmMain).GetField("ultraToolbarsManager1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+            UltraToolbarsManager tb = DialogDriver.Field<UltraToolbarsManager>(main, "ultraToolbarsManager1");
             Assert.True(tb.Tools["f_Save"].SharedProps.Enabled);
             Assert.Equal(path, ((ListTool)tb.Tools["ListToolFile"]).ListToolItems[0].Key);
 

@@ -59,10 +59,9 @@ namespace New_Studio.Tests
                 finally { Thread.CurrentThread.CurrentCulture = ciOld; }
             }
 
-            public static string Date(DateTime dt, params enDateType[] types)
+            // 日付の項目（文字の項目は "/"）
+            public static clsDateArrayList DateList(params enDateType[] types)
             {
-                clsDate.bUsePrintDateTime = true;
-                clsDate.dtPrintData = dt;
                 clsDateArrayList l = new clsDateArrayList();
                 foreach (enDateType t in types)
                 {
@@ -71,6 +70,14 @@ namespace New_Studio.Tests
                     d.DateText = "/";
                     l.Add(d);
                 }
+                return l;
+            }
+
+            public static string Date(DateTime dt, params enDateType[] types)
+            {
+                clsDate.bUsePrintDateTime = true;
+                clsDate.dtPrintData = dt;
+                clsDateArrayList l = DateList(types);
                 clsParts_Text p = new clsParts_Text();
                 return InJapan(() => l.GetRoopDateData(p.DateTable_M, p.DateTable_D, p.DateTable_DAY));
             }
@@ -107,13 +114,7 @@ namespace New_Studio.Tests
             clsDate.dtPrintData = new DateTime(2024, 3, 5, 14, 7, 9);
             clsParts_Text p = Fx.Text("D1", "");
             p.InputType = enInputType.Date;
-            foreach (enDateType t in new[] { enDateType.YYYY, enDateType.Text, enDateType.MM, enDateType.Text, enDateType.DD })
-            {
-                clsDate d = new clsDate();
-                d.DateType = t;
-                d.DateText = "/";
-                p.DateList.Add(d);
-            }
+            p.DateList = Fx.DateList(enDateType.YYYY, enDateType.Text, enDateType.MM, enDateType.Text, enDateType.DD);
 
             Fx.InJapan(() => { clsPartsListFunc.SetAllDate(new ArrayList { p }, true); return 0; });
 

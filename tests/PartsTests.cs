@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
 using Xunit;
+using static New_Studio.Tests.TestSupport;
 
 namespace New_Studio.Tests
 {
@@ -17,38 +18,12 @@ namespace New_Studio.Tests
 
         public PartsTests()
         {
-            clsOption.sInstallPath = clsTools.GetAppPath();
-            clsOption.LangCode = enLangCode.English;
-            clsMessage.SetScreenDisp();
-            clsOption.DispType = enDispType.Data;
-            sTmpDir = Path.Combine(Path.GetTempPath(), "PartsTests_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(sTmpDir);
-            // Bar.wmf and the other work files of the parts go here
-            clsOption.sSavePath = sTmpDir + Path.DirectorySeparatorChar;
+            sTmpDir = SetUpParts("PartsTests_");
         }
 
         public void Dispose()
         {
             Directory.Delete(sTmpDir, true);
-        }
-
-        /// <summary>
-        /// "Layout only" page (frmPageSetting: FormatOnly + Windows), the set-up the loader itself
-        /// falls back to when the format's printer is missing (" SF-600", 600 dpi). The loader checks
-        /// installed printers only for DURAWin/OtherWin, so this page loads without a message box.
-        /// </summary>
-        private static clsPageSetting NewFormatOnlyPage()
-        {
-            clsPageSetting page = new clsPageSetting(false);
-            page.SelectPriType = enSelectPriType.FormatOnly;
-            page.PrinterType = enPrinterType.Windows;
-            page.PrinterName = " SF-600";
-            page.PrinterDPI = 600;
-            page.LblWidth = 400;
-            page.LblHeight = 200;
-            clsPartsListFunc.NowPageSetting = page;
-            clsPartsListFunc.NowAdmini = new clsAdmini();
-            return page;
         }
 
         private static clsParts_Box NewBox(enPartsType type, float x, float y, float w, float h)
@@ -58,13 +33,6 @@ namespace New_Studio.Tests
             box.PartsPoint = new PointF(x, y);
             box.PartsSize = new SizeF(w, h);
             return box;
-        }
-
-        private static void SetData(clsParts_Base parts, string sData)
-        {
-            parts.DefaultData = sData;
-            parts.DispData = sData;
-            parts.PrintData = sData;
         }
 
         /// <summary>Compares the named properties; colours by ARGB, floats and points to 3 places.</summary>
@@ -191,28 +159,8 @@ namespace New_Studio.Tests
             SetData(code2d, "12345");
             list.Add(code2d);
 
-            clsParts_Image image = new clsParts_Image();
-            image.PartsType = enPartsType.Image;
-            image.PartsName = "Logo";
-            image.PartsPoint = new PointF(200, 100);
-            using (Bitmap bm = new Bitmap(24, 12))
-            using (MemoryStream ms = new MemoryStream())
-            {
-                using (Graphics g = Graphics.FromImage(bm))
-                {
-                    g.Clear(Color.White);
-                    g.FillRectangle(Brushes.Black, 2, 2, 10, 6);
-                }
-                bm.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                image.ImageData = ms.ToArray();
-                image.ImageLength = (int)ms.Length;
-            }
-            image.PartsImage = new Bitmap(new MemoryStream(image.ImageData));
-            image.ImageDpi = 300;
-            image.PartsSize = clsTools.GetChgImageSize(image.PartsImage.Size, image.ImageDpi);
-            image.FilePath = "logo.png";
+            clsParts_Image image = NewImagePart(new PointF(200, 100), 24, 12, 300, g => g.FillRectangle(Brushes.Black, 2, 2, 10, 6));
             image.Transparent = false;
-            image.GetImageType = 1;
             image.OfficeCopy = true;
             list.Add(image);
 

@@ -5,11 +5,12 @@ using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static New_Studio.Tests.DialogDriver;
+using static New_Studio.Tests.TestSupport;
 
 namespace New_Studio.Tests
 {
@@ -27,13 +28,7 @@ namespace New_Studio.Tests
 
         public PrintTests()
         {
-            clsOption.sInstallPath = clsTools.GetAppPath();
-            clsOption.LangCode = enLangCode.English;
-            clsMessage.SetScreenDisp();
-            clsOption.DispType = enDispType.Data;
-            sTmpDir = Path.Combine(Path.GetTempPath(), "PrintTests_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(sTmpDir);
-            clsOption.sSavePath = sTmpDir + Path.DirectorySeparatorChar;
+            sTmpDir = SetUpParts("PrintTests_");
             clsOption.sPrintLogPass = Path.Combine(sTmpDir, "log.txt");
             SetLog(false, false, false);
             clsPartsListFunc.NowAdmini = new clsAdmini();
@@ -94,13 +89,6 @@ namespace New_Studio.Tests
             return ps;
         }
 
-        private static void SetData(clsParts_Base parts, string sData)
-        {
-            parts.DefaultData = sData;
-            parts.DispData = sData;
-            parts.PrintData = sData;
-        }
-
         private static clsParts_Barcode Barcode(string sData)
         {
             clsParts_Barcode bar = new clsParts_Barcode();
@@ -148,27 +136,7 @@ namespace New_Studio.Tests
             qr.CellSize = 4;
             qr.QRErrLevel = enQRErrLevel.Level_M;
             SetData(qr, "HELLO-QR");
-            clsParts_Image image = new clsParts_Image();
-            image.PartsType = enPartsType.Image;
-            image.PartsName = "Logo";
-            image.PartsPoint = new PointF(200, 120);
-            using (Bitmap bm = new Bitmap(48, 24))
-            using (MemoryStream ms = new MemoryStream())
-            {
-                using (Graphics g = Graphics.FromImage(bm))
-                {
-                    g.Clear(Color.White);
-                    g.FillEllipse(Brushes.Black, 2, 2, 44, 20);
-                }
-                bm.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                image.ImageData = ms.ToArray();
-                image.ImageLength = (int)ms.Length;
-            }
-            image.PartsImage = new Bitmap(new MemoryStream(image.ImageData));
-            image.ImageDpi = 96;
-            image.PartsSize = clsTools.GetChgImageSize(image.PartsImage.Size, image.ImageDpi);
-            image.FilePath = "logo.png";
-            image.GetImageType = 1;
+            clsParts_Image image = NewImagePart(new PointF(200, 120), 48, 24, 96, g => g.FillEllipse(Brushes.Black, 2, 2, 44, 20));
             clsParts_Box box = new clsParts_Box();
             box.PartsType = enPartsType.Box;
             box.PartsName = "Box1";
@@ -446,13 +414,12 @@ namespace New_Studio.Tests
             using (frmDocument doc = new frmDocument(list, ps, admini))
             using (frmPrint frm = new frmPrint(list, ps, doc, admini))
             {
-                List<string> shown = new List<string>();
-                CloseMessages(shown, () =>
+                List<string> shown = CloseMessages(() =>
                 {
                     frm.Show();
                     Application.DoEvents();
                     Field<NumericUpDown>(frm, "udPrintCnt").Value = iCopies;
-                    typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Button>(frm, sButton), new object[] { EventArgs.Empty });
+                    RaiseClick(Field<Button>(frm, sButton));
                     DateTime dtEnd = DateTime.Now.AddSeconds(30);
                     while ((Field<int>(frm, "iPrintBtnFlg") != 0 || clsPrintMain.bNowPrintingFlg) && DateTime.Now < dtEnd)
                     {
@@ -462,37 +429,6 @@ namespace New_Studio.Tests
                 });
                 frm.Close();
                 return shown;
-            }
-        }
-
-        private static T Field<T>(object o, string sName)
-        {
-            return (T)o.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        /// <summary>Runs act; message boxes opened meanwhile are closed at once and their texts collected.</summary>
-        private static void CloseMessages(List<string> shown, Action act)
-        {
-            HashSet<Form> before = new HashSet<Form>();
-            foreach (Form f in Application.OpenForms) before.Add(f);
-            using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer())
-            {
-                t.Interval = 20;
-                t.Tick += (s, e) =>
-                {
-                    List<Form> open = new List<Form>();
-                    foreach (Form f in Application.OpenForms) open.Add(f);
-                    foreach (Form f in open)
-                    {
-                        if (before.Contains(f) || !f.Modal) continue;
-                        FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        shown.Add(fi != null ? (string)fi.GetValue(f) : f.Text);
-                        f.Close();
-                    }
-                };
-                t.Start();
-                act();
-                t.Stop();
             }
         }
 
