@@ -221,9 +221,9 @@ namespace New_Studio
         {
             System.Drawing.Pen penBox;
             System.Drawing.SolidBrush solidBrush;
-            // DispMag is a percentage, so 100 means 1:1 and 150 gives a factor of 1.5. The float
-            // division keeps fractional factors.
-            float dMAG = classDisp_Main.DispMag / 100;
+            // DispMag is a percentage, so 100 means 1:1 and 150 gives a factor of 1.5. Dividing by
+            // 100f keeps fractional factors.
+            float dMAG = classDisp_Main.DispMag / 100f;
             System.Drawing.PointF pfDispPoint;
             System.Drawing.SizeF sDispSize;
             cls_WinAPI.RECT rect;

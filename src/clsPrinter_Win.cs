@@ -322,7 +322,8 @@ namespace New_Studio
 				try
 				{
 					PageSettings pg = ps.DefaultPageSettings;
-					int iDpi = pg.PrinterResolution.X;
+					// Custom 以外（Draft～High）は dpi でない（Mono は2回目から Medium = 200 を返す）
+					int iDpi = pg.PrinterResolution.Kind == PrinterResolutionKind.Custom ? pg.PrinterResolution.X : 0;
 					if (iDpi <= 0)
 					{
 						foreach (PrinterResolution pr in ps.PrinterResolutions)

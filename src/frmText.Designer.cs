@@ -1042,7 +1042,7 @@ namespace New_Studio
 			this.chkEnabledPrint.Size = new System.Drawing.Size(300, 18);
 			this.chkEnabledPrint.Name = "chkEnabledPrint";
 			this.chkEnabledPrint.TabIndex = 19;
-			this.chkEnabledPrint.Text = "印刷画面で入力できるようにする";
+			this.chkEnabledPrint.Text = "印刷画面で入力できないようにする";
 			//
 			// chkUseLogSave
 			//

@@ -477,7 +477,7 @@ namespace New_Studio
 			p.PartsName = txtPartsName.Text;
 			p.PartsComment = txtComment.Text;
 			p.InputType = (enInputType)Math.Max(cmbInputType.SelectedIndex, 0);
-			p.DefaultData = txtData.Text;
+			p.DefaultData = ToLines(txtData.Text);
 			p.DataChg = chkDataChg.Checked;
 
 			// 一覧（コメントはデータと同じ行数にそろえる）
@@ -802,7 +802,7 @@ namespace New_Studio
 				clsParts_Base ClassCheck = CloneParts(ClassMyParts);
 				WriteParts(ClassCheck);
 				ClassCheck.PartsType = userMyType;
-				if (CheckParts(ClassCheck, txtData.Text) < 0)
+				if (CheckParts(ClassCheck, ToLines(txtData.Text)) < 0)
 				{
 					tabMain.SelectedTab = tabData;
 					txtData.Focus();

@@ -143,6 +143,37 @@ namespace New_Studio.Tests
 			}
 		}
 
+		// 複数行入力：画面の改行("\n" のことがある)はパーツの改行 "\r\n" で保存する(行ごとに描くため)
+		[Fact]
+		public void FrmTextOk_StoresMultiLineTextWithCrLf()
+		{
+			clsPageSetting page = NewPage();
+			clsParts_Text part = new clsParts_Text();
+			clsPartsListFunc.RefPartsList = new ArrayList { part };
+
+			using (frmText frm = new frmText(part, page))
+			{
+				DialogDriver.Field<ComboBox>(frm, "cmbInputType").SelectedIndex = (int)enInputType.Multi;
+				DialogDriver.Field<TextBox>(frm, "txtData").Text = "AB\nCD";
+				Assert.Empty(DialogDriver.Click(DialogDriver.Field<Button>(frm, "cmdOk")));
+			}
+
+			Assert.Equal("AB\r\nCD", part.DefaultData);
+		}
+
+		// ファイルの情報：更新履歴(作成者,日付,時刻 を "\r" 区切り)を見出し付きの表で見せる
+		[Fact]
+		public void FrmFileVer_ListsTheHistoryUnderCaptions()
+		{
+			NewPage().FileHistory = "tanaka,2026/12/01,10:20\rsuzuki,2026/12/02,11:30\r";
+			using (frmFileVer frm = new frmFileVer("lsdn,3.10,2KB,2026/12/02"))
+			{
+				C1.Win.C1FlexGrid.C1FlexGrid grid = DialogDriver.Field<C1.Win.C1FlexGrid.C1FlexGrid>(frm, "fgrdHistory");
+				Assert.Equal(new object[] { "作成者", "日付", "時刻" }, new object[] { grid[0, 0], grid[0, 1], grid[0, 2] });
+				Assert.Equal("suzuki", grid[2, 0]);
+			}
+		}
+
 		// キャンセル時は呼び出し側(clsPartsListFunc)が判定する -99999
 		[Fact]
 		public void FrmInputPosition_CancelGivesMinus99999()

@@ -185,6 +185,21 @@ namespace New_Studio.Tests
 			}
 		}
 
+		// Windows プリンタの解像度は、ラベルを何度設定しても(新規・読み込み)プリンタのもの(CUPS キューの PPD: 203dpi)
+		[Fact]
+		public void WindowsPrinterDpi_SameEachTimeALabelIsSetUp()
+		{
+			string sPrinter = "";
+			Assert.True(clsPrinter_Win.PrinterDriverChk("TORVEVEX", ref sPrinter));
+			for (int i = 0; i < 2; i++)
+			{
+				clsPageSetting page = NewPage(sPrinter);
+				page.SelectPriType = enSelectPriType.DURAWin;
+				clsPrinter_Win.SetPrinterInf(page);
+				Assert.Equal(203, page.PrinterDPI);
+			}
+		}
+
 		// 間隔の入力欄：縦が 2 以上なら上下間隔、横が 2 以上なら左右間隔と印刷順
 		[Theory]
 		[InlineData(1, 1)]

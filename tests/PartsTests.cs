@@ -274,6 +274,37 @@ namespace New_Studio.Tests
             Assert.Equal(0, ((clsParts_Base)arLoadList[0]).GroupNo);
         }
 
+        // A label's fonts when it is opened (FontAllChk): the forms' Windows font and the printer's DURA fonts
+        // are found, so none is replaced and nothing is warned; the DURA text is laid out in the font's cells
+        [Fact]
+        public void LabelFonts_WindowsAndDuraFontsAreFound()
+        {
+            clsOption.sInstallPath = Path.GetDirectoryName(typeof(clsOption).Assembly.Location) + Path.DirectorySeparatorChar;
+            clsPageSetting page = NewFormatOnlyPage();
+            page.PrinterDPI = 400;
+            clsParts_Text win = new clsParts_Text();
+            win.PartsType = enPartsType.Text;
+            win.FontName = "MS UI Gothic";
+            SetData(win, "AB12");
+            clsParts_Text dura = new clsParts_Text();
+            dura.PartsType = enPartsType.Text;
+            dura.FontType = enFontType.DURAFont;
+            dura.FontName = "DURA_NO1";
+            SetData(dura, "AB12");
+            ArrayList list = new ArrayList { win, dura };
+            bool bRet = false;
+
+            Assert.Empty(DialogDriver.CloseMessages(() => bRet = clsPartsListFunc.FontAllChk(list, page)));
+            Assert.True(bRet);
+            Assert.Equal("MS UI Gothic", win.FontName);
+            Assert.Equal("DURA_NO1", dura.FontName);
+            clsPartsListFunc.MakeAllDataPartsImage(list, page.PrinterDPI);
+            Assert.Equal(0, dura.PartsCheck("AB12", false, false));
+            // DURA_NO1: 12 x 20 dots a character (+1 for half-width text)
+            Assert.Equal(clsTools.GetChgPix_PriToScr_F(4 * 12, 400) + 1, dura.PartsSize.Width, 1);
+            Assert.Equal(clsTools.GetChgPix_PriToScr_F(20, 400), dura.PartsSize.Height, 1);
+        }
+
         // ------------------------------------------------------------------
         // Barcode data check per symbology (clsParts_Barcode.PartsCheck)
         // 0: printable, -61: a character the symbology has not, -62: wrong number of digits,
@@ -460,6 +491,30 @@ namespace New_Studio.Tests
             part.SelectState = true;
             ArrayList list = new ArrayList { part };
             Assert.Equal((en8BoxType)expected, clsPartsListFunc.Search8BoxP(list, new Point(140, 70), 100, (enPrinterType)printerType));
+        }
+
+        // A box on the label is drawn at the zoom of the view (RedrawAllParts, DispMag in percent):
+        // 20,10 46 x 36 covers 30,15 - 99,69 at 150 % and 15,7 - 49,34 at 75 %
+        [Theory]
+        [InlineData(150, 95, 64)]
+        [InlineData(75, 45, 30)]
+        public void Box_DrawnAtTheZoomOfTheView(int iMag, int x, int y)
+        {
+            NewFormatOnlyPage();
+            clsParts_Box box = NewBox(enPartsType.Box, 20, 10, 46, 36);
+            box.DrawMode = enDrawMode.Draw;
+            box.BackColor = Color.Black;
+            box.LineColor = Color.Black;
+            using (Bitmap bm = new Bitmap(200, 120))
+            using (Graphics g = Graphics.FromImage(bm))
+            {
+                g.Clear(Color.White);
+                clsDisp_Main disp = new clsDisp_Main();
+                disp.DispPic = g;
+                disp.DispMag = iMag;
+                clsPartsListFunc.RedrawAllParts(new ArrayList { box }, disp);
+                Assert.Equal(Color.Black.ToArgb(), bm.GetPixel(x, y).ToArgb());
+            }
         }
 
         // ------------------------------------------------------------------

@@ -2,7 +2,8 @@
 // program's callers only: a small working grid on System.Windows.Forms.DataGridView with its own
 // TextBox cell editor, so that the editing events come in the order the handlers expect.
 // ColumnInfo format (this stand-in's own): column definitions separated by commas, each
-// "name", "name:width" or "name:width:ro" (width 0 = hidden column, "ro" = not editable),
+// "name", "name:width", "name:width:ro" or "name:width:ro:caption" (width 0 = hidden column, "ro" = not
+// editable, caption = header text, the name when left out),
 // e.g. "PartsName:120:ro,Length:60:ro,Comment:ro,PrintData:200,SortNo:0,PartsNo:0".
 // Row 0 is the fixed header row (Rows.Fixed = 1, shown as the column headers); data columns
 // start at index 0.
@@ -404,8 +405,8 @@ namespace C1.Win.C1FlexGrid
                     string[] parts = defs[i].Trim().Split(':');
                     DataGridViewColumn c = Columns[i];
                     c.Name = parts[0].Trim();
-                    c.HeaderText = c.Name;
-                    ((ColumnTag)c.Tag).HeaderValue = c.Name;
+                    c.HeaderText = (parts.Length > 3) ? parts[3] : c.Name;
+                    ((ColumnTag)c.Tag).HeaderValue = c.HeaderText;
                     int width;
                     if (parts.Length > 1 && int.TryParse(parts[1].Trim(), out width))
                     {
