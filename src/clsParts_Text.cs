@@ -2846,6 +2846,13 @@ namespace New_Studio
 						fStyle |= FontStyle.Underline;
 					}
           Font fnCalc = new Font(this.FontName, this.FontSize, fStyle);
+					// Mono(libgdiplus)は小さな文字の幅を画素に丸めて測り、GDI+ の余白も付けないので、WriteDisp が描く
+					// 大きさ(印刷DPI / 画面DPI 倍)のフォントで測って割り戻す
+					float fCalcMag = 1;
+					if(Type.GetType("Mono.Runtime") != null){
+						fCalcMag = (float) iDPI / g.DpiX;
+						fnCalc = new Font(this.FontName, this.FontSize * fCalcMag, fStyle);
+					}
 
 					StringFormat sfCalc = new StringFormat();
 					//縦書きにするときは右から左に改行へ
@@ -2862,18 +2869,19 @@ namespace New_Studio
 							// The wrap width is at least one "w" wide, so narrow parts still fit a
 							// glyph per line.
 							sizzF = g.MeasureString("w",fnCalc,new Point(0,0),sfCalc);
-							if(this.PartsSize.Width < sizzF.Width){
-								iWidth_U = sizzF.Width;
+							if(this.PartsSize.Width < sizzF.Width / fCalcMag){
+								iWidth_U = sizzF.Width / fCalcMag;
 							}else{
 								iWidth_U = this.PartsSize.Width;
 							}
-							sizzF = g.MeasureString(sDPData,fnCalc,(int) Math.Round(iWidth_U),sfCalc);
+							sizzF = g.MeasureString(sDPData,fnCalc,(int) Math.Round(iWidth_U * fCalcMag),sfCalc);
 						}else{
 							sizzF = g.MeasureString(sDPData,fnCalc,new Point(0,0),sfCalc);
 						}
 					}else{
 						sizzF = g.MeasureString(sDPData,fnCalc,new Point(0,0),sfCalc);
 					}
+					sizzF = new SizeF(sizzF.Width / fCalcMag, sizzF.Height / fCalcMag);
 					if(this.PartsSize.Height == 0 || this.PartsSize.Width == 0){
 						//部品の大きさ用の変数に代入
 						this.PartsSize = new SizeF(sizzF.Width, sizzF.Height);

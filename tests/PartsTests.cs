@@ -305,6 +305,27 @@ namespace New_Studio.Tests
             Assert.Equal(clsTools.GetChgPix_PriToScr_F(20, 400), dura.PartsSize.Height, 1);
         }
 
+        // A Windows-font text for a command printer is drawn into the part's image at the printer's DPI; the
+        // part is sized so that the image holds the whole text (the last column of the image stays blank)
+        [Fact]
+        public void CommandPrinterText_ImageHoldsTheWholeText()
+        {
+            clsPageSetting page = NewFormatOnlyPage();
+            page.SelectPriType = enSelectPriType.Command;
+            page.PrinterType = enPrinterType.Com_Ishida;
+            page.PrinterDPI = 406;
+            clsParts_Text text = new clsParts_Text();
+            text.PartsType = enPartsType.Text;
+            text.FontName = "MS UI Gothic";
+            SetData(text, "CMD V14 PART7788");
+            clsPartsListFunc.MakeAllDataPartsImage(new ArrayList { text }, page.PrinterDPI);
+            Bitmap bm = (Bitmap)text.PartsImage;
+            for (int y = 0; y < bm.Height; y++)
+            {
+                Assert.Equal(0, bm.GetPixel(bm.Width - 1, y).A);
+            }
+        }
+
         // ------------------------------------------------------------------
         // Barcode data check per symbology (clsParts_Barcode.PartsCheck)
         // 0: printable, -61: a character the symbology has not, -62: wrong number of digits,
