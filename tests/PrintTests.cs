@@ -343,6 +343,30 @@ namespace New_Studio.Tests
             Assert.True(ps.SendCommand.SendText("X") < 0);
         }
 
+        /// <summary>
+        /// An Ishida format registered on the card (frmMemCard) whose image data holds an FS byte: the status check
+        /// and the print from the dialog that follow reach the command-printer stand-in as before.
+        /// </summary>
+        [Fact]
+        public void MemCardFormat_WithAnFsInItsImage_LeavesStatusAndPrintWorking()
+        {
+            using (StubPrinter prn = new StubPrinter(sTmpDir))
+            {
+                clsPageSetting ps = CommandPage(enPrinterType.Com_Ishida, prn.Port);
+                clsParts_Image image = NewImagePart(new PointF(12, 8), 28, 20, ps.PrinterDPI, g => g.FillRectangle(Brushes.Black, 0, 0, 14, 20));
+                ArrayList list = Document(ps, Barcode("ABC123"), image);
+                using (frmMemCard frm = new frmMemCard(list, ps))
+                {
+                    Assert.Empty(Click(Field<Button>(frm, "btnFomatReg")));
+                }
+                string s = prn.Text("\x1b" + "Z");
+                Assert.Contains("\x1c", s.Substring(s.IndexOf("\x1b" + "GM")));   // BMP width 28 = FS
+
+                Assert.Empty(PrintFromDialog(list, ps, 1));
+                Assert.Contains("\x1b" + "YR,1", prn.Text("\x1b" + "YR,1"));
+            }
+        }
+
         // ------------------------------------------------------------------
         // Print log and duplicate check (J52)
         // ------------------------------------------------------------------
@@ -515,6 +539,39 @@ namespace New_Studio.Tests
             public void Dispose()
             {
                 tl.Stop();
+            }
+        }
+
+        /// <summary>The command-printer stand-in (stubs/printers/stub_printer.py) on a free port; what it receives goes to a file.</summary>
+        private sealed class StubPrinter : IDisposable
+        {
+            private readonly System.Diagnostics.Process p;
+            private readonly string sOut;
+            public readonly int Port;
+
+            public StubPrinter(string sDir, [System.Runtime.CompilerServices.CallerFilePath] string sSrc = "")
+            {
+                sOut = Path.Combine(sDir, "lan-printer.bin");
+                string sStub = Path.Combine(Path.GetDirectoryName(sSrc), "..", "stubs", "printers", "stub_printer.py");
+                p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3", "\"" + sStub + "\" --port 0 --out \"" + sOut + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                Port = int.Parse(p.StandardOutput.ReadLine());
+            }
+
+            /// <summary>What arrived, once sEnd has arrived (or after 5 s).</summary>
+            public string Text(string sEnd)
+            {
+                string s = "";
+                for (DateTime dtEnd = DateTime.Now.AddSeconds(5); !s.Contains(sEnd) && DateTime.Now < dtEnd; Thread.Sleep(20))
+                {
+                    s = File.Exists(sOut) ? Latin1.GetString(File.ReadAllBytes(sOut)) : "";
+                }
+                return s;
+            }
+
+            public void Dispose()
+            {
+                p.Kill();
+                p.WaitForExit();
             }
         }
     }

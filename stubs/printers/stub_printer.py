@@ -1,17 +1,25 @@
 #!/usr/bin/env python3
 # Stand-in for a command printer (RCL or Ishida command language) on the LAN port (clsSendCommand,
-# SendType 3): listens on 127.0.0.1, appends every byte it receives to a file and answers the
-# requests the program sends as a ready printer does:
+# SendType 3) and, through the pty setup.sh links at /dev/ttyS0, on COM1 (SendType 1): listens on
+# 127.0.0.1, appends every byte it receives to a file and reads the stream as the printer does, from
+# the start of each command, answering the requests the program sends as a ready printer does:
 #   ENQ              -> STX, status byte, sub-status byte, four status digits, ETX: ready for both languages
 #                       (RCL reads the 2nd and 3rd byte, all bits clear = ready; Ishida reads Left(Right(s,5),4) = "0000")
+#   DC4              -> no answer (sent before INFO S and RSET with SendText, which reads nothing; the next
+#                       request first discards what is waiting)
 #   "INFO S" CR LF   -> 20 information lines (16 function settings, ROM, head, max, min)
 #   "DIR" LF         -> names on the memory card, comma separated, CR LF
 #   "UPLD name" LF   -> that card file followed by SUB
-#   FS ... EM        -> a format registered on the card (RCL: name from ~^"name" -> NAME.RCL; Ishida: ESC YS,no -> no.ISH)
+#   FS ... EM        -> an RCL format registered on the card (name from ~^"name" -> NAME.RCL)
+#   ESC GM n, / ESC GT name,n, / ESC DN n, -> n bytes of Ishida image / card image / 2D-code data, taken as
+#                       data (an FS, EM or ENQ among them starts nothing)
 # Usage: stub_printer.py [--port N (0 = any free port, printed on stdout)] [--out FILE]
 import argparse, os, re, socket, sys, threading
 
-ENQ, STX, ETX, FS, EM, SUB = b"\x05", b"\x02", b"\x03", b"\x1c", b"\x19", b"\x1a"
+ENQ, STX, ETX, FS, EM, SUB, ESC = b"\x05", b"\x02", b"\x03", b"\x1c", b"\x19", b"\x1a", b"\x1b"
+DATA = re.compile(rb"\x1b(?:GM|GT[^,\x1b]*,|DN)(\d+),")  # Ishida: image / card image / 2D code data of that many bytes
+PART = re.compile(rb"\x1b(?:G(?:M\d*|T[^,\x1b]*(?:,\d*)?)?|D(?:N\d*)?)?")  # the start of one
+TEXT = re.compile(rb"[^\x1c\x05\x1b\n]*\n?")  # text up to the next command byte or line end
 
 
 class Printer:
@@ -27,32 +35,45 @@ class Printer:
 
     def store(self, block):
         m = re.search(rb'~\^"([^"]+)"', block)
-        n = re.search(rb"\x1bYS,(\d+)", block)
-        if m or n:
-            name = m.group(1).decode("latin-1") + ".RCL" if m else n.group(1).decode("latin-1") + ".ISH"
-            self.card[name.upper()] = block.strip(b"\r\n")
+        if m:
+            self.card[m.group(1).decode("latin-1").upper() + ".RCL"] = block.strip(b"\r\n")
 
     def answer(self, buf):
-        """Returns (reply, rest of buffer kept for the next read)."""
-        if FS in buf:  # card registration: wait for EM
-            i = buf.index(FS)
-            j = buf.find(EM, i)
-            if j < 0:
-                return b"", buf[i:]
-            self.store(buf[i + 1:j])
-            return self.answer(buf[j + 1:])
-        if buf.endswith(ENQ):
-            return self.status(), b""
-        text = buf.decode("latin-1")
+        """Returns (reply, rest of buffer kept for the next read). Reads the stream from the start of
+        a command: FS begins a card block only there, and the bytes an ESC GM / GT / DN command counts
+        are skipped as data."""
+        reply, i = b"", 0
+        while i < len(buf):
+            if buf[i:i + 1] == FS:  # card registration: wait for EM
+                j = buf.find(EM, i)
+                if j < 0:
+                    return reply, buf[i:]
+                self.store(buf[i + 1:j])
+                i = j + 1
+            elif buf[i:i + 1] == ENQ:
+                reply, i = reply + self.status(), i + 1
+            elif buf[i:i + 1] == ESC:
+                m = DATA.match(buf, i)
+                j = m.end() + int(m.group(1)) if m else i + 1
+                if j > len(buf) or not m and PART.fullmatch(buf, i):
+                    return reply, buf[i:]  # the command or its data is not complete yet
+                i = j
+            else:
+                j = TEXT.match(buf, i).end()
+                if j == len(buf) and buf[j - 1:j] != b"\n":
+                    return reply, buf[i:][-64:]  # keep a partial request line
+                reply, i = reply + self.request(buf[i:j].decode("latin-1")), j
+        return reply, b""
+
+    def request(self, text):
         if text.endswith("INFO S\r\n"):
-            return self.info(), b""
+            return self.info()
         if text.endswith("DIR\n"):
-            return (",".join(sorted(self.card)) + "\r\n").encode("latin-1"), b""
+            return (",".join(sorted(self.card)) + "\r\n").encode("latin-1")
         m = re.search(r"UPLD (\S+)\n$", text)
         if m:
-            return self.card.get(m.group(1).upper(), b"") + SUB, b""
-        tail = buf[-64:] if b"\n" not in buf[-64:] else b""  # keep a partial request line
-        return b"", tail
+            return self.card.get(m.group(1).upper(), b"") + SUB
+        return b""
 
     def serve(self, conn):
         pending = b""
