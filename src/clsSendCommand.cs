@@ -504,7 +504,8 @@ namespace New_Studio
 				cn.Discard();
 				cn.Write(bSend, 0, bSend.Length);
 				byte[] bRet = cn.Read(iFirstTimeout, iIdle, bEnd);
-				cn.Close(false);
+				// 無応答はエラーと同じく閉じる(LANは接続を切り、次の要求で接続し直す)
+				cn.Close(bRet.Length == 0);
 				if (bRet == null || bRet.Length == 0) return null;
 				return bRet;
 			}

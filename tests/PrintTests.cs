@@ -367,6 +367,19 @@ namespace New_Studio.Tests
             }
         }
 
+        /// <summary>A request that got no answer on the LAN link drops the link; the next status check connects again.</summary>
+        [Fact]
+        public void StatusCheck_AfterARequestWithoutAnswer_ConnectsAgain()
+        {
+            using (Listener lis = new Listener(enPrinterType.RCL) { SilentFirst = true })
+            {
+                clsPageSetting ps = CommandPage(enPrinterType.RCL, lis.Port);
+                Assert.Equal(-10, ps.SendCommand.GetPrinterStatus(false, false, 0, ps.LblPitch));
+                Assert.Equal(0, ps.SendCommand.GetPrinterStatus(false, false, 0, ps.LblPitch));
+                ps.SendCommand.LANClose();
+            }
+        }
+
         // ------------------------------------------------------------------
         // Print log and duplicate check (J52)
         // ------------------------------------------------------------------
@@ -470,6 +483,8 @@ namespace New_Studio.Tests
             private readonly MemoryStream ms = new MemoryStream();
             private readonly byte[] bReply;
             public int Port { get { return ((IPEndPoint)tl.LocalEndpoint).Port; } }
+            /// <summary>The first connection gets no answer (a printer that stopped answering on that link).</summary>
+            public bool SilentFirst;
 
             public Listener(enPrinterType type)
                 : this(Latin1.GetBytes(type == enPrinterType.RCL ? "\x02\x00\x00\x03" : "\x02" + "0000\x03"))
@@ -490,7 +505,9 @@ namespace New_Studio.Tests
                     while (true)
                     {
                         TcpClient c = tl.AcceptTcpClient();
-                        new Thread(() => Serve(c)) { IsBackground = true }.Start();
+                        bool bSilent = SilentFirst;
+                        SilentFirst = false;
+                        new Thread(() => Serve(c, bSilent)) { IsBackground = true }.Start();
                     }
                 }
                 catch
@@ -498,7 +515,7 @@ namespace New_Studio.Tests
                 }
             }
 
-            private void Serve(TcpClient c)
+            private void Serve(TcpClient c, bool bSilent)
             {
                 try
                 {
@@ -510,7 +527,7 @@ namespace New_Studio.Tests
                         while ((n = ns.Read(b, 0, b.Length)) > 0)
                         {
                             lock (ms) ms.Write(b, 0, n);
-                            if (b[n - 1] == 5) ns.Write(bReply, 0, bReply.Length);
+                            if (b[n - 1] == 5 && !bSilent) ns.Write(bReply, 0, bReply.Length);
                         }
                     }
                 }
