@@ -9,6 +9,7 @@ bash stubs/printers/setup.sh --lan   # printer stand-ins: CUPS label queue (PDF)
 export MONO_IOMAP=all
 dpkg -s fonts-ipafont-gothic >/dev/null 2>&1 || DEBIAN_FRONTEND=noninteractive apt-get install -y -qq fonts-ipafont-gothic >/dev/null
 export FONTCONFIG_FILE=$PWD/stubs/fonts/fonts.conf   # "MS UI Gothic" / "MS Gothic" stand-ins (stubs/fonts)
+export LD_PRELOAD=$PWD/stubs/native/libserialstub.so   # modem lines of the pty that stands in for COM1
 arg=()
 [ $# -gt 0 ] && arg=("$(realpath "$1")")
 if [ -z "${DISPLAY:-}" ]; then

@@ -380,6 +380,32 @@ namespace New_Studio.Tests
             }
         }
 
+        /// <summary>
+        /// An RCL printer on COM10 (a socat pty at /dev/ttyS9 bridged to the command-printer stand-in): the print
+        /// dialog's printer-information button sends DC4 and INFO S over the serial port and opens the information window.
+        /// </summary>
+        [Fact]
+        public void PrinterInformation_OverTheSerialPort_OpensTheInformationWindow()
+        {
+            File.Delete("/dev/ttyS9");
+            using (StubPrinter prn = new StubPrinter(sTmpDir))
+            using (System.Diagnostics.Process socat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("socat", "pty,rawer,link=/dev/ttyS9 tcp:127.0.0.1:" + prn.Port) { UseShellExecute = false }))
+            {
+                for (DateTime dtEnd = DateTime.Now.AddSeconds(5); !File.Exists("/dev/ttyS9") && DateTime.Now < dtEnd; Thread.Sleep(20)) { }
+                clsPageSetting ps = CommandPage(enPrinterType.RCL, prn.Port);
+                ps.PortName = "COM10";
+                ps.SendCommand.SendType = 1;
+                ps.SendCommand.PortNo = 10;
+
+                List<string> shown = ClickInDialog(Document(ps, Barcode("ABC123")), ps, "btnGetPriInf");
+                socat.Kill();
+                File.Delete("/dev/ttyS9");
+
+                Assert.EndsWith(":", Assert.Single(shown));   // a window without a message: the information, not the error
+                Assert.Contains("\x14INFO S\r\n", prn.Text("INFO S\r\n"));
+            }
+        }
+
         // ------------------------------------------------------------------
         // Print log and duplicate check (J52)
         // ------------------------------------------------------------------

@@ -5,8 +5,7 @@
 # --lan: also start the command-printer stand-in (stub_printer.py) on 127.0.0.1:9100 unless something listens
 #        there; it appends what it receives to /tmp/lan-printer.bin (LAN setting of the page: "127.0.0.1"),
 #        and COM1 for it: a pty from socat linked at /dev/ttyS0 (clsSendCommand.GetComDevice(1)), bridged to
-#        127.0.0.1:9100. Mono 6.8's SerialPort does not open a pty (no modem lines: TIOCMGET fails, "Inappropriate
-#        ioctl for device"), so the program's COM1 does not reach it; other serial clients do.
+#        127.0.0.1:9100 (Mono's SerialPort opens it with the modem-line stand-in stubs/native/libserialstub.so).
 cd "$(dirname "$0")"
 QUEUE=${TVX_QUEUE:-TORVEVEX_TX-100}
 need=""
