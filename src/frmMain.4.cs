@@ -161,6 +161,9 @@ namespace New_Studio
 					bool bTabbed = ((StateButtonTool)e.Tool).Checked;
 					foreach (Form f in this.MdiChildren)
 					{
+						// 最大化するのはアクティブなウィンドウだけ（他はアクティブになった時に最大化される）。
+						// 他を最大化するとそれがアクティブになり、最大化したばかりのウィンドウが描画前に元の大きさへ戻る
+						if (bTabbed && f != this.ActiveMdiChild) continue;
 						f.WindowState = bTabbed ? FormWindowState.Maximized : FormWindowState.Normal;
 					}
 					if (!bTabbed && this.IsMdiContainer)
