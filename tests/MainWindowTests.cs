@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -159,6 +160,39 @@ namespace New_Studio.Tests
             clsParts_Base text = (clsParts_Base)doc.PartsList[1];
             Assert.Equal(expected, text.DefaultData);
             Assert.Equal(expected, grid.GetDataDisplay(1, 1));
+        }
+
+        [Fact]
+        public void TabbedMdi_OffTiledAndOnAgain_KeepsBothLabelsDrawn()
+        {
+            string path = SaveLabel(enInputType.Normal);
+            string path2 = Path.Combine(dir, "label2.lsdn");
+            File.Copy(path, path2);
+            OpenInMain(path);
+            FileNewLoad(path2);
+            StateButtonTool tabbed = (StateButtonTool)DialogDriver.Field<UltraToolbarsManager>(main, "ultraToolbarsManager1").Tools["TabbedMdi"];
+
+            // ウィンドウメニュー：先に開いたラベルを選び、タブ MDI をオフ、上下に並べて表示、タブ MDI をオン
+            // （Checked の変更で ToolClick が呼ばれる）
+            List<string> shown = DialogDriver.CloseMessages(() =>
+            {
+                main.MdiChildren[0].Activate();
+                Application.DoEvents();
+                tabbed.Checked = false;
+                Application.DoEvents();
+                main.LayoutMdi(MdiLayout.TileHorizontal);
+                Application.DoEvents();
+                tabbed.Checked = true;
+                Application.DoEvents();
+            });
+
+            // 描画の例外も保存の確認も出ず、アクティブなラベルが最大化され、どちらも描画領域を持つ
+            Assert.Empty(shown);
+            Assert.Equal(FormWindowState.Maximized, main.ActiveMdiChild.WindowState);
+            foreach (Form f in main.MdiChildren)
+            {
+                Assert.False(f.ClientSize.IsEmpty);
+            }
         }
     }
 }
