@@ -7,7 +7,7 @@ exe=src/bin/Debug/net48/New_Studio.exe
 bash stubs/native/build.sh || exit 1
 bash stubs/printers/setup.sh --lan   # printer stand-ins: CUPS label queue (PDF) and the LAN command printer on 127.0.0.1:9100
 export MONO_IOMAP=all
-dpkg -s fonts-ipafont-gothic >/dev/null 2>&1 || DEBIAN_FRONTEND=noninteractive apt-get install -y -qq fonts-ipafont-gothic >/dev/null
+dpkg -s fonts-ipafont-gothic >/dev/null 2>&1 || { apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq fonts-ipafont-gothic >/dev/null; }
 export FONTCONFIG_FILE=$PWD/stubs/fonts/fonts.conf   # "MS UI Gothic" / "MS Gothic" stand-ins (stubs/fonts)
 export LD_PRELOAD=$PWD/stubs/native/libserialstub.so   # modem lines of the pty that stands in for COM1
 arg=()
