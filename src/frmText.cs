@@ -971,6 +971,22 @@ namespace New_Studio
 			bLoading = bBack;
 		}
 
+		/// <summary>一覧を ar の項目（getText の表示文字列）で作り直し、iSelect 番目（範囲内に収める）を選ぶ。選択変更の処理は呼び出し側</summary>
+		private void FillList(ListBox lst, ArrayList ar, Func<object, string> getText, int iSelect)
+		{
+			bLoading = true;
+			lst.Items.Clear();
+			foreach (object ci in ar)
+			{
+				lst.Items.Add(getText(ci));
+			}
+			bLoading = false;
+			if (lst.Items.Count > 0)
+			{
+				lst.SelectedIndex = Math.Min(Math.Max(iSelect, 0), lst.Items.Count - 1);
+			}
+		}
+
 		/// <summary>一覧で選択中の項目を削除して一覧を作り直す</summary>
 		private static void DelItem(ListBox lst, ArrayList ar, Action<int> refresh)
 		{
@@ -1006,17 +1022,7 @@ namespace New_Studio
 
 		private void RefreshNumList(int iSelect)
 		{
-			bLoading = true;
-			lstNum.Items.Clear();
-			foreach (clsNumbering ci in wkNumList)
-			{
-				lstNum.Items.Add(GetNumText(ci));
-			}
-			bLoading = false;
-			if (lstNum.Items.Count > 0)
-			{
-				lstNum.SelectedIndex = Math.Min(Math.Max(iSelect, 0), lstNum.Items.Count - 1);
-			}
+			FillList(lstNum, wkNumList, o => GetNumText((clsNumbering)o), iSelect);
 			lstNum_SelectedIndexChanged(this, EventArgs.Empty);
 		}
 
@@ -1116,17 +1122,7 @@ namespace New_Studio
 
 		private void RefreshDateList(int iSelect)
 		{
-			bLoading = true;
-			lstDate.Items.Clear();
-			foreach (clsDate ci in wkDateList)
-			{
-				lstDate.Items.Add(GetDateText(ci));
-			}
-			bLoading = false;
-			if (lstDate.Items.Count > 0)
-			{
-				lstDate.SelectedIndex = Math.Min(Math.Max(iSelect, 0), lstDate.Items.Count - 1);
-			}
+			FillList(lstDate, wkDateList, o => GetDateText((clsDate)o), iSelect);
 			lstDate_SelectedIndexChanged(this, EventArgs.Empty);
 			SetDateSample();
 		}
@@ -1212,17 +1208,7 @@ namespace New_Studio
 
 		private void RefreshLinkList(int iSelect)
 		{
-			bLoading = true;
-			lstLink.Items.Clear();
-			foreach (clsLink ci in wkLinkList)
-			{
-				lstLink.Items.Add(GetLinkText(ci));
-			}
-			bLoading = false;
-			if (lstLink.Items.Count > 0)
-			{
-				lstLink.SelectedIndex = Math.Min(Math.Max(iSelect, 0), lstLink.Items.Count - 1);
-			}
+			FillList(lstLink, wkLinkList, o => GetLinkText((clsLink)o), iSelect);
 			lstLink_SelectedIndexChanged(this, EventArgs.Empty);
 		}
 
