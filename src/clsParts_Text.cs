@@ -910,30 +910,27 @@ namespace New_Studio
 				int iFontHeight = sz.Height;	//フォントサイズの高さ
 				int iLinePitch = 0;				//内部レディング
 				// In pseudo-TrueType mode the internal leading is removed from the line height and
-				// shifts the start point. Its sign is flipped when the page prints reversed.
+				// shifts the start point up along the turned text.
 				if(this.UseRtmTrueMode){
 					cls_WinAPI.TEXTMETRIC stTextMetric = new cls_WinAPI.TEXTMETRIC();
 					cls_WinAPI.GetTextMetrics(hDC,ref stTextMetric);
 					iLinePitch = stTextMetric.tmInternalLeading;
 					iFontHeight -= iLinePitch;
-					if(clsPartsListFunc.NowPageSetting.Reversal){	//印字反転になると
-						iLinePitch *= -1;
-					}
 				}
 				Point ptPartsPos = clsTools.GetChgDPIPix_P(this.PrintPoint,
 					classPrinter_Win.PrinterDPI);
 				//角度に応じて部品座標を変更する
 				Size partsPxSize = clsTools.GetChgDPIPix_S(PartsSize, classPrinter_Win.PrinterDPI);
 				Point WinAPIPoint;
-				// The device origin is moved to the corner the text starts from after rotation.
-				// For example, at 180° it moves to the opposite corner of the part.
-				if(this.Rotation == 0){
+				// The device origin is moved to the corner the text starts from after the print turn
+				// (PrintRotate, which holds the page's 180° turn). At 180° it is the opposite corner.
+				if(this.PrintRotate == 0){
 					WinAPIPoint = new Point(ptPartsPos.X,
 						ptPartsPos.Y - iLinePitch);
-				}else if(this.Rotation == 90){
+				}else if(this.PrintRotate == 90){
 						WinAPIPoint =  new Point(ptPartsPos.X + partsPxSize.Height + iLinePitch,
 							ptPartsPos.Y);
-				}else if(this.Rotation == 180){
+				}else if(this.PrintRotate == 180){
 					WinAPIPoint =  new Point(ptPartsPos.X + partsPxSize.Width,
 						ptPartsPos.Y + partsPxSize.Height + iLinePitch);
 				}else{//270度

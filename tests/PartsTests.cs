@@ -557,5 +557,51 @@ namespace New_Studio.Tests
             Assert.Equal(fExpY, pf.Y, 3);
             Assert.Equal(iExpRotate, box.GetReversalRotate());
         }
+
+        // A Windows-font text printed with the label turned 180 degrees lands where the turned label puts it
+        // (the print without the turn, turned about the label's centre), at each rotation; pseudo-TrueType
+        // mode moves the start by the internal leading
+        [Theory]
+        [InlineData(0)]
+        [InlineData(90)]
+        [InlineData(180)]
+        [InlineData(270)]
+        public void Reversal_WindowsTextPrintsWhereTheTurnedLabelPutsIt(int iRotation)
+        {
+            clsPageSetting page = NewFormatOnlyPage();    // label 400 x 200
+            page.PrinterDPI = 203;
+            page.Printer_Win.PrinterDPI = page.PrinterDPI;
+            clsParts_Text text = new clsParts_Text();
+            text.PartsType = enPartsType.Text;
+            text.PartsPoint = new PointF(60, 40);
+            text.Rotation = iRotation;
+            text.UseRtmTrueMode = true;
+            SetData(text, "PRINT 4711");
+            ArrayList list = new ArrayList { text };
+            clsPartsListFunc.MakeAllDataPartsImage(list, page.PrinterDPI);
+            Size szLabel = new Size(clsTools.GetChgDPIPix_I(400, 203), clsTools.GetChgDPIPix_I(200, 203));
+            Rectangle[] rcInk = new Rectangle[2];
+            for (int i = 0; i < 2; i++)
+            {
+                page.Reversal = (i == 1);
+                using (Bitmap bm = new Bitmap(szLabel.Width, szLabel.Height))
+                {
+                    using (Graphics g = Graphics.FromImage(bm))
+                    {
+                        g.Clear(Color.White);
+                        page.Printer_Win.WinPrinter = g;
+                        Assert.True(clsPartsListFunc.PrintAllParts(list, page, PointF.Empty, false));
+                    }
+                    for (int y = 0; y < bm.Height; y++)
+                        for (int x = 0; x < bm.Width; x++)
+                            if (bm.GetPixel(x, y).GetBrightness() < 0.5f)
+                                rcInk[i] = rcInk[i].IsEmpty ? new Rectangle(x, y, 1, 1) : Rectangle.Union(rcInk[i], new Rectangle(x, y, 1, 1));
+                }
+            }
+            Rectangle rcTurned = new Rectangle(szLabel.Width - rcInk[0].Right, szLabel.Height - rcInk[0].Bottom, rcInk[0].Width, rcInk[0].Height);
+            Assert.False(rcInk[0].IsEmpty);
+            Assert.True(Math.Abs(rcInk[1].X - rcTurned.X) <= 2 && Math.Abs(rcInk[1].Y - rcTurned.Y) <= 2 && rcInk[1].Size == rcTurned.Size,
+                rcInk[1] + " <> " + rcTurned);
+        }
     }
 }
