@@ -184,7 +184,7 @@ namespace New_Studio
         /// <summary>
         /// 使えるフォントの名前（名前順）
         /// </summary>
-        private static string[] GetFontNames()
+        public static string[] GetFontNames()
         {
             try
             {

@@ -35,6 +35,9 @@ namespace New_Studio
 
 		/// <summary>一覧の選択内容を画面へ表示している間は true（変更イベントを無視する）</summary>
 		private bool bLoading = false;
+		// Windows のフォント名と、cmbFontName がいま DURA フォントの一覧か
+		private ArrayList arWinFontNames = new ArrayList();
+		private bool bDuraFontList = false;
 
 		//
 		//	エラー メッセージ用文字
@@ -161,12 +164,13 @@ namespace New_Studio
 				}
 				cmbChkdejitType.Items.Add(sName);
 			}
-			// フォント名
+			// フォント名（文字の一覧はフォント種類で入れ替える）
 			using (InstalledFontCollection fonts = new InstalledFontCollection())
 			{
 				foreach (FontFamily ff in fonts.Families)
 				{
 					cmbFontName.Items.Add(ff.Name);
+					arWinFontNames.Add(ff.Name);
 					cmbBarFontName.Items.Add(ff.Name);
 				}
 			}
@@ -921,6 +925,19 @@ namespace New_Studio
 			cmbIshidaFontType.Enabled = (FontType == enFontType.IshidaFont);
 			nudIshidaFontMag_X.Enabled = (FontType == enFontType.IshidaFont);
 			nudIshidaFontMag_Y.Enabled = (FontType == enFontType.IshidaFont);
+			// DURA フォントは Font フォルダのフォント、ほかは Windows のフォント。一覧にない名前は先頭に替える
+			if (bDuraFontList != (FontType == enFontType.DURAFont))
+			{
+				bDuraFontList = (FontType == enFontType.DURAFont);
+				string sName = cmbFontName.Text;
+				cmbFontName.Items.Clear();
+				cmbFontName.Items.AddRange(bDuraFontList ? clsNittoFont.GetFontNames() : arWinFontNames.ToArray());
+				if (!cmbFontName.Items.Contains(sName) && cmbFontName.Items.Count > 0)
+				{
+					sName = (string)cmbFontName.Items[0];
+				}
+				cmbFontName.Text = sName;
+			}
 		}
 
 		// 色ボタン（文字色・バーの色・コードの色）

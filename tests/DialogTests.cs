@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -159,6 +160,39 @@ namespace New_Studio.Tests
 			}
 
 			Assert.Equal("AB\r\nCD", part.DefaultData);
+		}
+
+		// フォント名の一覧：DURA フォントでは Font フォルダの DURA フォント、Windows フォントではインストール済みのフォント。
+		// 選んだ DURA フォントで OK し、開き直しても名前はそのまま
+		[Fact]
+		public void FrmTextFontNames_FollowTheFontType()
+		{
+			clsPageSetting page = NewPage();
+			clsParts_Text part = new clsParts_Text();
+			part.DefaultData = "AB12";
+			clsPartsListFunc.RefPartsList = new ArrayList { part };
+
+			using (frmText frm = new frmText(part, page))
+			{
+				ComboBox cmbFontName = DialogDriver.Field<ComboBox>(frm, "cmbFontName");
+				Assert.Contains("MS UI Gothic", cmbFontName.Items.Cast<string>());
+				Assert.DoesNotContain("DURA_M", cmbFontName.Items.Cast<string>());
+				DialogDriver.Field<ComboBox>(frm, "cmbFontType").SelectedIndex = (int)enFontType.DURAFont;
+				Assert.All(cmbFontName.Items.Cast<string>(), s => Assert.StartsWith("DURA_", s));
+				cmbFontName.SelectedItem = "DURA_M";
+				Assert.Empty(DialogDriver.Click(DialogDriver.Field<Button>(frm, "cmdOk")));
+			}
+			Assert.Equal("DURA_M", part.FontName);
+
+			using (frmText frm = new frmText(part, page))
+			{
+				ComboBox cmbFontName = DialogDriver.Field<ComboBox>(frm, "cmbFontName");
+				Assert.Equal("DURA_M", cmbFontName.Text);
+				Assert.Contains("DURA_M", cmbFontName.Items.Cast<string>());
+				DialogDriver.Field<ComboBox>(frm, "cmbFontType").SelectedIndex = (int)enFontType.WindowsFont;
+				Assert.Contains("MS UI Gothic", cmbFontName.Items.Cast<string>());
+				Assert.DoesNotContain("DURA_M", cmbFontName.Items.Cast<string>());
+			}
 		}
 
 		// ファイルの情報：更新履歴(作成者,日付,時刻 を "\r" 区切り)を見出し付きの表で見せる
