@@ -35,9 +35,10 @@ namespace New_Studio
 
 		/// <summary>一覧の選択内容を画面へ表示している間は true（変更イベントを無視する）</summary>
 		private bool bLoading = false;
-		// Windows のフォント名と、cmbFontName がいま DURA フォントの一覧か
+		// Windows のフォント名、cmbFontName がいま DURA フォントの一覧か、一覧を入れ替える前の名前（はじめは既定の MS UI Gothic）
 		private ArrayList arWinFontNames = new ArrayList();
 		private bool bDuraFontList = false;
+		private string sOtherFontName = "MS UI Gothic";
 
 		//
 		//	エラー メッセージ用文字
@@ -350,8 +351,8 @@ namespace New_Studio
 		private void LoadText()
 		{
 			clsParts_Text t = ClassMyText;
-			SelectByIndex(cmbFontType, (int)t.FontType);
 			cmbFontName.Text = t.FontName;
+			SelectByIndex(cmbFontType, (int)t.FontType);
 			SetNud(nudFontSize, t.FontSize);
 			chkUseFontSize_X.Checked = t.UseFontSize_X;
 			SetNud(nudFontSize_X, (t.FontSize_X > 0) ? t.FontSize_X : t.FontSize);
@@ -925,7 +926,7 @@ namespace New_Studio
 			cmbIshidaFontType.Enabled = (FontType == enFontType.IshidaFont);
 			nudIshidaFontMag_X.Enabled = (FontType == enFontType.IshidaFont);
 			nudIshidaFontMag_Y.Enabled = (FontType == enFontType.IshidaFont);
-			// DURA フォントは Font フォルダのフォント、ほかは Windows のフォント。一覧にない名前は先頭に替える
+			// DURA フォントは Font フォルダのフォント、ほかは Windows のフォント。一覧にない名前は入れ替える前の名前か先頭に替える
 			if (bDuraFontList != (FontType == enFontType.DURAFont))
 			{
 				bDuraFontList = (FontType == enFontType.DURAFont);
@@ -934,7 +935,9 @@ namespace New_Studio
 				cmbFontName.Items.AddRange(bDuraFontList ? clsNittoFont.GetFontNames() : arWinFontNames.ToArray());
 				if (!cmbFontName.Items.Contains(sName) && cmbFontName.Items.Count > 0)
 				{
-					sName = (string)cmbFontName.Items[0];
+					string sLeft = sName;
+					sName = cmbFontName.Items.Contains(sOtherFontName) ? sOtherFontName : (string)cmbFontName.Items[0];
+					sOtherFontName = sLeft;
 				}
 				cmbFontName.Text = sName;
 			}

@@ -163,7 +163,7 @@ namespace New_Studio.Tests
 		}
 
 		// フォント名の一覧：DURA フォントでは Font フォルダの DURA フォント、Windows フォントではインストール済みのフォント。
-		// 選んだ DURA フォントで OK し、開き直しても名前はそのまま
+		// 選んだ DURA フォントで OK し、開き直しても名前はそのまま。Windows フォントに戻すと既定の名前
 		[Fact]
 		public void FrmTextFontNames_FollowTheFontType()
 		{
@@ -190,7 +190,7 @@ namespace New_Studio.Tests
 				Assert.Equal("DURA_M", cmbFontName.Text);
 				Assert.Contains("DURA_M", cmbFontName.Items.Cast<string>());
 				DialogDriver.Field<ComboBox>(frm, "cmbFontType").SelectedIndex = (int)enFontType.WindowsFont;
-				Assert.Contains("MS UI Gothic", cmbFontName.Items.Cast<string>());
+				Assert.Equal("MS UI Gothic", cmbFontName.Text);
 				Assert.DoesNotContain("DURA_M", cmbFontName.Items.Cast<string>());
 			}
 		}
