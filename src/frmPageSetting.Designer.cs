@@ -988,7 +988,6 @@ namespace New_Studio {
             // cmbSFPHanso
             // 
             this.cmbSFPHanso.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbSFPHanso.ItemHeight = 12;
             this.cmbSFPHanso.Items.AddRange(new object[] {
             "固定長",
             "イージー",
@@ -1011,7 +1010,6 @@ namespace New_Studio {
             // cmbSFSensor
             // 
             this.cmbSFSensor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbSFSensor.ItemHeight = 12;
             this.cmbSFSensor.Items.AddRange(new object[] {
             "透過式用紙端",
             "透過式中央",
@@ -1175,7 +1173,6 @@ namespace New_Studio {
             // cmbPaperName
             // 
             this.cmbPaperName.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbPaperName.ItemHeight = 12;
             this.cmbPaperName.Location = new System.Drawing.Point(68, 20);
             this.cmbPaperName.Name = "cmbPaperName";
             this.cmbPaperName.Size = new System.Drawing.Size(152, 20);

@@ -513,7 +513,6 @@ namespace New_Studio {
             // cmbStartX
             // 
             this.cmbStartX.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbStartX.ItemHeight = 12;
             this.cmbStartX.Location = new System.Drawing.Point(59, 45);
             this.cmbStartX.Name = "cmbStartX";
             this.cmbStartX.Size = new System.Drawing.Size(52, 20);
@@ -561,7 +560,6 @@ namespace New_Studio {
             // cmbStartY
             // 
             this.cmbStartY.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbStartY.ItemHeight = 12;
             this.cmbStartY.Location = new System.Drawing.Point(59, 21);
             this.cmbStartY.Name = "cmbStartY";
             this.cmbStartY.Size = new System.Drawing.Size(52, 20);
