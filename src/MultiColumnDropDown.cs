@@ -186,14 +186,13 @@ namespace New_Studio {
             if (_flex.Row > -1)
             {
                 // update grid
-                string sBuf;
+                string sBuf = _flex.Cols.Count > 1 ? Convert.ToString(_flex[_flex.Row, 1]) : "";
                 // Row 0's first column picks the format. If it contains "No", the cell becomes
                 // "col1  [No. : col0]". Otherwise the cell gets col0, with "  [Comment : col1]"
                 // added only when col1 is neither empty nor a single space.
                 if (_flex[0, 0].ToString().IndexOf("No")>-1) {
-                    _ctl[_row, _col] = _flex[_flex.Row, 1] + "  [No. : " + _flex[_flex.Row, 0].ToString() + "]";
+                    _ctl[_row, _col] = sBuf + "  [No. : " + _flex[_flex.Row, 0].ToString() + "]";
                 } else {
-                    sBuf = _flex[_flex.Row, 1].ToString();
                     if (sBuf == " " || sBuf == "") {
                         _ctl[_row, _col] = _flex[_flex.Row, 0];
                     } else {
