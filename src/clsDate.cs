@@ -47,7 +47,7 @@ namespace New_Studio
             int iDay = 0;
             DateTime dt;
 
-            // dt is used only for weekday cases; the other cases read the date again in getYMD and
+            // dt is used only for weekday and seconds cases; the other cases read the date again in getYMD and
             // GetWeekCode, which apply the same choice of source.
             if (clsDate.bUsePrintDateTime == true)
             {
@@ -209,8 +209,8 @@ namespace New_Studio
                     break;
                 case enDateType.S:
                     {
-                        // Seconds always come from the clock, even when bUsePrintDateTime is set.
-                        DateTime dtNow = System.DateTime.Now;
+                        // Seconds use the same source as the other fragments.
+                        DateTime dtNow = dt;
 
                         sRet = dtNow.ToString("ss");
                         if (clsTools.Left(sRet, 1) == "0")
@@ -221,7 +221,7 @@ namespace New_Studio
                     break;
                 case enDateType.SS:
                     {
-                        DateTime dtNow = System.DateTime.Now;
+                        DateTime dtNow = dt;
 
                         sRet = dtNow.ToString("ss");
                     }

@@ -343,6 +343,8 @@ namespace New_Studio.Tests
         [InlineData(enDateType.HH24, "14")]
         [InlineData(enDateType.N, "7")]
         [InlineData(enDateType.NN, "07")]
+        [InlineData(enDateType.S, "9")]                 // 秒も印刷日時から
+        [InlineData(enDateType.SS, "09")]
         [InlineData(enDateType.Text, "/")]
         [InlineData(enDateType.Day, "2")]               // 月曜=1 … 日曜=7、2024/03/05 は火曜
         [InlineData(enDateType.Day_ENG, "Tuesday")]
