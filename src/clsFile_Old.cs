@@ -882,7 +882,7 @@ namespace New_Studio
             }
             // The human-readable font block exists only from version 1.02 onward, and only when
             // human-readable text is enabled.
-            if ((fVer > 1.02f) && BarParts.UseHum)
+            if ((fVer >= 1.02f) && BarParts.UseHum)
             {
                 sString = LoadVBString(fs, 0x80);
                 LoadZenkakuBuf(fs, sString);
