@@ -78,7 +78,11 @@ namespace New_Studio
 			}
 
 			//★次のリセットに渡すデータを変更
-			if (bUpdateFlg)
+			if (Count == 0)
+			{
+				// 連番情報なし: 変換済みの印字文字列をそのまま使用
+			}
+			else if (bUpdateFlg)
 			{
 				sTmpPrintData = C.RetData10;
 			}
