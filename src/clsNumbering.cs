@@ -454,7 +454,7 @@ namespace New_Studio
                     enNumTemp[i] = lNumData_CTemp / (long)(Math.Pow(iParam, i));
                     lNumData_CTemp %= (long)(Math.Pow(iParam, i));
                     // 一回一致した場合はカウントを加算
-                    if (enNumTemp[i] == 0)
+                    if (enNumTemp[i] == 0 && iZeroCnt == sNumChar.Length - 1 - i)
                     {
                         iZeroCnt++;
                     }
@@ -695,7 +695,7 @@ namespace New_Studio
             if (Input10)
             {
                 // With forced decimal the digit set is checked whatever the pattern is.
-                iParam = 10 - SkipChar.Length;
+                iParam = 10;
                 sBaseChar = "0123456789";
             }
             else
@@ -752,6 +752,14 @@ namespace New_Studio
                 if (iRet < 0)
                 {
                     return -16;
+                }
+                // Excluded characters are removed so that the indices match the reduced base.
+                if (!Input10 && NumPattern != enNumPtn.Custum)
+                {
+                    for (int i2 = 1; i2 <= SkipChar.Length; i2++)
+                    {
+                        sBaseChar = sBaseChar.Replace(clsTools.Mid(SkipChar, i2, 1), "");
+                    }
                 }
 
                 // 強制的1０進数の時
@@ -922,8 +930,8 @@ namespace New_Studio
                         string sNumStr_B = "";
                         string sNumStr_N = "";
                         string sRet = "";
-                        // Reads the StartFig field directly, so unlike GetNumberingData this does
-                        // not look for the run from the end.
+                        // Locates the run the same way as GetNumberingData.
+                        int iStartFig = GetStartFig(sDefData);
                         if (iStartFig > 1)
                         {
                             sNumStr_B = clsTools.Mid(sDefData, 1, iStartFig - 1);  // 開始桁未満の文字列を取得
@@ -932,8 +940,8 @@ namespace New_Studio
                         {
                             sNumStr_N = clsTools.Mid(sDefData, iStartFig + Length, sDefData.Length - (iStartFig + Length) + 1);             // 終了桁以後の文字列を取得
                         }
-                        // The reset value is padded with '0' whatever the character set is.
-                        sRet = sNumStr_B + ResetNum.PadLeft(Length, '0') + sNumStr_N;
+                        // The reset value is padded with the first character of the set.
+                        sRet = sNumStr_B + ResetNum.PadLeft(Length, (GetDefResetData() + "0")[0]) + sNumStr_N;
                         ResetDate = sNowDate;
 
                         return sRet;

@@ -206,6 +206,18 @@ namespace New_Studio.Tests
         }
 
         [Fact]
+        public void Numbering_ForcedDecimalKeepsEveryDigitOfTheMaximum()
+        {
+            Fx.Page();
+            clsNumbering n = Fx.Num(enNumPtn.Numbers, 1, 3);
+            n.ProMode = true;
+            n.Input10 = true;
+            n.MaxNum = "500";   // 内側の 0 は桁数を減らさない
+
+            Assert.Equal("500", Fx.List(n).GetRoopNumberingData("499", 1, false));
+        }
+
+        [Fact]
         public void Numbering_ProModeSkipsExcludedCharacters()
         {
             Fx.Page();
@@ -318,6 +330,22 @@ namespace New_Studio.Tests
             string sRet = Fx.InJapan(() => Fx.List(n).ResetRoopNumberingData("No.0042", sNow, iWeekStart));
 
             Assert.Equal(sExpected, sRet);
+        }
+
+        [Theory]
+        [InlineData(enNumPtn.Numbers, true, "1", "LOT-0042", "LOT-0001")]   // 末尾から探した連番の位置に
+        [InlineData(enNumPtn.Letters, false, "", "KQZ", "AAA")]             // リセット数字なし：文字セットの先頭で埋める
+        public void Numbering_ResetByDateWritesTheResetValueIntoTheRun(object ptn, bool bFromEnd, string sReset, string sData, string sExpected)
+        {
+            Fx.Page();
+            clsNumbering n = Fx.Num((enNumPtn)ptn, 1, sData.Length - (bFromEnd ? 4 : 0));
+            n.RStartFig = bFromEnd;
+            n.ProMode = true;
+            n.ResetNum = sReset;
+            n.NumResetD = true;
+            n.ResetDate = "2024/03/04";
+
+            Assert.Equal(sExpected, Fx.InJapan(() => Fx.List(n).ResetRoopNumberingData(sData, "2024/03/05", 0)));
         }
 
         #endregion
