@@ -648,11 +648,9 @@ namespace New_Studio
                             strPrintCom = strPrintCom + "  DBOX;0;0;" + sPrintSize.Width + ";" + sPrintSize.Height + ";" + "\r\n";
                             break;
                         case enDrawMode.Draw:
-                            // The comparison is with Color.White itself. Color equality in
-                            // System.Drawing also compares how the colour was created, so an ARGB
-                            // white built from numbers does not match and takes the black-fill
-                            // branch.
-                            if (BackColor == System.Drawing.Color.White)
+                            // The comparison is by ARGB value, so a white built from numbers
+                            // matches Color.White as well as the named colour does.
+                            if (BackColor.ToArgb() == System.Drawing.Color.White.ToArgb())
                             {
                                 if (classPrinter_Com_Rcl.Func_ComComment == true) { strPrintCom = "# Box Clear #;" + "\r\n"; };
                                 strPrintCom = strPrintCom + "  HBR;" + ptPrintPoint.X + ";VBR;" + ptPrintPoint.Y + ";" + "\r\n";

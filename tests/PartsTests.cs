@@ -274,6 +274,26 @@ namespace New_Studio.Tests
             Assert.Equal(0, ((clsParts_Base)arLoadList[0]).GroupNo);
         }
 
+        // A box filled white prints as a cleared area (DWBX) on an RCL printer, also once the label was saved and
+        // opened again: the file keeps the colour as a number
+        [Fact]
+        public void RclBox_WhiteFillStillClearsAfterSaveAndLoad()
+        {
+            clsParts_Box box = NewBox(enPartsType.Box, 10, 10, 40, 20);
+            box.DrawMode = enDrawMode.Draw;
+            box.BackColor = Color.White;
+            string sPath = Path.Combine(sTmpDir, "white.lsdn");
+            Assert.Equal(0, clsFile.StudioFileSave(sPath, new ArrayList { box }, NewFormatOnlyPage(), new clsAdmini(), 2));
+            ArrayList arLoadList = new ArrayList();
+            Assert.Equal(0, clsFile.StudioFileLoad(sPath, ref arLoadList, new clsPageSetting(false), new clsAdmini()));
+
+            clsParts_Box box2 = (clsParts_Box)arLoadList[0];
+            box2.PrintPoint = box2.PartsPoint;
+            clsPrinter_Com_Rcl rcl = new clsPrinter_Com_Rcl();
+            Assert.Equal(0, ((IPrint)box2).PartsPrint(rcl));
+            Assert.Contains("DWBX", rcl.CommandText);
+        }
+
         // A label's fonts when it is opened (FontAllChk): the forms' Windows font and the printer's DURA fonts
         // are found, so none is replaced and nothing is warned; the DURA text is laid out in the font's cells
         [Fact]
