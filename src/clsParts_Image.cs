@@ -578,6 +578,9 @@ namespace New_Studio
 					sBmpPath,
 					Leadtools.RasterImageFormat.Bmp,
 					1);
+				irasterImage.Dispose();
+				stImage.Dispose();
+				letRasterCodes.Dispose();
 
 			}
 			catch (Exception er)
@@ -629,8 +632,12 @@ namespace New_Studio
 			csbReturn.GetImageType = this.GetImageType;
 			//パーツ画像の取り込み方
 			csbReturn.OfficeCopy = this.OfficeCopy;
-			// CloneBase copies the common part settings into the new object. Transparent and
-			// RtwMag are not copied here and keep the defaults set in the constructor.
+			csbReturn.Transparent = this.Transparent;
+			csbReturn.RtwMag = this.RtwMag;
+			csbReturn.RtwNoUseImage = this.RtwNoUseImage;
+			csbReturn.RtwNoImageSize = this.RtwNoImageSize;
+			csbReturn.DefImageSize_OLE = this.DefImageSize_OLE;
+			// CloneBase copies the common part settings into the new object.
 			this.CloneBase(csbReturn);
 			return csbReturn;
 		}

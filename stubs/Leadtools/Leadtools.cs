@@ -135,7 +135,7 @@ namespace Leadtools.Codecs
     }
 
     /// <summary>Loads and saves images.</summary>
-    public class RasterCodecs
+    public class RasterCodecs : IDisposable
     {
         private static string sCodecsPath = "";
 
@@ -144,6 +144,11 @@ namespace Leadtools.Codecs
         {
             get { return sCodecsPath; }
             set { sCodecsPath = value ?? ""; }
+        }
+
+        /// <summary>Nothing to release: no codec is loaded.</summary>
+        public void Dispose()
+        {
         }
 
         public IRasterImage Load(Stream stream)
