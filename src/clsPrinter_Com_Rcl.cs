@@ -1401,11 +1401,12 @@ namespace New_Studio
 			{
 				if(parts.NoPrint == false)
 				{
+					bUseMem = false;
 					if(parts.PartsType == enPartsType.Image)
 					{
 						clsParts_Image parts_Image = (clsParts_Image)parts;
-						// bUseMem is not reset for each part, so parts of other types carry over
-						// the last value that was set.
+						// bUseMem is reset for each part, so parts of other types count as not
+						// using memory.
 						bUseMem = parts_Image.UseMemImage;
 					}
 					else if( parts.PartsType == enPartsType.Text)
