@@ -98,6 +98,7 @@ namespace New_Studio
 				// カンマで分割して読み込む
 				arCSV = parser.ReadFields();
 			}
+			parser.Close();
 
 			// A "\r" token means the script has more than one line; only then does an
 			// unconditional value at index 0 stop counting, and the final result comes only from
@@ -529,7 +530,7 @@ namespace New_Studio
 			string sReturn = "";
 			string sWorkStr = sData;
 			//カンマで引数を分ける
-			string[] stArr = sWorkStr.Split( Convert.ToChar(","));
+			string[] stArr = SplitLastArgs(sWorkStr, sData.ToLower().IndexOf("mid(") > -1 ? 3 : 2);
 			if(sData.ToLower().IndexOf("mid(") > -1)
 			{
 				int iStart;
@@ -556,6 +557,25 @@ namespace New_Studio
 				sReturn = clsTools.Mid(stArr[0],6,iLen);
 			}
 			return sReturn;
+		}
+
+		//末尾のカンマから引数を分ける
+		private static string[] SplitLastArgs(string sData, int iCount)
+		{
+			string[] stArr = new string[iCount];
+			int iPos = sData.Length;
+			for (int k = iCount - 1; k > 0; k--)
+			{
+				int iComma = iPos > 0 ? sData.LastIndexOf(',', iPos - 1) : -1;
+				if (iComma < 0)
+				{
+					return sData.Split(',');
+				}
+				stArr[k] = sData.Substring(iComma + 1, iPos - iComma - 1);
+				iPos = iComma;
+			}
+			stArr[0] = sData.Substring(0, iPos);
+			return stArr;
 		}
 
 
