@@ -664,6 +664,7 @@ namespace New_Studio
 
                 WritePrinter(OpenPrtInf, ph, iDataSize, out iRet);
 
+                Marshal.FreeHGlobal(ph_datatop);
                 // The status cycle payload is one Int32 with the value 1, matching
                 // TRIC_DI_SIZE_CYCLE_GET_ST = 4.
                 array = new int[] { 1 };
@@ -682,6 +683,7 @@ namespace New_Studio
 
                 WritePrinter(OpenPrtInf, ph, iDataSize, out iRet);
 
+                Marshal.FreeHGlobal(ph_datatop);
                 // The job ID payload is two Int32 values, 8 bytes, matching TRIC_DI_SIZE_JOB_ID.
                 // The first is the monitor ID from registration, so replies are tied to this
                 // window. The second is 0.
@@ -702,6 +704,7 @@ namespace New_Studio
 
                 WritePrinter(OpenPrtInf, ph, iDataSize, out iRet);
 
+                Marshal.FreeHGlobal(ph_datatop);
                 // The mailbox payload is one Int32 with the value 0, matching TRIC_DI_SIZE_MBOX =
                 // 4.
                 array = new int[] { 0 };
@@ -713,6 +716,9 @@ namespace New_Studio
 
 
 
+
+                Marshal.FreeHGlobal(ph_datatop);
+                Marshal.FreeHGlobal(ph);
 
                 //ドライバ送受信エラー状態取得要求
                 TRIC_ES_REQ tric_ES_REQ;
@@ -728,6 +734,7 @@ namespace New_Studio
                 Marshal.StructureToPtr(tric_ES_REQ, ph_datatop, false);
 
                 WritePrinter(OpenPrtInf, ph_datatop, copydatasize, out iRet);
+                Marshal.FreeHGlobal(ph_datatop);
 
                 //　印刷終了(逆転なしの場合は通常終了)
                 EndDocPrinter(OpenPrtInf);
@@ -899,6 +906,9 @@ namespace New_Studio
                 Marshal.StructureToPtr(stTricEc, ph_datatop_EC, false);
 
                 WritePrinter(OpenPrtInf, ph_datatop_EC, copydatasize, out iRet);
+                Marshal.FreeHGlobal(ph_datatop_PI);
+                Marshal.FreeHGlobal(ph_datatop_AI);
+                Marshal.FreeHGlobal(ph_datatop_EC);
 
 
                 //　印刷終了(逆転なしの場合は通常終了)
@@ -989,6 +999,7 @@ namespace New_Studio
 
                 WritePrinter(OpenPrtInf, ph, iDataSize, out iRet);
 
+                Marshal.FreeHGlobal(ph_datatop);
                 array = new int[] { 1 };
                 copydatasize = array.Length * 4;
                 ph_datatop = Marshal.AllocHGlobal(copydatasize);
@@ -1005,6 +1016,7 @@ namespace New_Studio
 
                 WritePrinter(OpenPrtInf, ph, iDataSize, out iRet);
 
+                Marshal.FreeHGlobal(ph_datatop);
                 array = new int[] { (int)iSMonID, 0 };
                 copydatasize = array.Length * 4;
                 ph_datatop = Marshal.AllocHGlobal(copydatasize);
@@ -1021,6 +1033,7 @@ namespace New_Studio
 
                 WritePrinter(OpenPrtInf, ph, iDataSize, out iRet);
 
+                Marshal.FreeHGlobal(ph_datatop);
                 array = new int[] { 0 };
                 copydatasize = array.Length * 4;
                 ph_datatop = Marshal.AllocHGlobal(copydatasize);
@@ -1130,6 +1143,10 @@ namespace New_Studio
                 Marshal.StructureToPtr(stTricAi, ph_datatop_AI, false);
 
                 WritePrinter(OpenPrtInf, ph_datatop_AI, copydatasize, out iRet);
+                Marshal.FreeHGlobal(ph_datatop);
+                Marshal.FreeHGlobal(ph);
+                Marshal.FreeHGlobal(ph_datatop_PI);
+                Marshal.FreeHGlobal(ph_datatop_AI);
 
                 // 0 appends a calibration request, 1 a service-info request and 2 a
                 // firmware-version request. Any other value sends no request, so nothing will set
@@ -1151,6 +1168,7 @@ namespace New_Studio
                         // The reply arrives later as TRIC_CMD_CB in WndProc and fills iRetVtl,
                         // iRetVth and iRetlblPitch.
                         WritePrinter(OpenPrtInf, ph_datatop, copydatasize, out iRet);
+                        Marshal.FreeHGlobal(ph_datatop);
 
                         break;
 
@@ -1168,6 +1186,7 @@ namespace New_Studio
 
                         // The reply arrives later as TRIC_CMD_GS and fills iRetFeedLength.
                         WritePrinter(OpenPrtInf, ph_datatop, copydatasize, out iRet);
+                        Marshal.FreeHGlobal(ph_datatop);
 
                         break;
 
@@ -1185,6 +1204,7 @@ namespace New_Studio
 
                         // The reply arrives later as TRIC_CMD_VR and fills iRetVer.
                         WritePrinter(OpenPrtInf, ph_datatop, copydatasize, out iRet);
+                        Marshal.FreeHGlobal(ph_datatop);
 
                         break;
                 }
