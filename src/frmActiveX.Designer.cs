@@ -32,6 +32,7 @@ namespace New_Studio
 			catch (System.Exception ex)
 			{
 				System.Windows.Forms.MessageBox.Show(ex.ToString());
+				return false;
 			}
 			this.axQRmakerPro1.CellUnit = (short)iPrinterDPI;
 			this.axQRmakerPro1.CodeType = QRmakerProLib.enumCodeType.ctPDF417;
@@ -127,6 +128,7 @@ namespace New_Studio
 				System.Drawing.Graphics g2 = System.Drawing.Graphics.FromImage(bmp);
 				g2.FillRectangle(System.Drawing.Brushes.White, g.VisibleClipBounds);
 				g2.DrawImage(metaImage, 0, 0, iBmpWidth, iBmpHeight);
+				metaImage.Dispose();
 				bmp.MakeTransparent(System.Drawing.Color.White);
 
 				if (bPreviewFlg)
