@@ -1132,13 +1132,13 @@ namespace New_Studio
 		{
 
 			//ユーザー認証
-			if(optLock_01.Checked && ClassAdmini.CtrlProtect && txtPass_Lock.Text != ClassAdmini.CtrlProtectPass && txtPass_Lock.Text != "Studio")
+			if(optLock_01.Checked && ClassAdmini.CtrlProtect && txtPass_Lock.Text != ClassAdmini.CtrlProtectPass)
 			{
 				MessageBox.Show(strMessage[3],"Label Studio .NET",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				optLock_02.Checked = true;
 				return;
 			}
-			if(txtPass_Lock.Text != ClassAdmini.CtrlProtectPass && txtPass_Lock.Text != "Studio" && ClassAdmini.CtrlProtectPass != "" && txtPass_Lock.Text != "")
+			if(txtPass_Lock.Text != ClassAdmini.CtrlProtectPass && ClassAdmini.CtrlProtectPass != "" && txtPass_Lock.Text != "")
 			{
 				MessageBox.Show(strMessage[3],"Label Studio .NET",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				return;
@@ -1149,13 +1149,13 @@ namespace New_Studio
 				return;
 			}
 
-			if(optNoPrint_01.Checked && ClassAdmini.NoPrintProtect && txtPass_NoPrint.Text != ClassAdmini.NoPrintProtectPass && txtPass_NoPrint.Text != "Studio")
+			if(optNoPrint_01.Checked && ClassAdmini.NoPrintProtect && txtPass_NoPrint.Text != ClassAdmini.NoPrintProtectPass)
 			{
 				MessageBox.Show(strMessage[3],"Label Studio .NET",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				optNoPrint_02.Checked = true;
 				return;
 			}
-			if(txtPass_NoPrint.Text != ClassAdmini.NoPrintProtectPass && txtPass_NoPrint.Text != "Studio" && ClassAdmini.NoPrintProtectPass != "" && txtPass_NoPrint.Text != "")
+			if(txtPass_NoPrint.Text != ClassAdmini.NoPrintProtectPass && ClassAdmini.NoPrintProtectPass != "" && txtPass_NoPrint.Text != "")
 			{
 				MessageBox.Show(strMessage[3],"Label Studio .NET",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				return;
@@ -1166,13 +1166,13 @@ namespace New_Studio
 				return;
 			}
 
-			if(optFormat_01.Checked && ClassAdmini.FormatProtect && txtPass_Format.Text != ClassAdmini.FormatProtectPass && txtPass_Format.Text != "Studio")
+			if(optFormat_01.Checked && ClassAdmini.FormatProtect && txtPass_Format.Text != ClassAdmini.FormatProtectPass)
 			{
 				MessageBox.Show(strMessage[3],"Label Studio .NET",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				optFormat_02.Checked = true;
 				return;
 			}
-			if(txtPass_Format.Text != ClassAdmini.FormatProtectPass && txtPass_Format.Text != "Studio" && ClassAdmini.FormatProtectPass != ""  && txtPass_Format.Text != "")
+			if(txtPass_Format.Text != ClassAdmini.FormatProtectPass && ClassAdmini.FormatProtectPass != ""  && txtPass_Format.Text != "")
 			{
 				MessageBox.Show(strMessage[3],"Label Studio .NET",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				return;
