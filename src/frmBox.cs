@@ -288,6 +288,10 @@ namespace New_Studio {
                 } else if (ClassMyBox.DrawMode == enDrawMode.Reverse) {
                     optBackMode_3.Checked = true;
                 }
+                if (ClassMyBox.PartsType == enPartsType.Box &&
+                    ClassMyPageSetting.PrinterType == enPrinterType.Com_Ishida && optBackMode_2.Checked) {
+                    optBackMode_1.Checked = true;
+                }
                 nudWidth.Value = (decimal) size.Width;
                 nudHeight.Value = (decimal) size.Height;
             }
@@ -1312,7 +1316,8 @@ namespace New_Studio {
             if ((ClassMyPageSetting.PrinterType == enPrinterType.RCL) && ClassMyBox.PartsType == enPartsType.Line) {
                 // On RCL, a line whose start and end differ in both X and Y is diagonal.
                 if (optUnit_1.Checked && (nudStartX.Value != nudWidth.Value) && (nudStartY.Value != nudHeight.Value)) {
-                    nudLineWidth.Value = nudLineWidth.Minimum; //1ドット
+                    nudLineWidth.Minimum = 1;
+                    nudLineWidth.Value = 1; //1ドット
                 }
             }
             //	色設定
