@@ -964,7 +964,11 @@ namespace New_Studio
                     // an error message instead of a path.
                     using (FileStream fs = new FileStream(openFileDialog1.FileName, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
-                        Bitmap image = new Bitmap(fs);
+                        Bitmap image;
+                        using (Bitmap src = new Bitmap(fs))
+                        {
+                            image = new Bitmap(src);
+                        }
                         txtFilePath.Text = openFileDialog1.FileName;
                         picImage.Image = image;
                         pictureBox1.Refresh();
@@ -1317,9 +1321,9 @@ namespace New_Studio
             }
             else
             {
-				// Stored data is decoded again only when the part is not yet of type Image, holds
-				// data, and the transparency choice changed.
-				if (classMyImage.PartsType != enPartsType.Image && classMyImage.ImageData != null)
+				// Stored data is decoded again only when the part holds data and the transparency
+				// choice changed.
+				if (classMyImage.ImageData != null)
 				{
 					if ((optTransparent_1.Checked && classMyImage.Transparent == false) ||
 						(optTransparent_2.Checked && classMyImage.Transparent == true))
@@ -1428,10 +1432,10 @@ namespace New_Studio
 				if (ClassMyPageSetting.PrinterType == enPrinterType.RCL)
 				{
 					// CommandText is cleared so it holds only this image's command. The build uses
-					// the local yTmp and pSize but the stored MemImageName.
+					// the local yTmp, pSize and entered image name.
 					ClassMyPageSetting.Printer_Com_Rcl.CommandText = "";
 					ClassMyPageSetting.Printer_Com_Rcl.MemCardFlg = 0;
-					clsPrinter_Com_Rcl.MakeImageCommand_Mem(ClassMyPageSetting.Printer_Com_Rcl, yTmp, pSize, ang, classMyImage.MemImageName, true);
+					clsPrinter_Com_Rcl.MakeImageCommand_Mem(ClassMyPageSetting.Printer_Com_Rcl, yTmp, pSize, ang, strPText4, true);
 				}
 				else if (ClassMyPageSetting.PrinterType == enPrinterType.Com_Ishida)
 				{
@@ -1447,9 +1451,9 @@ namespace New_Studio
 					sTmp = clsPrinter_Com_I.AddComChr("A") + "\r\n";
 					Byte[] bmpText = enc.GetBytes(sTmp);
 					fs.Write(bmpText, 0, bmpText.Length);
-					// This uses the part's stored ImageData and PartsSize, which hold the new
-					// values only when bUpdateFlg is true.
-					clsParts_Image.MakeBlackBmp(classMyImage.ImageData, classMyImage.PartsSize, 0, bmpPath , ClassMyPageSetting.PrinterDPI ,false);
+					// This uses the local yTmp and pSize, which hold the dialog's values whether
+					// or not bUpdateFlg is true.
+					clsParts_Image.MakeBlackBmp(yTmp, pSize, 0, bmpPath , ClassMyPageSetting.PrinterDPI ,false);
 					Byte[] sendText;
                     using (FileStream fsRead = new FileStream(bmpPath, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
@@ -1458,7 +1462,7 @@ namespace New_Studio
                     }
 					// The byte count is measured after MakeBlackBmp has written Rogo.bmp, so this
 					// must stay after that call.
-					sTmp = clsPrinter_Com_I.AddComChr("GT") + classMyImage.MemImageName + "," + sendText.Length.ToString() + ",";
+					sTmp = clsPrinter_Com_I.AddComChr("GT") + strPText4 + "," + sendText.Length.ToString() + ",";
 					bmpText = enc.GetBytes(sTmp);
 					fs.Write(bmpText, 0, bmpText.Length);
 					fs.Write(sendText, 0, sendText.Length);

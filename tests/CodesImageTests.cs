@@ -503,6 +503,18 @@ namespace New_Studio.Tests
                 Assert.False(Dark(bm, 30, 60));
                 Assert.False(Dark(bm, 10, 60));
             }
+
+            // opened again and OK without choosing the file again, transparency changed: the part keeps its
+            // picture and data, and asks no printer for a card image
+            bool bTransparent = image.Transparent;
+            using (frmImage frm = new frmImage(image, page))
+            {
+                Field<RadioButton>(frm, bTransparent ? "optTransparent_2" : "optTransparent_1").Checked = true;
+                Assert.Empty(Click(Field<Button>(frm, "cmdOk")));
+            }
+            Assert.Equal(!bTransparent, image.Transparent);
+            Assert.Equal(File.ReadAllBytes(sPng), image.ImageData);
+            Assert.Equal(new Size(40, 20), image.PartsImage.Size);
         }
     }
 }
