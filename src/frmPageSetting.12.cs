@@ -677,7 +677,13 @@ namespace New_Studio
 
 
             New_Studio.clsSendCommand objS = new New_Studio.clsSendCommand();
-            // This throws if no printer is selected in the list.
+            // Nothing is captured if no printer is selected in the list.
+            if (lstPrinter.SelectedItems.Count == 0)
+            {
+                Cursor.Current = Cursors.Default;
+                Enabled = true;
+                return;
+            }
             ListViewItem li = lstPrinter.SelectedItems[0];
 
             // The status is only queried for SL or SI printers. For others strStatus stays empty,
