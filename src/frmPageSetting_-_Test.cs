@@ -465,6 +465,8 @@ namespace New_Studio
             // The form is disabled for the whole exchange, which blocks input while the status
             // read and send run on the UI thread.
             this.Enabled = false;
+            try
+            {
             Cursor.Current = Cursors.WaitCursor;
             clsSendCommand SendCommand = new clsSendCommand();
             // A printer row must be selected; SelectedItems[0] throws on an empty selection.
@@ -508,7 +510,11 @@ namespace New_Studio
                 // repeated while the printer is still working.
                 Thread.Sleep(500);
             }
-            this.Enabled = true;
+            }
+            finally
+            {
+                this.Enabled = true;
+            }
         }
         private void tbarSLDensity_Scroll(object sender, EventArgs e)
         {
