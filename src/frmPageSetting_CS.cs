@@ -236,6 +236,7 @@ namespace New_Studio
 
 							#region "カッター"
 							if (this.iNowPrinterSelect == 10) {	//DURA-LP5320-SF
+								this.gbRclCutter.Visible = true;
 
 								this.optRclCutter_4.Visible = true;
 								this.optRclCutter_2.Text = strMessage[65];  //ライナー手前
