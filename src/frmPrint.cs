@@ -2035,14 +2035,14 @@ namespace New_Studio {
         }
 
         /// <summary>
-        /// The snapshot is every PrintData cell joined with a trailing comma, in row order.
-        /// Example: rows "A" and "B" give "A,B,".
+        /// The snapshot is every PrintData cell followed by a U+001F separator, in row order.
+        /// Example: rows "A" and "B" give "A", separator, "B", separator.
         /// </summary>
         private void SetDefData() {
             int iRowCnt = fgrdParts.Rows.Count - 1;
             sDefDspList = "";
             for (int iCnt = 1; iCnt <= iRowCnt; iCnt++) {
-                sDefDspList = sDefDspList + fgrdParts.GetDataDisplay(iCnt, "PrintData") + ",";
+                sDefDspList = sDefDspList + fgrdParts.GetDataDisplay(iCnt, "PrintData") + "\u001F";
             }
         }
 
@@ -2053,8 +2053,8 @@ namespace New_Studio {
             string[] parts;
 
             // Element iCnt - 1 belongs to grid row iCnt. The empty element after the trailing
-            // comma is never read.
-            parts = sDefDspList.Split(Convert.ToChar(","));
+            // separator is never read.
+            parts = sDefDspList.Split('\u001F');
             for (int iCnt = 1; iCnt <= iRowCnt; iCnt++) {
                 fgrdParts.SetData(iCnt, "PrintData", parts[iCnt - 1]);
             }
@@ -2066,7 +2066,7 @@ namespace New_Studio {
             string sTmp = "";
             int iRowCnt = fgrdParts.Rows.Count - 1;
             for (int iCnt = 1; iCnt <= iRowCnt; iCnt++) {
-                sTmp = sTmp + fgrdParts.GetDataDisplay(iCnt, "PrintData") + ",";
+                sTmp = sTmp + fgrdParts.GetDataDisplay(iCnt, "PrintData") + "\u001F";
             }
             // This returns true when nothing changed, which is the reverse of what the name
             // suggests.
@@ -3154,11 +3154,11 @@ namespace New_Studio {
         // 退避データ(Undo用と変更チェック用)は行順なので、行を入れ替えたら退避データも入れ替える
         // The saved data (for Undo and the change check) is in row order, so it follows swapped rows
         private static string SwapDefData(string sList, int iRow1, int iRow2) {
-            string[] parts = sList.Split(Convert.ToChar(","));
+            string[] parts = sList.Split('\u001F');
             string sTmp = parts[iRow1 - 1];
             parts[iRow1 - 1] = parts[iRow2 - 1];
             parts[iRow2 - 1] = sTmp;
-            return string.Join(",", parts);
+            return string.Join("\u001F", parts);
         }
 
         // SortNo の Max を返す

@@ -459,6 +459,35 @@ namespace New_Studio.Tests
             }
         }
 
+        // Undo in the print dialog gives every row back the value it held, also when a value holds a comma
+        [Fact]
+        public void PrintDialog_UndoGivesBackTheValuesOfEveryRow()
+        {
+            using (Listener lis = new Listener(enPrinterType.RCL))
+            {
+                clsPageSetting ps = CommandPage(enPrinterType.RCL, lis.Port);
+                clsParts_Base[] parts = FullLabel();
+                parts[0].DataChg = true;
+                SetData(parts[0], "1,5");
+                parts[1].DataChg = true;
+                ArrayList list = Document(ps, parts);
+                clsPartsListFunc.NowAdmini = new clsAdmini();
+                using (frmDocument doc = new frmDocument(list, ps, clsPartsListFunc.NowAdmini))
+                using (frmPrint frm = new frmPrint(list, ps, doc, clsPartsListFunc.NowAdmini))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    C1.Win.C1FlexGrid.C1FlexGrid grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(frm, "fgrdParts");
+                    grid.SetData(1, "PrintData", "2");
+                    grid.SetData(2, "PrintData", "XYZ");
+                    RaiseClick(Field<Button>(frm, "btnUndo"));
+                    Assert.Equal("1,5", grid.GetDataDisplay(1, "PrintData"));
+                    Assert.Equal("ABC123", grid.GetDataDisplay(2, "PrintData"));
+                    frm.Close();
+                }
+            }
+        }
+
         // ------------------------------------------------------------------
 
         /// <summary>
