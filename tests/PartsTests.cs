@@ -70,7 +70,7 @@ namespace New_Studio.Tests
             "MemValNo", "UseLogSave", "UseBarReadChk" };
 
         // ------------------------------------------------------------------
-        // Save and load of a label file (J05/J07)
+        // Save and load of a label file
         // ------------------------------------------------------------------
 
         [Theory]

@@ -152,7 +152,7 @@ namespace New_Studio.Tests
         }
 
         // ------------------------------------------------------------------
-        // Print dialog → clsPrintMain → clsSendCommand (LAN) → printer (J46, J48, J52)
+        // Print dialog → clsPrintMain → clsSendCommand (LAN) → printer
         // ------------------------------------------------------------------
 
         [Theory]
@@ -407,7 +407,7 @@ namespace New_Studio.Tests
         }
 
         // ------------------------------------------------------------------
-        // Print log and duplicate check (J52)
+        // Print log and duplicate check
         // ------------------------------------------------------------------
 
         /// <summary>ChkLogFile over a log that WriteLogFile wrote: a print of a logged value is a duplicate, a new value is not.</summary>
