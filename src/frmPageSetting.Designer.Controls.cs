@@ -658,7 +658,7 @@ namespace New_Studio
             this.btnSetAreaAll.Size = new System.Drawing.Size(135, 32);
             this.btnSetAreaAll.TabIndex = 8;
             this.btnSetAreaAll.Text = "全範囲";
-            this.btnSetAreaAll.Click += new System.EventHandler(this.btnGetBarImage_Click);
+            this.btnSetAreaAll.Click += new System.EventHandler(this.btnSetAreaAll_Click);
             //
             //btnBarReadTest
             //

@@ -274,7 +274,7 @@ namespace New_Studio
 			SetCmbRclPriMode(iNowPrinterSelect);
 		}
 
-		private void btnGetBarImage_Click(object sender, System.EventArgs e)
+		private void btnSetAreaAll_Click(object sender, System.EventArgs e)
 		{
 			// Clearing the flag keeps the four field resets from triggering area checks. The
 			// fields are then reset to the full range before repainting.
