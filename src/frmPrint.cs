@@ -61,6 +61,8 @@ namespace New_Studio {
         //初期データ退避用
         //Temporarily save the data
         private string sFirstDataList;
+        // 退避データ(sDefDspList, sFirstDataList)の区切り。値にカンマが入ってもよいように制御文字を使う
+        private const char DefDataSep = '\u001F';
         //ウィンドウを閉じるときの判定用に使用
         //Used when closing the window
         private bool bCancel;
@@ -2042,7 +2044,7 @@ namespace New_Studio {
             int iRowCnt = fgrdParts.Rows.Count - 1;
             sDefDspList = "";
             for (int iCnt = 1; iCnt <= iRowCnt; iCnt++) {
-                sDefDspList = sDefDspList + fgrdParts.GetDataDisplay(iCnt, "PrintData") + "\u001F";
+                sDefDspList = sDefDspList + fgrdParts.GetDataDisplay(iCnt, "PrintData") + DefDataSep;
             }
         }
 
@@ -2054,7 +2056,7 @@ namespace New_Studio {
 
             // Element iCnt - 1 belongs to grid row iCnt. The empty element after the trailing
             // separator is never read.
-            parts = sDefDspList.Split('\u001F');
+            parts = sDefDspList.Split(DefDataSep);
             for (int iCnt = 1; iCnt <= iRowCnt; iCnt++) {
                 fgrdParts.SetData(iCnt, "PrintData", parts[iCnt - 1]);
             }
@@ -2066,7 +2068,7 @@ namespace New_Studio {
             string sTmp = "";
             int iRowCnt = fgrdParts.Rows.Count - 1;
             for (int iCnt = 1; iCnt <= iRowCnt; iCnt++) {
-                sTmp = sTmp + fgrdParts.GetDataDisplay(iCnt, "PrintData") + "\u001F";
+                sTmp = sTmp + fgrdParts.GetDataDisplay(iCnt, "PrintData") + DefDataSep;
             }
             // This returns true when nothing changed, which is the reverse of what the name
             // suggests.
@@ -3154,11 +3156,11 @@ namespace New_Studio {
         // 退避データ(Undo用と変更チェック用)は行順なので、行を入れ替えたら退避データも入れ替える
         // The saved data (for Undo and the change check) is in row order, so it follows swapped rows
         private static string SwapDefData(string sList, int iRow1, int iRow2) {
-            string[] parts = sList.Split('\u001F');
+            string[] parts = sList.Split(DefDataSep);
             string sTmp = parts[iRow1 - 1];
             parts[iRow1 - 1] = parts[iRow2 - 1];
             parts[iRow2 - 1] = sTmp;
-            return string.Join("\u001F", parts);
+            return string.Join(DefDataSep.ToString(), parts);
         }
 
         // SortNo の Max を返す
