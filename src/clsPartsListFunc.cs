@@ -2902,9 +2902,7 @@ namespace New_Studio
                             }
                             else if (PartsBase.PartsType == enPartsType.Text)
                             {
-                                // TextParts here is a new default part, not the current one. This
-                                // check and UseMemTrue come from that new object.
-                                clsParts_Text TextParts = new clsParts_Text();
+                                clsParts_Text TextParts = (clsParts_Text)PartsBase;
 
                                 if (TextParts.FontType == enFontType.TrueType)
                                 {
@@ -3352,9 +3350,8 @@ namespace New_Studio
                                 {
                                     bData = new byte[fs.Length];
                                     fs.Read(bData, 0, (int)fs.Length);
-                                    // The stream was already read to the end, so the Bitmap reads
-                                    // from the current position.
-                                    Bitmap bImage = new Bitmap(fs);
+                                    // The Bitmap is made from the bytes read, so it outlives the file stream.
+                                    Bitmap bImage = new Bitmap(new MemoryStream(bData));
                                     bImage.MakeTransparent(Color.White);
                                     // The image size is taken from the bitmap only when the text
                                     // has no stored size. A stored size is kept.
@@ -5691,6 +5688,7 @@ namespace New_Studio
                             strWork = tfpRead.ReadFields();
                             aData.Add(strWork[iStatementCnt]);
                         }
+                        tfpRead.Close();
 
                         // iHomeCnt is 0 on this path, so this is a plain index search.
                         for (int i = 0; i + iHomeCnt < aData.Count; i++)

@@ -766,11 +766,11 @@ namespace New_Studio
                             }
                             else
                             {
-                                // In label-count mode, an extra last page holds the remainder.
-                                // Example: 7 labels at 3×2 per page give 7/6+1 = 2 jobs, the last
-                                // with 1 label.
-                                iPrintPageCnt_All  = iInputCnt / ( classPageSetting.LblCnt_X * classPageSetting.LblCnt_Y ) + 1;
-                                iPrintLabelCnt_All = iInputCnt % ( classPageSetting.LblCnt_X * classPageSetting.LblCnt_Y );
+                                // In label-count mode, the last page holds the rest. Example: 7
+                                // labels at 3×2 per page give 2 jobs, the last with 1 label; 12
+                                // labels give 2 full jobs.
+                                iPrintPageCnt_All  = ( iInputCnt - 1 ) / ( classPageSetting.LblCnt_X * classPageSetting.LblCnt_Y ) + 1;
+                                iPrintLabelCnt_All = ( iInputCnt - 1 ) % ( classPageSetting.LblCnt_X * classPageSetting.LblCnt_Y ) + 1;
                             }
 
                             DivisionPrintCntALL = iPrintPageCnt_All;
@@ -1377,8 +1377,7 @@ namespace New_Studio
                                 iRet = classPageSetting.SendCommand.SendTextFile( sFileName );
 
                                 // The status wait after a read is done only with the hakuri check
-                                // on. It waits while the status decodes to -109. For send type 1
-                                // the status is not decoded again inside the loop.
+                                // on. It waits while the status decodes to -109.
                                 if ( classPageSetting.Printer_Win.SLUseHakuriChk )
                                 {
 
@@ -1410,10 +1409,7 @@ namespace New_Studio
                                                 sStatus = clsTools.Left( clsTools.Right( classPageSetting.SendCommand.GetPrinterData_IshidaStatus(), 5 ), 4 );
                                             }
 
-                                            if ( classPageSetting.SendCommand.SendType != 1 )
-                                            {
-                                                iRet = clsPrinter_Com_I.GetIshidaStatus( sStatus, classPageSetting.Printer_Win.SLUseHakuriChk );
-                                            }
+                                            iRet = clsPrinter_Com_I.GetIshidaStatus( sStatus, classPageSetting.Printer_Win.SLUseHakuriChk );
                                         }
                                         BarChkFlg  = 0;
                                     
@@ -1570,9 +1566,9 @@ namespace New_Studio
 
                                         if ( iPrintFlg == 0 )
                                         {
-                                            // Numbering is set back to the label before this page,
+                                            // Numbering is set back to the first label of this page,
                                             // so the reprint reuses its numbers.
-                                            clsPartsListFunc.SetAllNumbering_PrintData( classPartsList, iNowPrintLabelCnt - 1 );
+                                            clsPartsListFunc.SetAllNumbering_PrintData( classPartsList, classPageSetting.LblCnt_X * ( iNowPrintPage - 1 ) );
                                         }
 
                                         // The page index is decremented so that the +1 at Chk2
@@ -1632,7 +1628,7 @@ namespace New_Studio
                                             // The failed page is not counted, so the numbering
                                             // saved after the loop stops at the last verified
                                             // label.
-                                            iNowPrintLabelCnt = iNowPrintLabelCnt - 1;
+                                            iNowPrintLabelCnt = classPageSetting.LblCnt_X * iNowPrintPage;
 
                                             sRetReaderMsg = "Data for Barcode Read : \"" +  clsTools.ChgCtrlTypeToNoshing( sBarData ) + "\"\r\n" +
                                                             "Actual Read Data : \"" + sRdData + "\"";
@@ -1679,7 +1675,7 @@ namespace New_Studio
 
                                                 classPageSetting.SendCommand.SendText( clsTools.TextToCtrl( "@<DEL>" ) );
                                                 iRetError = -201;
-                                                iNowPrintLabelCnt = iNowPrintLabelCnt - 1;
+                                                iNowPrintLabelCnt = classPageSetting.LblCnt_X * iNowPrintPage;
                                                 break;
                                             }
 

@@ -1704,6 +1704,10 @@ namespace New_Studio
 					{	//ボビン巻取り出し
 						strTemp = "5";
 					}
+					else
+					{	//ラベラー（モード番号のまま）
+						strTemp = Func_PriMode.ToString();
+					}
 					CommandText_Func = CommandText_Func + "{F;6;" + strTemp + ";}\r\n";
 
 				//８　ページ送り基準位置

@@ -100,8 +100,10 @@ namespace New_Studio
 
 			this.axQRmakerPro1.CreateQrMetaFile((int)this.axQRmakerPro1.hWnd, fName, (short)0);
 
-			do {
-			} while (!System.IO.File.Exists(fName));
+			if (!this.WaitMetaFile(fName))
+			{
+				return false;
+			}
 			Class2Dcode.MicroPDFImage = new System.Drawing.Imaging.Metafile(fName);
 
 			if (!bPrintFlg)
@@ -118,8 +120,10 @@ namespace New_Studio
 				this.axQRmakerPro1.CellPitch = (short)1;
 				this.axQRmakerPro1.CreateQrMetaFile((int)this.axQRmakerPro1.hWnd, fName, (short)0);
 
-				do {
-				} while (!System.IO.File.Exists(fName));
+				if (!this.WaitMetaFile(fName))
+				{
+					return false;
+				}
 				System.Drawing.Imaging.Metafile metaImage = new System.Drawing.Imaging.Metafile(fName);
 
 				int iBmpWidth = (int)System.Math.Round(bmpWidth * 4);
@@ -144,6 +148,20 @@ namespace New_Studio
 				pb.Dispose();
 			}
 
+			return true;
+		}
+
+		// The control writes the metafile; a file that is not there within 5 seconds was not written.
+		private bool WaitMetaFile(string fName)
+		{
+			for (this.iTimCnt = 0; !System.IO.File.Exists(fName); this.iTimCnt++)
+			{
+				if (this.iTimCnt >= 500)
+				{
+					return false;
+				}
+				System.Threading.Thread.Sleep(10);
+			}
 			return true;
 		}
 

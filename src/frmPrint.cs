@@ -1527,8 +1527,8 @@ namespace New_Studio {
                     pbarPrint.Maximum = (int)udPrintCnt.Value;
                 } else {
                     // In label-count mode, the bar counts sheets. Example: 25 labels on a 3 x 4
-                    // sheet gives 25 / 12 + 1 = 3.
-                    pbarPrint.Maximum = (int)udPrintCnt.Value / (classPageSetting.LblCnt_X * classPageSetting.LblCnt_Y) + 1;
+                    // sheet gives 3, and 24 labels give 2.
+                    pbarPrint.Maximum = ((int)udPrintCnt.Value - 1) / (classPageSetting.LblCnt_X * classPageSetting.LblCnt_Y) + 1;
                 }
                 pbarPrint.Value = 0;
             }

@@ -108,6 +108,43 @@ namespace New_Studio.Tests
             return bar;
         }
 
+        /// <summary>The printer on COM10: a socat pty at /dev/ttyS9 bridged to the printer's port (the caller kills it and deletes the link).</summary>
+        private static System.Diagnostics.Process OnCom10(clsPageSetting ps, int iPort)
+        {
+            File.Delete("/dev/ttyS9");
+            System.Diagnostics.Process socat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("socat", "pty,rawer,link=/dev/ttyS9 tcp:127.0.0.1:" + iPort) { UseShellExecute = false });
+            for (DateTime dtEnd = DateTime.Now.AddSeconds(5); !File.Exists("/dev/ttyS9") && DateTime.Now < dtEnd; Thread.Sleep(20)) { }
+            ps.PortName = "COM10";
+            ps.SendCommand.SendType = 1;
+            ps.SendCommand.PortNo = 10;
+            return socat;
+        }
+
+        /// <summary>Barcode verify with a reader on LAN at 127.0.0.1 (reader type 0: "LON" trigger), no waits.</summary>
+        private static void SetReader(clsPageSetting ps, int iPort)
+        {
+            ps.BarRead = true;
+            ps.BarReaderType = 0;
+            ps.BarReadWaitTime_First = 0;
+            ps.BarReadWaitTime = 0;
+            ps.SendCommand_Reader.SendType = 3;
+            ps.SendCommand_Reader.IPAdress = "127.0.0.1:" + iPort;
+        }
+
+        /// <summary>A barcode numbered by its last 3 digits (up to 999), the number saved after each print.</summary>
+        private static clsParts_Barcode NumberedBarcode(string sData)
+        {
+            clsParts_Barcode bar = Barcode(sData);
+            bar.Numbering = true;
+            bar.SeqSave = true;
+            clsNumbering num = new clsNumbering();
+            num.StartFig = 2;
+            num.Length = 3;
+            num.MaxNum = "999";
+            bar.NumList.Add(num);
+            return bar;
+        }
+
         /// <summary>Parts list as a document holds it (RefPartsList, part images made at the printer's DPI).</summary>
         private static ArrayList Document(clsPageSetting ps, params clsParts_Base[] parts)
         {
@@ -190,6 +227,47 @@ namespace New_Studio.Tests
         public void PrintDialog_PrintsTheLabelOnTheWindowsPrinterAsAPdfPage()
         {
             SetLog(true, false, false);
+            clsPageSetting ps = LabelPrinterPage();
+            ArrayList list = Document(ps, FullLabel());
+            HashSet<string> before = PdfFiles();
+
+            Assert.Empty(PrintFromDialog(list, ps, 1));
+            Assert.Contains("," + ps.PrinterName + "," + ps.NowFilePath + ",1,Text1,LOT-42,Bar1,ABC123", LogText());
+
+            string sPdf = Assert.Single(NewPdfFiles(before, 1));
+            string sText = Latin1.GetString(File.ReadAllBytes(sPdf));
+            File.Delete(sPdf);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(sText, @"/Type\s*/Page(?!s)"));
+            Assert.Matches(@"MediaBox\s*\[0 0 28[23](\.\d+)? 14[12](\.\d+)?\]", sText);
+        }
+
+        /// <summary>
+        /// A divided Windows print (a job a sheet) of 2 numbered labels in label-count mode, one label a sheet: two
+        /// jobs, and the next print starts at the third number.
+        /// </summary>
+        [Fact]
+        public void DividedWindowsPrint_OfAWholeNumberOfSheetsPrintsNoExtraSheet()
+        {
+            clsPageSetting ps = LabelPrinterPage();
+            ps.Printer_Win.SLJobDivision = true;
+            ps.Printer_Win.SLUseHakuriChk = true;
+            clsParts_Barcode bar = NumberedBarcode("A001");
+            ArrayList list = Document(ps, bar);
+            HashSet<string> before = PdfFiles();
+
+            new clsPrintMain(list, ps, 1, 2, 0, 0).PrintStart();
+
+            Assert.Equal("A003", bar.DefaultData);
+            NewPdfFiles(before, 2);
+            Thread.Sleep(3000);   // time for a third job to arrive
+            List<string> pdfs = NewPdfFiles(before, 2);
+            pdfs.ForEach(File.Delete);
+            Assert.Equal(2, pdfs.Count);
+        }
+
+        /// <summary>The label printer (CUPS queue of stubs/printers/setup.sh, driver "TORVEVEX ...") with its 100 x 50 mm label paper.</summary>
+        private clsPageSetting LabelPrinterPage()
+        {
             string sPrinter = "";
             Assert.True(clsPrinter_Win.PrinterDriverChk("TORVEVEX", ref sPrinter));
             clsPageSetting ps = new clsPageSetting(false);
@@ -213,28 +291,30 @@ namespace New_Studio.Tests
             ps.LblPitch = 189;
             ps.NowFilePath = Path.Combine(sTmpDir, "label.lsdn");
             clsPartsListFunc.NowPageSetting = ps;
-            ArrayList list = Document(ps, FullLabel());
-            string sPdfDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-            HashSet<string> before = new HashSet<string>(Directory.Exists(sPdfDir) ? Directory.GetFiles(sPdfDir) : new string[0]);
+            return ps;
+        }
 
-            Assert.Empty(PrintFromDialog(list, ps, 1));
-            Assert.Contains("," + sPrinter + "," + ps.NowFilePath + ",1,Text1,LOT-42,Bar1,ABC123", LogText());
+        private static readonly string sPdfDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
 
-            string sPdf = null;
-            for (DateTime dtEnd = DateTime.Now.AddSeconds(30); sPdf == null && DateTime.Now < dtEnd; Thread.Sleep(200))
+        private static HashSet<string> PdfFiles()
+        {
+            return new HashSet<string>(Directory.Exists(sPdfDir) ? Directory.GetFiles(sPdfDir) : new string[0]);
+        }
+
+        /// <summary>The PDF files cups-pdf has written since before, once iCount are there (or after 30 s).</summary>
+        private static List<string> NewPdfFiles(HashSet<string> before, int iCount)
+        {
+            List<string> found = new List<string>();
+            for (DateTime dtEnd = DateTime.Now.AddSeconds(30); found.Count < iCount && DateTime.Now < dtEnd; Thread.Sleep(200))
             {
-                if (!Directory.Exists(sPdfDir)) continue;
-                foreach (string f in Directory.GetFiles(sPdfDir, "*.pdf"))
+                found.Clear();
+                foreach (string f in PdfFiles())
                 {
-                    if (!before.Contains(f) && new FileInfo(f).Length > 0) sPdf = f;
+                    if (!before.Contains(f) && f.EndsWith(".pdf") && new FileInfo(f).Length > 0) found.Add(f);
                 }
             }
-            Assert.NotNull(sPdf);
             Thread.Sleep(500);
-            string sText = Latin1.GetString(File.ReadAllBytes(sPdf));
-            File.Delete(sPdf);
-            Assert.Single(System.Text.RegularExpressions.Regex.Matches(sText, @"/Type\s*/Page(?!s)"));
-            Assert.Matches(@"MediaBox\s*\[0 0 28[23](\.\d+)? 14[12](\.\d+)?\]", sText);
+            return found;
         }
 
         /// <summary>Feed and test print of the print dialog (buttons shown with Shift): a blank label, then one label of the layout.</summary>
@@ -272,14 +352,7 @@ namespace New_Studio.Tests
             using (Listener lis = new Listener(type))
             {
                 clsPageSetting ps = CommandPage(type, lis.Port);
-                clsParts_Barcode bar = Barcode("A001");
-                bar.Numbering = true;
-                bar.SeqSave = true;
-                clsNumbering num = new clsNumbering();
-                num.StartFig = 2;
-                num.Length = 3;
-                num.MaxNum = "999";
-                bar.NumList.Add(num);
+                clsParts_Barcode bar = NumberedBarcode("A001");
                 ArrayList list = Document(ps, bar);
 
                 new clsPrintMain(list, ps, 0, 3, 0, 0).PrintStart();
@@ -297,6 +370,175 @@ namespace New_Studio.Tests
                 Assert.DoesNotContain("A001", s2);
                 Assert.Equal("A005", bar.DefaultData);   // the number the next print starts at
             }
+        }
+
+        /// <summary>
+        /// Barcode verify on an Ishida printer with 2 labels across and a reader that reads nothing right: the
+        /// page is printed again with the numbers of its own row, and after the stop no label counts as printed.
+        /// </summary>
+        [Fact]
+        public void BarcodeVerify_ReprintsTheRowWithItsOwnNumbersAndCountsNoneAfterTheStop()
+        {
+            using (Listener lis = new Listener(enPrinterType.Com_Ishida))
+            using (Listener reader = new Listener(Latin1.GetBytes("NG\r")) { Trigger = (byte)'\r' })
+            {
+                clsPageSetting ps = CommandPage(enPrinterType.Com_Ishida, lis.Port);
+                ps.LblCnt_X = 2;
+                SetReader(ps, reader.Port);
+                ps.BarReadVoidCnt = 2;
+                ps.Printer_Win.UseSITOffTimeChk = true;
+                ps.Printer_Win.SITOffTime = 0;
+                clsParts_Barcode bar = NumberedBarcode("A001");
+                bar.UseBarReadChk = true;
+                ArrayList list = Document(ps, bar);
+
+                List<string> shown = CloseMessages(() => new clsPrintMain(list, ps, 0, 1, 0, 0).PrintStart());
+
+                Assert.Single(shown);   // the question after the second failed read, answered by closing it
+                string s = lis.Text(null);
+                Assert.Equal(2, Count(s, "*A001*"));
+                Assert.Equal(2, Count(s, "*A002*"));
+                Assert.DoesNotContain("A003", s);
+                Assert.Equal("A001", bar.DefaultData);
+            }
+        }
+
+        /// <summary>
+        /// Barcode verify on an Ishida printer on COM10 (a socat pty at /dev/ttyS9 bridged to the test's printer) with
+        /// the peel-off check: before the second label the print waits while the printer reports a label to take
+        /// (status 8000), and goes on once it reports ready.
+        /// </summary>
+        [Fact]
+        public void BarcodeVerify_OverTheSerialPortWaitsForThePeeledLabelAndGoesOn()
+        {
+            using (Listener lis = new Listener(enPrinterType.Com_Ishida) { ReplyFirst = Latin1.GetBytes("\x02" + "8000\x03") })
+            using (Listener reader = new Listener(Latin1.GetBytes("ABC123\r")) { Trigger = (byte)'\r' })
+            {
+                clsPageSetting ps = CommandPage(enPrinterType.Com_Ishida, lis.Port);
+                System.Diagnostics.Process socat = OnCom10(ps, lis.Port);
+                SetReader(ps, reader.Port);
+                ps.Printer_Win.SLUseHakuriChk = true;
+                clsParts_Barcode bar = Barcode("ABC123");
+                bar.UseBarReadChk = true;
+                ArrayList list = Document(ps, bar);
+
+                Thread th = new Thread(new clsPrintMain(list, ps, 0, 2, 0, 0).PrintStart) { IsBackground = true };
+                th.Start();
+                bool bEnded = th.Join(30000);
+                socat.Kill();
+                File.Delete("/dev/ttyS9");
+
+                Assert.True(bEnded);
+                Assert.Equal(2, Count(lis.Text(null), "*ABC123*"));
+                Assert.Equal(2, Count(reader.Text(null), "LON\r"));
+            }
+        }
+
+        /// <summary>
+        /// Text-to-image of the administrator settings: a text whose data names an image file in the set folder is
+        /// printed as that image (a 48 x 24 dot logo on the 400 dpi RCL printer).
+        /// </summary>
+        [Fact]
+        public void TextToImage_PrintsTheNamedImageFileInsteadOfTheText()
+        {
+            using (Listener lis = new Listener(enPrinterType.RCL))
+            {
+                clsPageSetting ps = CommandPage(enPrinterType.RCL, lis.Port);
+                File.WriteAllBytes(Path.Combine(sTmpDir, "logo.png"), NewImagePart(PointF.Empty, 48, 24, 400, g => g.FillRectangle(Brushes.Black, 0, 0, 48, 24)).ImageData);
+                clsPartsListFunc.NowAdmini.UseTextToImage = true;
+                clsPartsListFunc.NowAdmini.TextToImagePath = sTmpDir;
+                clsParts_Text text = (clsParts_Text)FullLabel()[0];
+                text.UseTextToImage = true;
+                SetData(text, "logo.png");
+                ArrayList list = Document(ps, text);
+
+                Assert.Empty(CloseMessages(() => new clsPrintMain(list, ps, 0, 1, 0, 0).PrintStart()));
+
+                Assert.Contains("LOGO;6;24;", lis.Text("TRM;\\"));
+                Assert.Single(list);
+                Assert.False(text.NoPrint);
+            }
+        }
+
+        /// <summary>Database text from a CSV file: each label prints its row, and the file is free again after the print.</summary>
+        [Fact]
+        public void DatabaseCsv_PrintsARowALabelAndLeavesTheFileFree()
+        {
+            using (Listener lis = new Listener(enPrinterType.Com_Ishida))
+            {
+                clsPageSetting ps = CommandPage(enPrinterType.Com_Ishida, lis.Port);
+                string sCsv = Path.Combine(sTmpDir, "data.csv");
+                File.WriteAllText(sCsv, "Code\r\nR1\r\nR2\r\nR3\r\n");
+                clsParts_Barcode bar = Barcode("R1");
+                bar.InputType = enInputType.Database;
+                bar.DatabasePath = sCsv;
+                bar.DatabaseField = "Code";
+                bar.DatabaseCsvHeader = true;
+                bar.DatabaseNext = true;
+                bar.DatabaseNowLine = 1;
+                ArrayList list = Document(ps, bar);
+
+                new clsPrintMain(list, ps, 0, 2, 0, 0).PrintStart();
+
+                string s = lis.Text("*R2*");
+                Assert.Contains("*R1*", s);
+                Assert.Contains("*R2*", s);
+                using (File.Open(sCsv, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }   // as an editor opens it
+            }
+        }
+
+        /// <summary>
+        /// A memory-card registration saved as a command file (RCL): the seventh part held in printer memory, here
+        /// a TrueType text, starts the layout's second memory file, as the recall of the layout expects.
+        /// </summary>
+        [Fact]
+        public void MemCardCommandFile_StartsTheSecondMemoryFileAtTheSeventhMemoryText()
+        {
+            clsPageSetting ps = CommandPage(enPrinterType.RCL, 9);
+            ps.Printer_Com_Rcl.UseMemCard = true;
+            ps.Printer_Com_Rcl.MemFileName = "LABEL";
+            List<clsParts_Base> parts = new List<clsParts_Base>();
+            for (int i = 1; i <= 7; i++)
+            {
+                clsParts_Text text = new clsParts_Text();
+                text.PartsType = enPartsType.Text;
+                text.PartsName = "True" + i;
+                text.PartsPoint = new PointF(12, 20 * i);
+                text.FontName = "DejaVu Sans";
+                text.FontType = enFontType.TrueType;
+                text.UseMemTrue = true;
+                text.MemImageName = "T" + i;
+                SetData(text, "M" + i);
+                parts.Add(text);
+            }
+            string sFile = Path.Combine(sTmpDir, "mem.txt");
+
+            new clsPrintMain(Document(ps, parts.ToArray()), ps, 0, 1, 0, 0).SaveComFile(sFile, 1);
+
+            string s = File.ReadAllText(sFile);
+            Assert.Contains("LOGF;\"T7\";", s);
+            Assert.Contains("~^\"LABEL02", s);
+        }
+
+        /// <summary>
+        /// The print functions of a DURA-SG in a labeler mode (mode 6, as a saved layout holds it) are saved in the
+        /// command file with that mode as the print direction setting.
+        /// </summary>
+        [Fact]
+        public void RclFunctions_SgLabelerModeIsSentAsThePrintMode()
+        {
+            clsPageSetting ps = CommandPage(enPrinterType.RCL, 9);
+            ps.Printer_Com_Rcl.RclPriType = enRclPriType.DURA_SG;
+            ps.Printer_Com_Rcl.Func_SendFunc = true;
+            ps.Printer_Com_Rcl.Func_OnDemand = 1;
+            ps.Printer_Com_Rcl.Func_PriMode = 6;
+            string sFile = Path.Combine(sTmpDir, "func.txt");
+
+            new clsPrintMain(Document(ps, Barcode("ABC123")), ps, 0, 1, 0, 0).SaveComFile(sFile, 0);
+
+            string s = File.ReadAllText(sFile);
+            Assert.Contains("{F;5;2;}", s);
+            Assert.Contains("{F;6;6;}", s);
         }
 
         // ------------------------------------------------------------------
@@ -387,15 +629,10 @@ namespace New_Studio.Tests
         [Fact]
         public void PrinterInformation_OverTheSerialPort_OpensTheInformationWindow()
         {
-            File.Delete("/dev/ttyS9");
             using (StubPrinter prn = new StubPrinter(sTmpDir))
-            using (System.Diagnostics.Process socat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("socat", "pty,rawer,link=/dev/ttyS9 tcp:127.0.0.1:" + prn.Port) { UseShellExecute = false }))
             {
-                for (DateTime dtEnd = DateTime.Now.AddSeconds(5); !File.Exists("/dev/ttyS9") && DateTime.Now < dtEnd; Thread.Sleep(20)) { }
                 clsPageSetting ps = CommandPage(enPrinterType.RCL, prn.Port);
-                ps.PortName = "COM10";
-                ps.SendCommand.SendType = 1;
-                ps.SendCommand.PortNo = 10;
+                System.Diagnostics.Process socat = OnCom10(ps, prn.Port);
 
                 List<string> shown = ClickInDialog(Document(ps, Barcode("ABC123")), ps, "btnGetPriInf");
                 socat.Kill();
@@ -540,6 +777,10 @@ namespace New_Studio.Tests
             public int Port { get { return ((IPEndPoint)tl.LocalEndpoint).Port; } }
             /// <summary>The first connection gets no answer (a printer that stopped answering on that link).</summary>
             public bool SilentFirst;
+            /// <summary>The last byte of a request that is answered (ENQ; a reader's request ends with CR).</summary>
+            public byte Trigger = 5;
+            /// <summary>The answer to the first request, where it differs from the others.</summary>
+            public byte[] ReplyFirst;
 
             public Listener(enPrinterType type)
                 : this(Latin1.GetBytes(type == enPrinterType.RCL ? "\x02\x00\x00\x03" : "\x02" + "0000\x03"))
@@ -582,7 +823,11 @@ namespace New_Studio.Tests
                         while ((n = ns.Read(b, 0, b.Length)) > 0)
                         {
                             lock (ms) ms.Write(b, 0, n);
-                            if (b[n - 1] == 5 && !bSilent) ns.Write(bReply, 0, bReply.Length);
+                            if (b[n - 1] == Trigger && !bSilent)
+                            {
+                                byte[] bAnswer = Interlocked.Exchange(ref ReplyFirst, null) ?? bReply;
+                                ns.Write(bAnswer, 0, bAnswer.Length);
+                            }
                         }
                     }
                 }
